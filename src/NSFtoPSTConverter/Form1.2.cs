@@ -1,0 +1,387 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using Domino;
+using ListViewExtensions;
+using NSFtoPSTConverter.scheduling;
+
+namespace NSFtoPSTConverter
+{
+    public partial class Form1 : Form
+    {
+        /// <summary>
+        /// Walks every entry of the named view, extracts bodies, fields and attachments, and stores
+        /// one record per entry. The stored rows are cleared first, so each run replaces rather
+        /// than appends. Any failure outside the per-entry handlers ends the whole run with a
+        /// message box.
+        /// </summary>
+        private void openNotesConnection(string key)
+        {
+            NotesView view;
+            List<AttachmentList> attachmentLists;
+            try
+            {
+                if (_dbObj.RowCount() > 0)
+                {
+                    _dbObj.DeleteAllRecords();
+                }
+                updateStatus(Constants.Configpath.GetString(10532));
+                if (_db != null)
+                {
+                    view = _db.GetView(key);
+
+                    attachmentLists = new List<AttachmentList>();
+                    var allEntries = view.AllEntries;
+                    // The progress maximum is only raised for more than 100 entries. With fewer,
+                    // the bar keeps its existing maximum, and progress.Value = curEntryIdx must
+                    // stay within it or the assignment throws.
+                    if (allEntries.Count > 100)
+                        progress.Maximum = allEntries.Count;
+
+                    // Domino collections are 1-based, so the index runs from 1 to Count inclusive.
+                    // The same index names the attachment folder, fills the first list column and
+                    // sets the record's sno.
+                    for (var curEntryIdx = 1; curEntryIdx <= allEntries.Count; curEntryIdx++)
+                    {
+                        string unNoText;
+                        var messageBody = "";
+                        var htmlBody = "";
+                        var messageBodyHtml = "";
+                        var unNoHtml = string.Concat("");
+                        // Failures while reading the body are swallowed, so the entry is still
+                        // listed and saved, with empty bodies.
+                        try
+                        {
+                            NotesViewEntry v2Entry = allEntries.GetNthEntry(curEntryIdx);
+                            if (v2Entry != null)
+                            {
+                                var v2Doc = v2Entry.Document;
+                                var notesItem = v2Doc.GetFirstItem(Constants.Configpath.GetString(11438));
+                                unNoText = string.Concat("");
+                                if (notesItem != null)
+                                {
+                                    var notesMimeEntity = notesItem.GetMIMEEntity();
+                                    if (notesMimeEntity != null)
+                                    {
+                                        if (notesMimeEntity.ContentType.ToString() == Constants.Configpath.GetString(2598))
+                                        {
+                                            NotesMIMEEntity nextSib;
+                                            // Walks the MIME tree depth-first: first child, else
+                                            // next sibling, else the parent's next sibling. It
+                                            // climbs only one level, so a subtree nested two or
+                                            // more levels deep ends the walk early.
+                                            for (var child = notesMimeEntity.GetFirstChildEntity(); child != null; child = nextSib)
+                                            {
+                                                // Base64-encoded parts are decoded before use, and
+                                                // parts in other encodings are taken as text. Text
+                                                // parts are appended to unNoText and HTML parts to
+                                                // htmlBody, so a multipart body with several parts
+                                                // of one kind is joined in tree order.
+                                                if (child.Encoding.ToString() == Constants.Configpath.GetString(12780))
+                                                {
+                                                    if (child.ContentSubType.ToString() == Constants.Configpath.GetString(12804))
+                                                    {
+                                                        unNoHtml = child.ContentAsText;
+                                                        unNoHtml = Base64Decode(unNoHtml);
+                                                        unNoHtml = unNoHtml.Replace(Constants.Configpath.GetString(12816), Constants.Configpath.GetString(12826));
+                                                        // The first replace must run before this one,
+                                                        // because this removes the replacement value when a
+                                                        // newline follows it.
+                                                        unNoHtml = unNoHtml.Replace(Constants.Configpath.GetString(12826) + Environment.NewLine, "");
+
+                                                        unNoText += unNoHtml;
+                                                    }
+                                                    else
+                                                    {
+                                                        if (child.ContentSubType.ToString() == Constants.Configpath.GetString(12832))
+                                                        {
+                                                            unNoHtml = child.ContentAsText;
+                                                            htmlBody += Base64Decode(unNoHtml);
+                                                        }
+                                                    }
+                                                }
+                                                else if (child.ContentSubType.ToString() == Constants.Configpath.GetString(12804))
+                                                {
+                                                    unNoHtml = child.ContentAsText;
+                                                    unNoHtml = unNoHtml.Replace(Constants.Configpath.GetString(12816), Constants.Configpath.GetString(12826));
+                                                    unNoHtml = unNoHtml.Replace(Constants.Configpath.GetString(12826) + Environment.NewLine, "");
+
+                                                    unNoText += unNoHtml;
+                                                }
+                                                else if (child.ContentSubType.ToString() == Constants.Configpath.GetString(12832))
+                                                {
+                                                    htmlBody += child.ContentAsText;
+                                                }
+                                                nextSib = child.GetFirstChildEntity();
+                                                if (nextSib == null)
+                                                {
+                                                    nextSib = child.GetNextSibling();
+                                                    if (nextSib == null)
+                                                    {
+                                                        nextSib = child.GetParentEntity();
+                                                        if (nextSib != null)
+                                                        {
+                                                            nextSib = nextSib.GetNextSibling();
+                                                        }
+                                                    }
+                                                }
+                                            }
+                                        }
+                                        else
+                                        {
+                                            if (notesMimeEntity.Encoding.ToString() == Constants.Configpath.GetString(12780))
+                                            {
+                                                // A part that is not valid base64 makes
+                                                // Convert.FromBase64String throw. The empty catch
+                                                // then leaves the body as it was before this part.
+                                                try
+                                                {
+                                                    if (notesMimeEntity.ContentSubType.ToString() == Constants.Configpath.GetString(12804))
+                                                    {
+                                                        unNoHtml = notesMimeEntity.ContentAsText;
+                                                        unNoHtml = Base64Decode(unNoHtml);
+                                                        unNoHtml = unNoHtml.Replace(Constants.Configpath.GetString(12816), Constants.Configpath.GetString(12826));
+                                                        // This path strips a different configured string
+                                                        // from the text than the multipart path does.
+                                                        unNoHtml = unNoHtml.Replace(Constants.Configpath.GetString(12846), "");
+
+                                                        unNoText += unNoHtml;
+                                                    }
+                                                    else
+                                                    {
+                                                        if (notesMimeEntity.ContentSubType.ToString() == Constants.Configpath.GetString(12832))
+                                                        {
+                                                            unNoHtml = notesMimeEntity.ContentAsText;
+                                                            htmlBody += Base64Decode(unNoHtml);
+                                                        }
+                                                    }
+                                                }
+                                                catch (Exception)
+                                                {
+                                                }
+                                            }
+                                            else
+                                            {
+                                                try
+                                                {
+                                                    // In the non-multipart, non-base64 case the text
+                                                    // part replaces unNoText instead of being appended.
+                                                    if (notesMimeEntity.ContentSubType.ToString() == Constants.Configpath.GetString(12804))
+                                                        unNoText = notesMimeEntity.ContentAsText;
+                                                    else
+                                                    {
+                                                        if (notesMimeEntity.ContentSubType.ToString() == Constants.Configpath.GetString(12832))
+                                                            htmlBody += notesMimeEntity.ContentAsText;
+                                                    }
+                                                }
+                                                catch (Exception)
+                                                {
+                                                }
+                                                // Falls back to the item's plain text only when
+                                                // ContentAsText gave null. An empty string is kept
+                                                // as it is.
+                                                if (unNoText == null)
+                                                    unNoText = notesItem.Text;
+                                            }
+                                        }
+                                    }
+                                    // The bodies are copied only when the body item exists.
+                                    // Otherwise they stay "".
+                                    messageBody = unNoText;
+                                    messageBodyHtml = htmlBody;
+                                }
+                                v2Entry = null;
+                            }
+                        }
+                        catch (Exception)
+                        {
+                        }
+
+                        // The entry is fetched again by index, so the field and attachment step
+                        // does not depend on the body step above having succeeded.
+                        var entry = allEntries.GetNthEntry(curEntryIdx);
+                        var sendercn = string.Concat("");
+                        var noteId = string.Concat("");
+                        var orgunit = string.Concat("");
+                        var orgunit2 = string.Concat("");
+                        var area = string.Concat("");
+                        var unitNo = "";
+                        var classNo = "";
+                        var formType = "";
+                        if (entry != null)
+                        {
+                            try
+                            {
+                                var doc = entry.Document;
+                                sendercn = FormCN(doc.GetItemValue(Constants.Configpath.GetString(12854)));
+                                orgunit = FormCN(doc.GetItemValue(Constants.Configpath.GetString(12872)));
+                                orgunit2 = FormCN(doc.GetItemValue(Constants.Configpath.GetString(12888)));
+                                area = FormCN(doc.GetItemValue(Constants.Configpath.GetString(12904)));
+                                noteId = FormCN(doc.GetItemValue(Constants.Configpath.GetString(12930)));
+                                unitNo = FormCN(doc.GetItemValue(Constants.Configpath.GetString(12730)));
+                                // classNo defaults to one configured value and switches to another
+                                // once the document has embedded objects, even if no attachment is
+                                // extracted.
+                                classNo = Constants.Configpath.GetString(12942);
+                                formType = "";
+                                // Resetting the list per entry keeps one entry's attachments out
+                                // of the next entry's record.
+                                attachmentLists = new List<AttachmentList>();
+                                if (doc.HasEmbedded)
+                                {
+                                    classNo = Constants.Configpath.GetString(12956);
+                                    var items = (object[])doc.Items;
+                                    foreach (NotesItem item in items)
+                                    {
+                                        if (!item.Name.Equals(Constants.Configpath.GetString(11392))) continue;
+                                        var values = (object[])item.Values;
+                                        // formType collects every attachment name, each followed
+                                        // by a configured separator.
+                                        formType = formType + values[0] + Constants.Configpath.GetString(7908);
+                                        var oldName = values[0].ToString();
+                                        // The folder is _fileName plus the index, with no
+                                        // separator. Entry 1 with _fileName "out" gives "out1".
+                                        var attchDirectory = _fileName + curEntryIdx;
+
+                                        Directory.CreateDirectory(attchDirectory);
+
+                                        var Filepath = attchDirectory + Constants.Configpath.GetString(11406) + values[0];
+                                        // Skips names such as "..\x" whose full path leaves the
+                                        // entry folder, before anything is recorded or written.
+                                        if (!IsInsideFolder(attchDirectory, Filepath)) continue;
+                                        var attachmentList = new AttachmentList();
+                                        attachmentList.fileName = oldName;
+                                        attachmentList.filepath = Filepath;
+                                        attachmentLists.Add(attachmentList);
+                                        // Extraction comes after the record is added. If it
+                                        // throws, the record already lists the file, and the catch
+                                        // below stops processing this entry's remaining
+                                        // attachments.
+                                        doc.GetAttachment(values[0].ToString()).ExtractFile(Filepath);
+                                    }
+                                }
+                            }
+                            catch (Exception)
+                            {
+                            }
+                        }
+                        entry = null;
+                        var lvi = new ListViewItem(curEntryIdx.ToString());
+                        lvi.SubItems.Add(Constants.Configpath.GetString(10532));
+                        lvi.SubItems.Add(noteId);
+                        lvi.SubItems.Add(orgunit);
+                        lvi.SubItems.Add(sendercn);
+                        lvi.SubItems.Add(unitNo);
+                        lvi.SubItems.Add(classNo);
+                        // The list view is updated through Invoke because this method may run off
+                        // the UI thread. The progress bar below is set directly, without Invoke.
+                        DataListView.Invoke(new MethodInvoker(() => DataListView.Items.Add(lvi)));
+                        DataListView.Invoke(new MethodInvoker(() => DataListView.LastAutoAdjustColmn()));
+
+                        _upBean = new UpWardListBean();
+                        _upBean.sno = curEntryIdx;
+                        _upBean.noteId = noteId;
+                        _upBean.orgunit = orgunit;
+                        _upBean.orgNO = orgunit2;
+                        _upBean.sendercn = sendercn;
+                        _upBean.area = area;
+                        _upBean.unitNo = unitNo;
+                        _upBean.messageBody = messageBody;
+                        _upBean.messageBodyHtml = messageBodyHtml;
+                        _upBean.formType = formType;
+                        if (attachmentLists.Count > 0)
+                        {
+                            // The whole per-entry list goes in as one element of _fileBeans, and
+                            // only when it is non-empty.
+                            _upBean._fileBeans.Add(attachmentLists);
+                        }
+                        _dbObj.saveProdbDataList(_upBean);
+
+                        progress.Value = curEntryIdx;
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(e.Message.ToString());
+            }
+        }
+
+        /// <summary>
+        /// The trailing separator stops a sibling such as "out10" from matching base "out1". The
+        /// comparison ignores case, like Windows paths.
+        /// </summary>
+        private static bool IsInsideFolder(string folder, string path)
+        {
+            var baseFull = Path.GetFullPath(folder).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            var full = Path.GetFullPath(path);
+            return full.StartsWith(baseFull, StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>
+        /// Throws FormatException for input that is not valid base64. Decoded bytes are always read
+        /// as UTF-8, whatever charset the part declares.
+        /// </summary>
+        private string Base64Decode(string base64Encoded)
+        {
+            var base64EncodedBytes = Convert.FromBase64String(base64Encoded);
+            return Encoding.UTF8.GetString(base64EncodedBytes);
+        }
+
+        /// <summary>
+        /// Uses the same one-level-climb walk as openNotesConnection. HTML parts are always
+        /// appended. A text part is taken only while nothing has been collected yet, so a text part
+        /// that comes before any HTML part also ends up in the result.
+        /// </summary>
+        private string TraverseMimeEntity(NotesMIMEEntity mimeEntity)
+        {
+            NotesMIMEEntity child;
+            NotesMIMEEntity notesMimeEntity;
+            var messageBody = "";
+            for (child = mimeEntity.GetFirstChildEntity(); child != null; child = notesMimeEntity)
+            {
+                if (child.ContentSubType == Constants.Configpath.GetString(12832))
+                {
+                    messageBody = messageBody + child.ContentAsText + Constants.Configpath.GetString(22);
+                }
+                if (messageBody == "" && child.ContentSubType == Constants.Configpath.GetString(12804))
+                {
+                    messageBody = messageBody + child.ContentAsText + Constants.Configpath.GetString(22);
+                }
+                notesMimeEntity = child.GetFirstChildEntity();
+                if (notesMimeEntity == null)
+                {
+                    notesMimeEntity = child.GetNextSibling();
+                    if (notesMimeEntity == null)
+                    {
+                        notesMimeEntity = child.GetParentEntity();
+                        if (notesMimeEntity != null)
+                        {
+                            notesMimeEntity = notesMimeEntity.GetNextSibling();
+                        }
+                    }
+                }
+            }
+            return messageBody;
+        }
+
+        private string GetAddressFromUserName(string usrName)
+        {
+            var str = "";
+            return str;
+        }
+
+        /// <summary>
+        /// GetItemValue returns an array, and only its first value is kept. Null gives a configured
+        /// default. An empty array throws IndexOutOfRangeException, which the caller's catch turns
+        /// into skipping the remaining fields.
+        /// </summary>
+        private static string FormCN(object cn)
+        {
+            return cn == null ? Constants.Configpath.GetString(12968) :
+                ((object[])cn)[0].ToString();
+        }
+    }
+}

@@ -1,0 +1,54 @@
+using Domino;
+using System;
+using System.Diagnostics;
+using System.Management;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using System.Windows.Forms.Ribbon;
+
+namespace NSFtoPSTConverter
+{
+    public partial class Form1 : Form
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void exitMenuItem_Click(object o, EventArgs e)
+        {
+            base.Close();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void visitWebsiteMenuItem_Click(object o, EventArgs e)
+        {
+            Process.Start(Hsw37Pfxi8skIDwl7o.eESAOUZPq7wkSQeyYb.J9oaEFTGhk(8072));
+        }
+
+        /// <summary>
+        /// Does the same as the menu item, so both open one page.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void visitWebsiteButton_Click(object o, EventArgs e)
+        {
+            Process.Start(Hsw37Pfxi8skIDwl7o.eESAOUZPq7wkSQeyYb.J9oaEFTGhk(8072));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void openSecondLink_Click(object o, EventArgs e)
+        {
+            Process.Start(Hsw37Pfxi8skIDwl7o.eESAOUZPq7wkSQeyYb.J9oaEFTGhk(19182));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void Dispose(bool disposing)
+        {
+            // Disposing is true only on an explicit Dispose call, when managed components may
+            // still be released; from a finalizer it is false and they are left alone. The null
+            // check covers a form whose component container was never created.
+            if (disposing && this.FwCUgkuaTP != null)
+            {
+                this.FwCUgkuaTP.Dispose();
+            }
+            // Always runs, so the base form releases its own handle either way.
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,571 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using BaUXNLeQxj4IgWLmbP;
+using Domino;
+using PXSkfMX9rFX71vOn1d;
+using eESAOUZPq7wkSQeyYb = Hsw37Pfxi8skIDwl7o.eESAOUZPq7wkSQeyYb;
+
+namespace NSFtoPSTConverter
+{
+	public partial class Form1 : Form
+	{
+		/// <summary>
+		/// Builds one tree node per path segment. Each node's key is the whole path up to and
+		/// including that segment, with a trailing separator. For example, "A/B" with '/' gives the
+		/// keys "A/" and "A/B/". The trailing separator keeps "A" + "B" apart from a top-level
+		/// "AB", which would otherwise both get the key "AB".
+		/// </summary>
+		private void AddPathToTree(TreeView tree, string path, char separator)
+		{
+			TreeNode node = null;
+			string key = string.Empty;
+			int imageIndex = 0;
+			char[] separators = new char[1] { separator };
+			string[] parts = path.Split(separators);
+			TreeNode[] found;
+			foreach (string part in parts)
+			{
+				key += part;
+				key += separator;
+				// The search covers the whole tree, so a prefix added by an earlier path is reused
+				// instead of added twice.
+				found = tree.Nodes.Find(key, true);
+				if (found.Length == 0)
+				{
+					// The image index is chosen only when a node is created. Names not in the list
+					// get image 10.
+					if (part == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10780))
+					{
+						imageIndex = 0;
+					}
+					else if (part == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10844))
+					{
+						imageIndex = 3;
+					}
+					else if (part == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10858))
+					{
+						imageIndex = 10;
+					}
+					else if (part == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10870))
+					{
+						imageIndex = 9;
+					}
+					else if (part == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10914))
+					{
+						imageIndex = 7;
+					}
+					else if (part == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10934))
+					{
+						imageIndex = 5;
+					}
+					else if (part == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10948))
+					{
+						imageIndex = 10;
+					}
+					else if (part == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10970))
+					{
+						imageIndex = 4;
+					}
+					else if (part == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10986))
+					{
+						imageIndex = 2;
+					}
+					else if (part == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11006))
+					{
+						imageIndex = 1;
+					}
+					else if (part == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11026))
+					{
+						imageIndex = 10;
+					}
+					else if (part == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11036))
+					{
+						imageIndex = 9;
+					}
+					else if (part == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11052))
+					{
+						imageIndex = 9;
+					}
+					else if (part == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11070))
+					{
+						imageIndex = 10;
+					}
+					else if (part == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11090))
+					{
+						imageIndex = 10;
+					}
+					else if (part == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11114))
+					{
+						imageIndex = 10;
+					}
+					else
+					{
+						imageIndex = 10;
+					}
+					if (node == null)
+					{
+						node = tree.Nodes.Add(key, part, imageIndex, imageIndex);
+					}
+					else
+					{
+						node = node.Nodes.Add(key, part, imageIndex, imageIndex);
+					}
+				}
+				else
+				{
+					// An existing node becomes the parent for the next segment.
+					node = found[0];
+				}
+			}
+		}
+
+		/// <summary>
+		/// Setting Checked on a child from code raises AfterCheck again for that child, so the
+		/// cascade also runs through this handler for each descendant. The two invokes wrap the
+		/// whole cascade.
+		/// </summary>
+		private void FolderTree_AfterCheck(object sender, TreeViewEventArgs e)
+		{
+			E2uUVGUd1Z.Invoke((MethodInvoker)JrFoJmKL4x);
+			if (e.Node.Checked)
+			{
+				SetChildrenChecked(e.Node, true);
+			}
+			else
+			{
+				SetChildrenChecked(e.Node, false);
+			}
+			E2uUVGUd1Z.Invoke((MethodInvoker)hnhoyV1pxr);
+		}
+
+		private bool SetChildrenChecked(TreeNode parent, bool isChecked)
+		{
+			// A leaf has nothing to change.
+			if (parent.Nodes.Count == 0)
+			{
+				return false;
+			}
+			foreach (TreeNode node in parent.Nodes)
+			{
+				node.Checked = isChecked;
+				if (SetChildrenChecked(node, isChecked))
+				{
+					return true;
+				}
+			}
+			return false;
+		}
+
+		/// <summary>
+		/// Any loader thread that is still running is suspended before a new one is started for the
+		/// new selection. The empty catch covers the case where no thread exists yet.
+		/// </summary>
+		private void FolderTree_AfterSelect(object sender, TreeViewEventArgs e)
+		{
+			try
+			{
+				if (((object)CcoUhrEAX8.ThreadState).ToString() == ((object)ThreadState.Running).ToString() && CcoUhrEAX8 != null)
+				{
+					CcoUhrEAX8.Suspend();
+				}
+			}
+			catch
+			{
+			}
+			try
+			{
+				TreeNode selectedNode = E2uUVGUd1Z.SelectedNode;
+				string selectedPath = "";
+				geLUj3Ske0 = "";
+				selectedPath = selectedNode.FullPath;
+				JSUUFHrLxI.Items.Clear();
+				if (selectedPath != "")
+				{
+					// The three lists are searched in order. A later list is searched only if the
+					// earlier ones gave no match. Inside one list there is no break, so the last
+					// matching folder wins.
+					for (int i = 0; i < tCeUeoa8iD.Count; i++)
+					{
+						FolderList folder = tCeUeoa8iD.Retrieve(i);
+						string folderPath = folder.folderpath;
+						// These removals put the stored folder path into the same form as
+						// TreeView.FullPath so the two can be compared.
+						folderPath = folderPath.Replace(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11136), "");
+						folderPath = folderPath.Replace(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11142), "");
+						folderPath = folderPath.Replace(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11148), "");
+						if (selectedPath == folderPath)
+						{
+							geLUj3Ske0 = folder.foldername;
+						}
+					}
+					if (geLUj3Ske0 == "")
+					{
+						for (int j = 0; j < otUU6UIsP0.Count; j++)
+						{
+							FolderList folder = otUU6UIsP0.Retrieve(j);
+							string folderPath = folder.folderpath;
+							folderPath = folderPath.Replace(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11136), "");
+							folderPath = folderPath.Replace(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11142), "");
+							folderPath = folderPath.Replace(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11148), "");
+							// Only in the second list, paths that contain this segment also have
+							// one more part removed before comparing.
+							if (folderPath.IndexOf(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11052)) != -1)
+							{
+								folderPath = folderPath.Replace(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11154), "");
+							}
+							if (selectedPath == folderPath)
+							{
+								geLUj3Ske0 = folder.foldername;
+							}
+						}
+					}
+					if (geLUj3Ske0 == "")
+					{
+						for (int k = 0; k < SfCUXRRqxT.Count; k++)
+						{
+							FolderList folder = SfCUXRRqxT.Retrieve(k);
+							string folderPath = folder.folderpath;
+							folderPath = folderPath.Replace(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11136), "");
+							folderPath = folderPath.Replace(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11142), "");
+							folderPath = folderPath.Replace(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11148), "");
+							if (selectedPath == folderPath)
+							{
+								geLUj3Ske0 = folder.foldername;
+							}
+						}
+					}
+				}
+				// A loader thread starts only when the selection matched a stored folder.
+				if (geLUj3Ske0 != "")
+				{
+					CcoUhrEAX8 = new Thread(LoadSelectedFolder);
+					CcoUhrEAX8.Start();
+				}
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message.ToString());
+			}
+		}
+
+		/// <summary>
+		/// Runs on the worker thread started from FolderTree_AfterSelect and works on the folder
+		/// name held in geLUj3Ske0. The first matching test below picks the loader, so their order
+		/// matters: a name that matches two of them goes to the earlier branch.
+		/// </summary>
+		private void LoadSelectedFolder()
+		{
+			try
+			{
+				E2uUVGUd1Z.Enabled = false;
+				dUIUIEivZS.Text = eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11186);
+				try
+				{
+					if (OBJUYbV4TO.iehNH9yI6i() > 0)
+					{
+						for (int i = 0; i < OBJUYbV4TO.iehNH9yI6i(); i++)
+						{
+							OBJUYbV4TO.y0aN5yBZSR();
+						}
+					}
+				}
+				catch (Exception)
+				{
+				}
+				// A fresh collection replaces the old one, so entries from the previously selected
+				// folder are never mixed with the new ones.
+				OBJUYbV4TO = new kbmdMo6sedYsMCtR0r();
+				if (geLUj3Ske0.IndexOf(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11212)) != -1)
+				{
+					yJYov11IfK(geLUj3Ske0);
+				}
+				else if (geLUj3Ske0.IndexOf(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11006)) != -1)
+				{
+					LoadEntriesFromItemValues(geLUj3Ske0);
+				}
+				else if (geLUj3Ske0 == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11230))
+				{
+					LoadEntriesFromItemValues(geLUj3Ske0);
+				}
+				else if (geLUj3Ske0.IndexOf(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11036)) != -1)
+				{
+					LoadEntriesFromItems(geLUj3Ske0);
+				}
+				else if (geLUj3Ske0.IndexOf(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11052)) != -1)
+				{
+					LoadEntriesFromItems(geLUj3Ske0);
+				}
+				else
+				{
+					KLRo1YFKXY(geLUj3Ske0);
+				}
+				dUIUIEivZS.Text = eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11114);
+				Ex0UJlljCh.Value = 0;
+				E2uUVGUd1Z.Invoke(new MethodInvoker(XNloIr7ieX));
+			}
+			catch (Exception ex)
+			{
+				E2uUVGUd1Z.Invoke(new MethodInvoker(jgDoEn6VA1));
+				MessageBox.Show(ex.Message.ToString());
+			}
+		}
+
+		/// <summary>
+		/// Reads the chosen view by walking every item of each document and keeping the texts whose
+		/// names match.
+		/// </summary>
+		private void LoadEntriesFromItems(string viewName)
+		{
+			try
+			{
+				if (OBJUYbV4TO.iehNH9yI6i() > 0)
+				{
+					OBJUYbV4TO.y0aN5yBZSR();
+				}
+				r3UofD3Ryr(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10666));
+				if ((object)JYnUTGOmiX != null)
+				{
+					d listUpdater = new d();
+					listUpdater.ar = this;
+					NotesView view = JYnUTGOmiX.GetView(viewName);
+					NotesViewEntryCollection allEntries = view.AllEntries;
+					string thirdTextCopy = "";
+					string fourthText = "";
+					string secondText = "";
+					string emptyText = "";
+					string attachmentNames = "";
+					string thirdText = "";
+					string firstText = "";
+					string fifthText = "";
+					string sixthText = "";
+					int entryNumber = 0;
+					List<AttachmentList> attachments = new List<AttachmentList>();
+					// The progress bar maximum is raised only for views with more than 100
+					// entries. Smaller views keep the current maximum.
+					if (allEntries.Count > 100)
+					{
+						Ex0UJlljCh.Maximum = allEntries.Count;
+					}
+					// Notes view-entry collections are 1-based, so i runs from 1 to Count.
+					for (int i = 1; i <= allEntries.Count; i++)
+					{
+						// Only the attachment names are reset for each entry. The text fields keep
+						// the previous document's value when a document lacks that item.
+						attachmentNames = "";
+						NotesViewEntry entry = allEntries.GetNthEntry(i);
+						NotesDocument document = entry.Document;
+						Array items = (Array)document.Items;
+						for (int j = 0; j < items.Length; j++)
+						{
+							NotesItem item = (NotesItem)items.GetValue(j);
+							if (item.Name == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10556))
+							{
+								firstText = item.Text;
+							}
+							if (item.Name == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10576))
+							{
+								secondText = item.Text;
+							}
+							if (item.Name == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11280))
+							{
+								thirdText = item.Text;
+								thirdTextCopy = thirdText;
+							}
+							if (item.Name == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11310))
+							{
+								fourthText = item.Text;
+							}
+							if (item.Name == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11336))
+							{
+								fifthText = item.Text;
+							}
+							if (item.Name == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11366))
+							{
+								sixthText = item.Text;
+							}
+						}
+						attachments = new List<AttachmentList>();
+						if (document.HasEmbedded)
+						{
+							object[] documentItems = (object[])document.Items;
+							foreach (NotesItem attachmentItem in documentItems)
+							{
+								if (attachmentItem.Name.Equals(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11392)))
+								{
+									object[] values = (object[])attachmentItem.Values;
+									attachmentNames = attachmentNames + values[0].ToString() + eESAOUZPq7wkSQeyYb.J9oaEFTGhk(7908);
+									string fileName = values[0].ToString();
+									// Each entry gets its own subfolder named after its position.
+									// For example, entry 3 goes to KiDUPMRVij + "3", so same-named
+									// attachments in different documents do not overwrite each
+									// other.
+									string folder = KiDUPMRVij + i.ToString();
+									Directory.CreateDirectory(folder);
+									// Path.GetFileName drops any directory part stored with the
+									// attachment name.
+									string filePath = folder + eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11406) + Path.GetFileName(fileName);
+									AttachmentList attachment = new AttachmentList();
+									attachment.fileName = fileName;
+									attachment.filepath = filePath;
+									attachments.Add(attachment);
+									((NotesEmbeddedObject)document.GetAttachment(values[0].ToString())).ExtractFile(filePath);
+								}
+							}
+						}
+						// entryNumber advances once per loop, so it always equals i.
+						entryNumber++;
+						// One listUpdater is reused for every row. This works because Invoke
+						// blocks until the UI thread has added the item, and only then is lvi
+						// replaced.
+						listUpdater.lvi = new ListViewItem(entryNumber.ToString());
+						listUpdater.lvi.SubItems.Add(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10666));
+						listUpdater.lvi.SubItems.Add(firstText);
+						listUpdater.lvi.SubItems.Add(secondText);
+						listUpdater.lvi.SubItems.Add(thirdText);
+						listUpdater.lvi.SubItems.Add(attachmentNames);
+						JSUUFHrLxI.Invoke(new MethodInvoker(listUpdater.at));
+						JSUUFHrLxI.Invoke(new MethodInvoker(A2WopyZOtf));
+						// A new record is made for each entry, so records already handed to
+						// OBJUYbV4TO are not changed later.
+						fGhUZB3cJe = new XPCaowTdp1FmopcVv4();
+						fGhUZB3cJe.Qq6DSLVDEM = entryNumber;
+						fGhUZB3cJe.clvDqDgqZY = firstText;
+						fGhUZB3cJe.kKcDRic9H3 = secondText;
+						fGhUZB3cJe.g8JDkwGDWy = emptyText;
+						fGhUZB3cJe.NceDnjmhiT = thirdText;
+						fGhUZB3cJe.zvDDAA9Alf = thirdTextCopy;
+						fGhUZB3cJe.PpfDu2enrR = fourthText;
+						fGhUZB3cJe.AuADxKWZpm = attachmentNames;
+						// The attachment list is added only when the document yielded at least one
+						// file.
+						if (attachments.Count > 0)
+						{
+							fGhUZB3cJe.ranDHAXw0P.Add(attachments);
+						}
+						fGhUZB3cJe.yRLD8UJsnU = fifthText;
+						fGhUZB3cJe.uU8D9ibZ34 = sixthText;
+						OBJUYbV4TO.rwSNxAy8Zd(fGhUZB3cJe);
+						Ex0UJlljCh.Value = i;
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message.ToString());
+			}
+		}
+
+		/// <summary>
+		/// Same flow as LoadEntriesFromItems, but fields are read directly by name through
+		/// GetItemValue and vdPocDB6pV, so every field is overwritten for each document.
+		/// </summary>
+		private void LoadEntriesFromItemValues(string viewName)
+		{
+			try
+			{
+				if (OBJUYbV4TO.iehNH9yI6i() > 0)
+				{
+					OBJUYbV4TO.y0aN5yBZSR();
+				}
+				r3UofD3Ryr(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10636));
+				if ((object)JYnUTGOmiX != null)
+				{
+					e listUpdater = new e();
+					listUpdater.au = this;
+					NotesView view = JYnUTGOmiX.GetView(viewName);
+					NotesViewEntryCollection allEntries = view.AllEntries;
+					string emptyText = "";
+					string thirdText = "";
+					string additionalText = "";
+					string secondText = "";
+					string alternateText = "";
+					string attachmentNames = "";
+					string emptyColumnText = "";
+					string firstText = "";
+					string fifthText = "";
+					string sixthText = "";
+					int entryNumber = 0;
+					List<AttachmentList> attachments = new List<AttachmentList>();
+					if (allEntries.Count > 100)
+					{
+						Ex0UJlljCh.Maximum = allEntries.Count;
+					}
+					// 1-based, as in LoadEntriesFromItems.
+					for (int i = 1; i <= allEntries.Count; i++)
+					{
+						attachmentNames = "";
+						NotesViewEntry entry = allEntries.GetNthEntry(i);
+						NotesDocument document = entry.Document;
+						firstText = vdPocDB6pV(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10556)));
+						alternateText = vdPocDB6pV(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10646)));
+						secondText = vdPocDB6pV(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10576)));
+						thirdText = vdPocDB6pV(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11280)));
+						additionalText = vdPocDB6pV(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11412)));
+						fifthText = vdPocDB6pV(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11336)));
+						sixthText = vdPocDB6pV(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11366)));
+						attachments = new List<AttachmentList>();
+						if (document.HasEmbedded)
+						{
+							object[] documentItems = (object[])document.Items;
+							foreach (NotesItem attachmentItem in documentItems)
+							{
+								if (attachmentItem.Name.Equals(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11392)))
+								{
+									object[] values = (object[])attachmentItem.Values;
+									attachmentNames = attachmentNames + values[0].ToString() + eESAOUZPq7wkSQeyYb.J9oaEFTGhk(7908);
+									string fileName = values[0].ToString();
+									// Per-entry subfolder, as in LoadEntriesFromItems.
+									string folder = KiDUPMRVij + i.ToString();
+									Directory.CreateDirectory(folder);
+									string filePath = folder + eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11406) + Path.GetFileName(fileName);
+									AttachmentList attachment = new AttachmentList();
+									attachment.fileName = fileName;
+									attachment.filepath = filePath;
+									attachments.Add(attachment);
+									((NotesEmbeddedObject)document.GetAttachment(values[0].ToString())).ExtractFile(filePath);
+								}
+							}
+						}
+						entryNumber++;
+						listUpdater.lvi = new ListViewItem(entryNumber.ToString());
+						listUpdater.lvi.SubItems.Add(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10636));
+						listUpdater.lvi.SubItems.Add(firstText);
+						listUpdater.lvi.SubItems.Add(alternateText);
+						listUpdater.lvi.SubItems.Add(secondText);
+						// emptyColumnText is never assigned here, so this column and NceDnjmhiT
+						// stay empty.
+						listUpdater.lvi.SubItems.Add(emptyColumnText);
+						listUpdater.lvi.SubItems.Add(attachmentNames);
+						JSUUFHrLxI.Invoke(new MethodInvoker(listUpdater.av));
+						JSUUFHrLxI.Invoke(new MethodInvoker(ch3oMl1pEq));
+						fGhUZB3cJe = new XPCaowTdp1FmopcVv4();
+						fGhUZB3cJe.Qq6DSLVDEM = entryNumber;
+						fGhUZB3cJe.clvDqDgqZY = firstText;
+						fGhUZB3cJe.aLxD2I7IZU = alternateText;
+						fGhUZB3cJe.kKcDRic9H3 = secondText;
+						fGhUZB3cJe.g8JDkwGDWy = emptyText;
+						fGhUZB3cJe.NceDnjmhiT = emptyColumnText;
+						fGhUZB3cJe.zvDDAA9Alf = thirdText;
+						fGhUZB3cJe.PpfDu2enrR = additionalText;
+						fGhUZB3cJe.AuADxKWZpm = attachmentNames;
+						if (attachments.Count > 0)
+						{
+							fGhUZB3cJe.ranDHAXw0P.Add(attachments);
+						}
+						fGhUZB3cJe.yRLD8UJsnU = fifthText;
+						fGhUZB3cJe.uU8D9ibZ34 = sixthText;
+						OBJUYbV4TO.rwSNxAy8Zd(fGhUZB3cJe);
+						Ex0UJlljCh.Value = i;
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message.ToString());
+			}
+		}
+	}
+}
