@@ -4,8 +4,9 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using Domino;
+using Hsw37Pfxi8skIDwl7o;
+using MailModel;
 using ListViewExtensions;
-using NSFtoPSTConverter.scheduling;
 
 namespace NSFtoPSTConverter
 {
@@ -23,11 +24,11 @@ namespace NSFtoPSTConverter
             List<AttachmentList> attachmentLists;
             try
             {
-                if (_dbObj.RowCount() > 0)
+                if (_dbObj.GetCount() > 0)
                 {
-                    _dbObj.DeleteAllRecords();
+                    _dbObj.RemoveTop();
                 }
-                updateStatus(Constants.Configpath.GetString(10532));
+                updateStatus(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10532));
                 if (_db != null)
                 {
                     view = _db.GetView(key);
@@ -35,10 +36,10 @@ namespace NSFtoPSTConverter
                     attachmentLists = new List<AttachmentList>();
                     var allEntries = view.AllEntries;
                     // The progress maximum is only raised for more than 100 entries. With fewer,
-                    // the bar keeps its existing maximum, and progress.Value = curEntryIdx must
+                    // the bar keeps its existing maximum, and ProgressBar.Value = curEntryIdx must
                     // stay within it or the assignment throws.
                     if (allEntries.Count > 100)
-                        progress.Maximum = allEntries.Count;
+                        ProgressBar.Maximum = allEntries.Count;
 
                     // Domino collections are 1-based, so the index runs from 1 to Count inclusive.
                     // The same index names the attachment folder, fills the first list column and
@@ -58,14 +59,14 @@ namespace NSFtoPSTConverter
                             if (v2Entry != null)
                             {
                                 var v2Doc = v2Entry.Document;
-                                var notesItem = v2Doc.GetFirstItem(Constants.Configpath.GetString(11438));
+                                var notesItem = v2Doc.GetFirstItem(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11438));
                                 unNoText = string.Concat("");
                                 if (notesItem != null)
                                 {
                                     var notesMimeEntity = notesItem.GetMIMEEntity();
                                     if (notesMimeEntity != null)
                                     {
-                                        if (notesMimeEntity.ContentType.ToString() == Constants.Configpath.GetString(2598))
+                                        if (notesMimeEntity.ContentType.ToString() == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(2598))
                                         {
                                             NotesMIMEEntity nextSib;
                                             // Walks the MIME tree depth-first: first child, else
@@ -79,38 +80,38 @@ namespace NSFtoPSTConverter
                                                 // parts are appended to unNoText and HTML parts to
                                                 // htmlBody, so a multipart body with several parts
                                                 // of one kind is joined in tree order.
-                                                if (child.Encoding.ToString() == Constants.Configpath.GetString(12780))
+                                                if (child.Encoding.ToString() == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12780))
                                                 {
-                                                    if (child.ContentSubType.ToString() == Constants.Configpath.GetString(12804))
+                                                    if (child.ContentSubType.ToString() == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12804))
                                                     {
                                                         unNoHtml = child.ContentAsText;
                                                         unNoHtml = Base64Decode(unNoHtml);
-                                                        unNoHtml = unNoHtml.Replace(Constants.Configpath.GetString(12816), Constants.Configpath.GetString(12826));
+                                                        unNoHtml = unNoHtml.Replace(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12816), eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12826));
                                                         // The first replace must run before this one,
                                                         // because this removes the replacement value when a
                                                         // newline follows it.
-                                                        unNoHtml = unNoHtml.Replace(Constants.Configpath.GetString(12826) + Environment.NewLine, "");
+                                                        unNoHtml = unNoHtml.Replace(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12826) + Environment.NewLine, "");
 
                                                         unNoText += unNoHtml;
                                                     }
                                                     else
                                                     {
-                                                        if (child.ContentSubType.ToString() == Constants.Configpath.GetString(12832))
+                                                        if (child.ContentSubType.ToString() == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12832))
                                                         {
                                                             unNoHtml = child.ContentAsText;
                                                             htmlBody += Base64Decode(unNoHtml);
                                                         }
                                                     }
                                                 }
-                                                else if (child.ContentSubType.ToString() == Constants.Configpath.GetString(12804))
+                                                else if (child.ContentSubType.ToString() == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12804))
                                                 {
                                                     unNoHtml = child.ContentAsText;
-                                                    unNoHtml = unNoHtml.Replace(Constants.Configpath.GetString(12816), Constants.Configpath.GetString(12826));
-                                                    unNoHtml = unNoHtml.Replace(Constants.Configpath.GetString(12826) + Environment.NewLine, "");
+                                                    unNoHtml = unNoHtml.Replace(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12816), eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12826));
+                                                    unNoHtml = unNoHtml.Replace(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12826) + Environment.NewLine, "");
 
                                                     unNoText += unNoHtml;
                                                 }
-                                                else if (child.ContentSubType.ToString() == Constants.Configpath.GetString(12832))
+                                                else if (child.ContentSubType.ToString() == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12832))
                                                 {
                                                     htmlBody += child.ContentAsText;
                                                 }
@@ -131,27 +132,27 @@ namespace NSFtoPSTConverter
                                         }
                                         else
                                         {
-                                            if (notesMimeEntity.Encoding.ToString() == Constants.Configpath.GetString(12780))
+                                            if (notesMimeEntity.Encoding.ToString() == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12780))
                                             {
                                                 // A part that is not valid base64 makes
                                                 // Convert.FromBase64String throw. The empty catch
                                                 // then leaves the body as it was before this part.
                                                 try
                                                 {
-                                                    if (notesMimeEntity.ContentSubType.ToString() == Constants.Configpath.GetString(12804))
+                                                    if (notesMimeEntity.ContentSubType.ToString() == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12804))
                                                     {
                                                         unNoHtml = notesMimeEntity.ContentAsText;
                                                         unNoHtml = Base64Decode(unNoHtml);
-                                                        unNoHtml = unNoHtml.Replace(Constants.Configpath.GetString(12816), Constants.Configpath.GetString(12826));
+                                                        unNoHtml = unNoHtml.Replace(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12816), eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12826));
                                                         // This path strips a different configured string
                                                         // from the text than the multipart path does.
-                                                        unNoHtml = unNoHtml.Replace(Constants.Configpath.GetString(12846), "");
+                                                        unNoHtml = unNoHtml.Replace(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12846), "");
 
                                                         unNoText += unNoHtml;
                                                     }
                                                     else
                                                     {
-                                                        if (notesMimeEntity.ContentSubType.ToString() == Constants.Configpath.GetString(12832))
+                                                        if (notesMimeEntity.ContentSubType.ToString() == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12832))
                                                         {
                                                             unNoHtml = notesMimeEntity.ContentAsText;
                                                             htmlBody += Base64Decode(unNoHtml);
@@ -168,11 +169,11 @@ namespace NSFtoPSTConverter
                                                 {
                                                     // In the non-multipart, non-base64 case the text
                                                     // part replaces unNoText instead of being appended.
-                                                    if (notesMimeEntity.ContentSubType.ToString() == Constants.Configpath.GetString(12804))
+                                                    if (notesMimeEntity.ContentSubType.ToString() == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12804))
                                                         unNoText = notesMimeEntity.ContentAsText;
                                                     else
                                                     {
-                                                        if (notesMimeEntity.ContentSubType.ToString() == Constants.Configpath.GetString(12832))
+                                                        if (notesMimeEntity.ContentSubType.ToString() == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12832))
                                                             htmlBody += notesMimeEntity.ContentAsText;
                                                     }
                                                 }
@@ -215,31 +216,31 @@ namespace NSFtoPSTConverter
                             try
                             {
                                 var doc = entry.Document;
-                                sendercn = FormCN(doc.GetItemValue(Constants.Configpath.GetString(12854)));
-                                orgunit = FormCN(doc.GetItemValue(Constants.Configpath.GetString(12872)));
-                                orgunit2 = FormCN(doc.GetItemValue(Constants.Configpath.GetString(12888)));
-                                area = FormCN(doc.GetItemValue(Constants.Configpath.GetString(12904)));
-                                noteId = FormCN(doc.GetItemValue(Constants.Configpath.GetString(12930)));
-                                unitNo = FormCN(doc.GetItemValue(Constants.Configpath.GetString(12730)));
+                                sendercn = FormCN(doc.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12854)));
+                                orgunit = FormCN(doc.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12872)));
+                                orgunit2 = FormCN(doc.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12888)));
+                                area = FormCN(doc.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12904)));
+                                noteId = FormCN(doc.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12930)));
+                                unitNo = FormCN(doc.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12730)));
                                 // classNo defaults to one configured value and switches to another
                                 // once the document has embedded objects, even if no attachment is
                                 // extracted.
-                                classNo = Constants.Configpath.GetString(12942);
+                                classNo = eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12942);
                                 formType = "";
                                 // Resetting the list per entry keeps one entry's attachments out
                                 // of the next entry's record.
                                 attachmentLists = new List<AttachmentList>();
                                 if (doc.HasEmbedded)
                                 {
-                                    classNo = Constants.Configpath.GetString(12956);
+                                    classNo = eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12956);
                                     var items = (object[])doc.Items;
                                     foreach (NotesItem item in items)
                                     {
-                                        if (!item.Name.Equals(Constants.Configpath.GetString(11392))) continue;
+                                        if (!item.Name.Equals(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11392))) continue;
                                         var values = (object[])item.Values;
                                         // formType collects every attachment name, each followed
                                         // by a configured separator.
-                                        formType = formType + values[0] + Constants.Configpath.GetString(7908);
+                                        formType = formType + values[0] + eESAOUZPq7wkSQeyYb.J9oaEFTGhk(7908);
                                         var oldName = values[0].ToString();
                                         // The folder is _fileName plus the index, with no
                                         // separator. Entry 1 with _fileName "out" gives "out1".
@@ -247,7 +248,7 @@ namespace NSFtoPSTConverter
 
                                         Directory.CreateDirectory(attchDirectory);
 
-                                        var Filepath = attchDirectory + Constants.Configpath.GetString(11406) + values[0];
+                                        var Filepath = attchDirectory + eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11406) + values[0];
                                         // Skips names such as "..\x" whose full path leaves the
                                         // entry folder, before anything is recorded or written.
                                         if (!IsInsideFolder(attchDirectory, Filepath)) continue;
@@ -269,7 +270,7 @@ namespace NSFtoPSTConverter
                         }
                         entry = null;
                         var lvi = new ListViewItem(curEntryIdx.ToString());
-                        lvi.SubItems.Add(Constants.Configpath.GetString(10532));
+                        lvi.SubItems.Add(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10532));
                         lvi.SubItems.Add(noteId);
                         lvi.SubItems.Add(orgunit);
                         lvi.SubItems.Add(sendercn);
@@ -277,29 +278,29 @@ namespace NSFtoPSTConverter
                         lvi.SubItems.Add(classNo);
                         // The list view is updated through Invoke because this method may run off
                         // the UI thread. The progress bar below is set directly, without Invoke.
-                        DataListView.Invoke(new MethodInvoker(() => DataListView.Items.Add(lvi)));
-                        DataListView.Invoke(new MethodInvoker(() => DataListView.LastAutoAdjustColmn()));
+                        MessageList.Invoke(new MethodInvoker(() => MessageList.Items.Add(lvi)));
+                        MessageList.Invoke(new MethodInvoker(() => MessageList.LastAutoAdjustColmn()));
 
-                        _upBean = new UpWardListBean();
-                        _upBean.sno = curEntryIdx;
-                        _upBean.noteId = noteId;
-                        _upBean.orgunit = orgunit;
-                        _upBean.orgNO = orgunit2;
-                        _upBean.sendercn = sendercn;
-                        _upBean.area = area;
-                        _upBean.unitNo = unitNo;
-                        _upBean.messageBody = messageBody;
-                        _upBean.messageBodyHtml = messageBodyHtml;
-                        _upBean.formType = formType;
+                        _upBean = new MailItem();
+                        _upBean.Index = curEntryIdx;
+                        _upBean.SentDate = noteId;
+                        _upBean.Category = orgunit;
+                        _upBean.Url = orgunit2;
+                        _upBean.Title = sendercn;
+                        _upBean.Cc = area;
+                        _upBean.Code = unitNo;
+                        _upBean.Body = messageBody;
+                        _upBean.Source = messageBodyHtml;
+                        _upBean.Tags = formType;
                         if (attachmentLists.Count > 0)
                         {
                             // The whole per-entry list goes in as one element of _fileBeans, and
                             // only when it is non-empty.
-                            _upBean._fileBeans.Add(attachmentLists);
+                            _upBean.AttachmentGroups.Add(attachmentLists);
                         }
-                        _dbObj.saveProdbDataList(_upBean);
+                        _dbObj.Push(_upBean);
 
-                        progress.Value = curEntryIdx;
+                        ProgressBar.Value = curEntryIdx;
                     }
                 }
             }
@@ -342,13 +343,13 @@ namespace NSFtoPSTConverter
             var messageBody = "";
             for (child = mimeEntity.GetFirstChildEntity(); child != null; child = notesMimeEntity)
             {
-                if (child.ContentSubType == Constants.Configpath.GetString(12832))
+                if (child.ContentSubType == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12832))
                 {
-                    messageBody = messageBody + child.ContentAsText + Constants.Configpath.GetString(22);
+                    messageBody = messageBody + child.ContentAsText + eESAOUZPq7wkSQeyYb.J9oaEFTGhk(22);
                 }
-                if (messageBody == "" && child.ContentSubType == Constants.Configpath.GetString(12804))
+                if (messageBody == "" && child.ContentSubType == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12804))
                 {
-                    messageBody = messageBody + child.ContentAsText + Constants.Configpath.GetString(22);
+                    messageBody = messageBody + child.ContentAsText + eESAOUZPq7wkSQeyYb.J9oaEFTGhk(22);
                 }
                 notesMimeEntity = child.GetFirstChildEntity();
                 if (notesMimeEntity == null)
@@ -380,7 +381,7 @@ namespace NSFtoPSTConverter
         /// </summary>
         private static string FormCN(object cn)
         {
-            return cn == null ? Constants.Configpath.GetString(12968) :
+            return cn == null ? eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12968) :
                 ((object[])cn)[0].ToString();
         }
     }

@@ -10,6 +10,7 @@ using System.Management;
 using System.Security.Principal;
 using System.Runtime.CompilerServices;
 using System.Net;
+using MailModel;
 
 namespace NSFtoPSTConverter
     {
@@ -22,39 +23,39 @@ namespace NSFtoPSTConverter
             string dxl = "";
             string dxl1 = "";
             fPath = System.IO.Path.GetTempPath();
-            LblAttch.Text = "";
-            DocumentStructure doc = null;
+            SizeLabel.Text = "";
+            MailItem doc = null;
             string filename;
             string Content = "";
             string Content1 = "";
             string Content2 = "";
-            lstAttch.Items.Clear();
-            if (resultsListView.SelectedItems.Count > 0)
+            ItemList.Items.Clear();
+            if (MessageList.SelectedItems.Count > 0)
                 {
-                ListViewItem first = resultsListView.SelectedItems[0];
+                ListViewItem first = MessageList.SelectedItems[0];
                 DocID = Convert.ToInt32(first.SubItems[0].Text);
                 Content2 = first.SubItems[1].Text;
                 if (DocID > 0)
                     {
-                    for (int i = 0; i < Docs.Count(); i++)
+                    for (int i = 0; i < _dbObj.GetCount(); i++)
                         {
-                        doc = Docs.GetDocument(i);
-                        if (doc.DocID == DocID)
+                        doc = _dbObj.GetAt(i);
+                        if (doc.Index == DocID)
                             {
-                            if (doc.AttachList != null)
+                            if (doc.Tags != null)
                                 {
-                                LblAttch.Text = doc.AttachList;
-                                Content1 = doc.AttachList;
+                                SizeLabel.Text = doc.Tags;
+                                Content1 = doc.Tags;
                                 }
                             else
                                 {
-                                LblAttch.Text = "";
+                                SizeLabel.Text = "";
                                 Content1 = "";
                                 }
                             if (Content2 == "Stickynotes")
                                 {
                                 filename = "";
-                                filename = filename + "Date: " + doc.NotesDate + System.Environment.NewLine;
+                                filename = filename + "Date: " + doc.SentDate + System.Environment.NewLine;
                                 filename = filename + "Title: " + doc.Title + System.Environment.NewLine;
                                 filename = filename + "Category: " + doc.Category + System.Environment.NewLine;
                                 if (Content1 != "")
@@ -64,15 +65,15 @@ namespace NSFtoPSTConverter
                                 filename = filename + System.Environment.NewLine;
                                 try
                                     {
-                                    if (doc.RAODocumentAttachedList.Count > 0)
+                                    if (doc.AttachmentGroups.Count > 0)
                                         {
                                         List<List<AttachmentList>> attachLists = new List<List<AttachmentList>>();
-                                        attachLists = doc.RAODocumentAttachedList;
+                                        attachLists = doc.AttachmentGroups;
                                         foreach (List<AttachmentList> list in attachLists)
                                             {
                                             foreach (AttachmentList item in list)
                                                 {
-                                                lstAttch.Items.Add(item.fileName, ImageList.AddFileIcon(item.filepath));
+                                                ItemList.Items.Add(item.fileName, ImageList.AddFileIcon(item.filepath));
                                                 }
                                             }
                                         }
@@ -80,15 +81,15 @@ namespace NSFtoPSTConverter
                                 catch (Exception ex)
                                     {
                                     }
-                                lblFrFld.Text = doc.NotesDate;
-                                lblTtxt.Text = doc.Category;
-                                lblCc.Text = doc.CopyTo;
-                                textBody.Text = filename;
-                                dxl = doc.Core;
-                                dxl1 = doc.original;
-                                tabViewer.SelectedTab = tabCore;
+                                DateLabel.Text = doc.SentDate;
+                                StatusLabel.Text = doc.Category;
+                                FolderLabel.Text = doc.Cc;
+                                LogBox.Text = filename;
+                                dxl = doc.Source;
+                                dxl1 = doc.Body;
+                                MainTabs.SelectedTab = PreviewPage;
                                 dxl = dxl.Replace("\r\n", "<br />");
-                                textBody.Text += dxl1;
+                                LogBox.Text += dxl1;
                                 String file = fPath + "\\Core.html";
                                 StreamWriter S_Core = new StreamWriter(file);
                                 if (dxl != null)
@@ -111,28 +112,28 @@ namespace NSFtoPSTConverter
                                     if (dxl1 == "")
                                         {
                                         dxl1 = strip_final_html(dxl);
-                                        textBody.Text += dxl1;
+                                        LogBox.Text += dxl1;
                                         }
                                     S_Core.Write(dxl);
                                     }
                                 S_Core.Close();
                                 if (dxl == "")
                                     {
-                                    tabViewer.SelectedTab = tabBrowser;
+                                    MainTabs.SelectedTab = LogPage;
                                     }
                                 if (System.IO.File.Exists(file))
                                     {
-                                    browser.Url = new System.Uri(file);
+                                    PreviewBrowser.Url = new System.Uri(file);
                                     }
                                 }
                             else if (Content2 == "Mail")
                                 {
                                 filename = "";
-                                filename = filename + "Date: " + doc.NotesDate + System.Environment.NewLine;
+                                filename = filename + "Date: " + doc.SentDate + System.Environment.NewLine;
                                 filename = filename + "Category: " + doc.Category + System.Environment.NewLine;
-                                filename = filename + "Shared: " + doc.Shared + System.Environment.NewLine;
-                                filename = filename + "File Link: " + doc.FileLink + System.Environment.NewLine;
-                                filename = filename + "File Path: " + doc.FilePath + System.Environment.NewLine;
+                                filename = filename + "Shared: " + doc.Sensitivity + System.Environment.NewLine;
+                                filename = filename + "File Link: " + doc.Url + System.Environment.NewLine;
+                                filename = filename + "File Path: " + doc.FolderPath + System.Environment.NewLine;
                                 if (Content1 != "")
                                     {
                                     filename = filename + "Attached Files: " + Content1 + System.Environment.NewLine;
@@ -140,11 +141,11 @@ namespace NSFtoPSTConverter
                                 filename += System.Environment.NewLine;
                                 Content += "<html><head><meta charset=\"utf-8\"></head><body>";
                                 Content += "<h3>Mail Details</h3>";
-                                Content = Content + "<p> Date: " + WebUtility.HtmlEncode(doc.NotesDate) + "</p>";
+                                Content = Content + "<p> Date: " + WebUtility.HtmlEncode(doc.SentDate) + "</p>";
                                 Content = Content + "<p> Category: " + WebUtility.HtmlEncode(doc.Category) + "</p>";
-                                Content = Content + "<p> Shared: " + WebUtility.HtmlEncode(doc.Shared) + "</p>";
-                                Content = Content + "<p> File Link: " + WebUtility.HtmlEncode(doc.FileLink) + "</p>";
-                                Content = Content + "<p> File Path: " + WebUtility.HtmlEncode(doc.FilePath) + "</p>";
+                                Content = Content + "<p> Shared: " + WebUtility.HtmlEncode(doc.Sensitivity) + "</p>";
+                                Content = Content + "<p> File Link: " + WebUtility.HtmlEncode(doc.Url) + "</p>";
+                                Content = Content + "<p> File Path: " + WebUtility.HtmlEncode(doc.FolderPath) + "</p>";
                                 if (Content1 != "")
                                     {
                                     Content = Content + "Attached Files: " + WebUtility.HtmlEncode(Content1) + "</p>";
@@ -152,15 +153,15 @@ namespace NSFtoPSTConverter
                                 Content += "</p>";
                                 try
                                     {
-                                    if (doc.RAODocumentAttachedList.Count > 0)
+                                    if (doc.AttachmentGroups.Count > 0)
                                         {
                                         List<List<AttachmentList>> attachLists = new List<List<AttachmentList>>();
-                                        attachLists = doc.RAODocumentAttachedList;
+                                        attachLists = doc.AttachmentGroups;
                                         foreach (List<AttachmentList> list in attachLists)
                                             {
                                             foreach (AttachmentList item in list)
                                                 {
-                                                lstAttch.Items.Add(item.fileName, ImageList.AddFileIcon(item.filepath));
+                                                ItemList.Items.Add(item.fileName, ImageList.AddFileIcon(item.filepath));
                                                 }
                                             }
                                         }
@@ -168,54 +169,54 @@ namespace NSFtoPSTConverter
                                 catch (Exception ex)
                                     {
                                     }
-                                lblFrFld.Text = doc.NotesDate;
-                                lblTtxt.Text = doc.Category;
-                                lblCc.Text = doc.FileLink;
-                                textBody.Text = filename;
-                                dxl = doc.Core;
-                                dxl1 = doc.original;
-                                tabViewer.SelectedTab = tabCore;
+                                DateLabel.Text = doc.SentDate;
+                                StatusLabel.Text = doc.Category;
+                                FolderLabel.Text = doc.Url;
+                                LogBox.Text = filename;
+                                dxl = doc.Source;
+                                dxl1 = doc.Body;
+                                MainTabs.SelectedTab = PreviewPage;
                                 String file2 = fPath + "\\Core.html";
                                 StreamWriter S_Email = new StreamWriter(file2);
                                 S_Email.Write(Content);
                                 S_Email.Close();
                                 if (System.IO.File.Exists(file2))
                                     {
-                                    browser.Url = new System.Uri(file2);
+                                    PreviewBrowser.Url = new System.Uri(file2);
                                     }
                                 }
                             else if (Content2 == "Document")
                                 {
                                 filename = "";
-                                filename = filename + "Date: " + doc.NotesDate + System.Environment.NewLine;
+                                filename = filename + "Date: " + doc.SentDate + System.Environment.NewLine;
                                 filename = filename + "Category: " + doc.Category + System.Environment.NewLine;
-                                filename = filename + "File Link: " + doc.FileLink + System.Environment.NewLine;
-                                filename = filename + "Path: " + doc.FilePath + System.Environment.NewLine;
+                                filename = filename + "File Link: " + doc.Url + System.Environment.NewLine;
+                                filename = filename + "Path: " + doc.FolderPath + System.Environment.NewLine;
                                 if (Content1 != "")
                                     {
                                     filename = filename + "Attached Files: " + Content1 + System.Environment.NewLine;
                                     }
                                 Content += "<html><head><meta charset=\"utf-8\"></head><body>";
                                 Content += "<h3>Document Details</h3>";
-                                Content = Content + "<p> Document Date: " + WebUtility.HtmlEncode(doc.NotesDate) + "</p>";
+                                Content = Content + "<p> Document Date: " + WebUtility.HtmlEncode(doc.SentDate) + "</p>";
                                 Content = Content + "<p> Category: " + WebUtility.HtmlEncode(doc.Category) + "</p>";
-                                Content = Content + "<p> File Link: " + WebUtility.HtmlEncode(doc.FileLink) + "</p>";
-                                Content = Content + "<p> Path: " + WebUtility.HtmlEncode(doc.FilePath) + "</p>";
+                                Content = Content + "<p> File Link: " + WebUtility.HtmlEncode(doc.Url) + "</p>";
+                                Content = Content + "<p> Path: " + WebUtility.HtmlEncode(doc.FolderPath) + "</p>";
                                 if (Content1 != "")
                                     {
                                     Content = Content + "<p> Attached Files: " + WebUtility.HtmlEncode(Content1) + "</p>";
                                     }
                                 try
                                     {
-                                    if (doc.RAODocumentAttachedList.Count > 0)
+                                    if (doc.AttachmentGroups.Count > 0)
                                         {
                                         List<List<AttachmentList>> attachLists = new List<List<AttachmentList>>();
-                                        attachLists = doc.RAODocumentAttachedList;
+                                        attachLists = doc.AttachmentGroups;
                                         foreach (List<AttachmentList> list in attachLists)
                                             {
                                             foreach (AttachmentList item in list)
                                                 {
-                                                lstAttch.Items.Add(item.fileName, ImageList.AddFileIcon(item.filepath));
+                                                ItemList.Items.Add(item.fileName, ImageList.AddFileIcon(item.filepath));
                                                 }
                                             }
                                         }
@@ -224,663 +225,663 @@ namespace NSFtoPSTConverter
                                     {
                                     }
                                 filename += System.Environment.NewLine;
-                                lblFrFld.Text = doc.NotesDate;
-                                lblTtxt.Text = doc.Category;
-                                lblCc.Text = doc.FileLink;
-                                textBody.Text = filename;
-                                dxl = doc.Core;
-                                dxl1 = doc.original;
-                                tabViewer.SelectedTab = tabBrowser;
+                                DateLabel.Text = doc.SentDate;
+                                StatusLabel.Text = doc.Category;
+                                FolderLabel.Text = doc.Url;
+                                LogBox.Text = filename;
+                                dxl = doc.Source;
+                                dxl1 = doc.Body;
+                                MainTabs.SelectedTab = LogPage;
                                 String file3 = fPath + "\\Core.html";
                                 StreamWriter S_Document = new StreamWriter(file3);
                                 S_Document.Write(Content);
                                 S_Document.Close();
                                 if (System.IO.File.Exists(file3))
                                     {
-                                    browser.Url = new System.Uri(file3);
+                                    PreviewBrowser.Url = new System.Uri(file3);
                                     }
                                 }
                             else if (Content2 == "MainDocument")
                                 {
                                 filename = "";
-                                if (doc.MainDate != "")
+                                if (doc.CreatedDate != "")
                                     {
-                                    filename = filename + "Date: " + doc.MainDate + System.Environment.NewLine;
+                                    filename = filename + "Date: " + doc.CreatedDate + System.Environment.NewLine;
                                     }
-                                if (doc.FTDDate != "")
+                                if (doc.ModifiedDate != "")
                                     {
-                                    filename = filename + "FTDDate: " + doc.FTDDate + System.Environment.NewLine;
+                                    filename = filename + "FTDDate: " + doc.ModifiedDate + System.Environment.NewLine;
                                     }
-                                if (doc.MainTitle != "")
+                                if (doc.Subject != "")
                                     {
-                                    filename = filename + "Title: " + doc.MainTitle + System.Environment.NewLine;
+                                    filename = filename + "Title: " + doc.Subject + System.Environment.NewLine;
                                     }
-                                if (doc.MainCategory != "")
+                                if (doc.Keywords != "")
                                     {
-                                    filename = filename + "Category: " + doc.MainCategory + System.Environment.NewLine;
+                                    filename = filename + "Category: " + doc.Keywords + System.Environment.NewLine;
                                     }
-                                if (doc.MainShared != "")
+                                if (doc.Account != "")
                                     {
-                                    filename = filename + "Shared: " + doc.MainShared + System.Environment.NewLine;
+                                    filename = filename + "Shared: " + doc.Account + System.Environment.NewLine;
                                     }
-                                if (doc.NotesURL != "")
+                                if (doc.Location != "")
                                     {
-                                    filename = filename + "NotesURL: " + doc.NotesURL + System.Environment.NewLine;
+                                    filename = filename + "NotesURL: " + doc.Location + System.Environment.NewLine;
                                     }
-                                if (doc.NimTyp != "")
+                                if (doc.Kind != "")
                                     {
-                                    filename = filename + "NimTyp: " + doc.NimTyp + System.Environment.NewLine;
+                                    filename = filename + "NimTyp: " + doc.Kind + System.Environment.NewLine;
                                     }
-                                if (doc.NimSpot != "")
+                                if (doc.Target != "")
                                     {
-                                    filename = filename + "NimSpot: " + doc.NimSpot + System.Environment.NewLine;
+                                    filename = filename + "NimSpot: " + doc.Target + System.Environment.NewLine;
                                     }
-                                if (doc.NimDrt != "")
+                                if (doc.Mode != "")
                                     {
-                                    filename = filename + "NimDrt: " + doc.NimDrt + System.Environment.NewLine;
+                                    filename = filename + "NimDrt: " + doc.Mode + System.Environment.NewLine;
                                     }
-                                if (doc.NimCat != "")
+                                if (doc.Label != "")
                                     {
-                                    filename = filename + "NimCat: " + doc.NimCat + System.Environment.NewLine;
+                                    filename = filename + "NimCat: " + doc.Label + System.Environment.NewLine;
                                     }
-                                if (doc.Property != "")
+                                if (doc.Extension != "")
                                     {
-                                    filename = filename + "Property: " + doc.Property + System.Environment.NewLine;
+                                    filename = filename + "Property: " + doc.Extension + System.Environment.NewLine;
                                     }
-                                if (doc.Deptment != "")
+                                if (doc.Domain != "")
                                     {
-                                    filename = filename + "Deptment: " + doc.Deptment + System.Environment.NewLine;
+                                    filename = filename + "Deptment: " + doc.Domain + System.Environment.NewLine;
                                     }
-                                if (doc.Div != "")
+                                if (doc.Root != "")
                                     {
-                                    filename = filename + "Div: " + doc.Div + System.Environment.NewLine;
+                                    filename = filename + "Div: " + doc.Root + System.Environment.NewLine;
                                     }
-                                if (doc.keys != "")
+                                if (doc.Key != "")
                                     {
-                                    filename = filename + "keys: " + doc.keys + System.Environment.NewLine;
+                                    filename = filename + "keys: " + doc.Key + System.Environment.NewLine;
                                     }
-                                if (doc.keyryp != "")
+                                if (doc.Secret != "")
                                     {
-                                    filename = filename + "keyryp: " + doc.keyryp + System.Environment.NewLine;
+                                    filename = filename + "keyryp: " + doc.Secret + System.Environment.NewLine;
                                     }
-                                if (doc.scriptur != "")
+                                if (doc.Note != "")
                                     {
-                                    filename = filename + "scriptur: " + doc.scriptur + System.Environment.NewLine;
+                                    filename = filename + "scriptur: " + doc.Note + System.Environment.NewLine;
                                     }
-                                if (doc.Uniqu != "")
+                                if (doc.Uid != "")
                                     {
-                                    filename = filename + "Uniqu: " + doc.Uniqu + System.Environment.NewLine;
+                                    filename = filename + "Uniqu: " + doc.Uid + System.Environment.NewLine;
                                     }
-                                if (doc.NameP != "")
+                                if (doc.UserName != "")
                                     {
-                                    filename = filename + "NameP: " + doc.NameP + System.Environment.NewLine;
+                                    filename = filename + "NameP: " + doc.UserName + System.Environment.NewLine;
                                     }
-                                if (doc.thatMy != "")
+                                if (doc.Parent != "")
                                     {
-                                    filename = filename + "thatMy: " + doc.thatMy + System.Environment.NewLine;
+                                    filename = filename + "thatMy: " + doc.Parent + System.Environment.NewLine;
                                     }
-                                if (doc.Medo != "")
+                                if (doc.MimeType != "")
                                     {
-                                    filename = filename + "Medo: " + doc.Medo + System.Environment.NewLine;
+                                    filename = filename + "Medo: " + doc.MimeType + System.Environment.NewLine;
                                     }
-                                if (doc.Seasontx != "")
+                                if (doc.Timezone != "")
                                     {
-                                    filename = filename + "Medo: " + doc.Seasontx + System.Environment.NewLine;
+                                    filename = filename + "Medo: " + doc.Timezone + System.Environment.NewLine;
                                     }
-                                if (doc.Formr != "")
+                                if (doc.Format != "")
                                     {
-                                    filename = filename + "Formr: " + doc.Formr + System.Environment.NewLine;
+                                    filename = filename + "Formr: " + doc.Format + System.Environment.NewLine;
                                     }
-                                if (doc.RefrOn != "")
+                                if (doc.ReplyTo != "")
                                     {
-                                    filename = filename + "RefrOn: " + doc.RefrOn + System.Environment.NewLine;
+                                    filename = filename + "RefrOn: " + doc.ReplyTo + System.Environment.NewLine;
                                     }
-                                if (doc.NimFTD != "")
+                                if (doc.Protocol != "")
                                     {
-                                    filename = filename + "NimFTD: " + doc.NimFTD + System.Environment.NewLine;
+                                    filename = filename + "NimFTD: " + doc.Protocol + System.Environment.NewLine;
                                     }
-                                if (doc.Priordel != "")
+                                if (doc.Priority != "")
                                     {
-                                    filename = filename + "Priordel: " + doc.Priordel + System.Environment.NewLine;
+                                    filename = filename + "Priordel: " + doc.Priority + System.Environment.NewLine;
                                     }
-                                if (doc.NimTime != "")
+                                if (doc.Revision != "")
                                     {
-                                    filename = filename + "NimTime: " + doc.NimTime + System.Environment.NewLine;
+                                    filename = filename + "NimTime: " + doc.Revision + System.Environment.NewLine;
                                     }
-                                if (doc.Compan != "")
+                                if (doc.Organizer != "")
                                     {
-                                    filename = filename + "Compan: " + doc.Compan + System.Environment.NewLine;
+                                    filename = filename + "Compan: " + doc.Organizer + System.Environment.NewLine;
                                     }
-                                if (doc.NimDept != "")
+                                if (doc.Server != "")
                                     {
-                                    filename = filename + "NimDept: " + doc.NimDept + System.Environment.NewLine;
+                                    filename = filename + "NimDept: " + doc.Server + System.Environment.NewLine;
                                     }
-                                if (doc.NimManager != "")
+                                if (doc.Owner != "")
                                     {
-                                    filename = filename + "NimManager: " + doc.NimManager + System.Environment.NewLine;
+                                    filename = filename + "NimManager: " + doc.Owner + System.Environment.NewLine;
                                     }
-                                if (doc.NimThreat != "")
+                                if (doc.Importance != "")
                                     {
-                                    filename = filename + "NimThreat: " + doc.NimThreat + System.Environment.NewLine;
+                                    filename = filename + "NimThreat: " + doc.Importance + System.Environment.NewLine;
                                     }
-                                if (doc.Redund != "")
+                                if (doc.Checksum != "")
                                     {
-                                    filename = filename + "Redund: " + doc.Redund + System.Environment.NewLine;
+                                    filename = filename + "Redund: " + doc.Checksum + System.Environment.NewLine;
                                     }
-                                if (doc.NimEmFtr != "")
+                                if (doc.Encoding != "")
                                     {
-                                    filename = filename + "NimEmFtr: " + doc.NimEmFtr + System.Environment.NewLine;
+                                    filename = filename + "NimEmFtr: " + doc.Encoding + System.Environment.NewLine;
                                     }
-                                if (doc.RefrIn != "")
+                                if (doc.ConversationTopic != "")
                                     {
-                                    filename = filename + "RefrIn: " + doc.RefrIn + System.Environment.NewLine;
+                                    filename = filename + "RefrIn: " + doc.ConversationTopic + System.Environment.NewLine;
                                     }
-                                if (doc.Signor != "")
+                                if (doc.Author != "")
                                     {
-                                    filename = filename + "Signor: " + doc.Signor + System.Environment.NewLine;
+                                    filename = filename + "Signor: " + doc.Author + System.Environment.NewLine;
                                     }
-                                if (doc.Desctr != "")
+                                if (doc.Comments != "")
                                     {
-                                    filename = filename + "Desctr: " + doc.Desctr + System.Environment.NewLine;
+                                    filename = filename + "Desctr: " + doc.Comments + System.Environment.NewLine;
                                     }
-                                if (doc.Represe != "")
+                                if (doc.Recipient != "")
                                     {
-                                    filename = filename + "Represe: " + doc.Represe + System.Environment.NewLine;
+                                    filename = filename + "Represe: " + doc.Recipient + System.Environment.NewLine;
                                     }
-                                if (doc.Reminde != "")
+                                if (doc.Notes != "")
                                     {
-                                    filename = filename + "Reminde: " + doc.Reminde + System.Environment.NewLine;
+                                    filename = filename + "Reminde: " + doc.Notes + System.Environment.NewLine;
                                     }
-                                if (doc.Reminder != "")
+                                if (doc.Reason != "")
                                     {
-                                    filename = filename + "Reminder: " + doc.Reminder + System.Environment.NewLine;
+                                    filename = filename + "Reminder: " + doc.Reason + System.Environment.NewLine;
                                     }
-                                if (doc.NimAlert != "")
+                                if (doc.Flags != "")
                                     {
-                                    filename = filename + "NimAlert: " + doc.NimAlert + System.Environment.NewLine;
+                                    filename = filename + "NimAlert: " + doc.Flags + System.Environment.NewLine;
                                     }
-                                if (doc.NimLife != "")
+                                if (doc.Version != "")
                                     {
-                                    filename = filename + "NimLife: " + doc.NimLife + System.Environment.NewLine;
+                                    filename = filename + "NimLife: " + doc.Version + System.Environment.NewLine;
                                     }
-                                if (doc.NimAlfrdk != "")
+                                if (doc.Status != "")
                                     {
-                                    filename = filename + "NimAlfrdk: " + doc.NimAlfrdk + System.Environment.NewLine;
+                                    filename = filename + "NimAlfrdk: " + doc.Status + System.Environment.NewLine;
                                     }
-                                if (doc.Orgnis != "")
+                                if (doc.Sender != "")
                                     {
-                                    filename = filename + "Orgnis: " + doc.Orgnis + System.Environment.NewLine;
+                                    filename = filename + "Orgnis: " + doc.Sender + System.Environment.NewLine;
                                     }
-                                if (doc.Disk_on != "")
+                                if (doc.Size != "")
                                     {
-                                    filename = filename + "Disk_on: " + doc.Disk_on + System.Environment.NewLine;
+                                    filename = filename + "Disk_on: " + doc.Size + System.Environment.NewLine;
                                     }
-                                if (doc.NimExp != "")
+                                if (doc.Token != "")
                                     {
-                                    filename = filename + "NimExp: " + doc.NimExp + System.Environment.NewLine;
+                                    filename = filename + "NimExp: " + doc.Token + System.Environment.NewLine;
                                     }
-                                if (doc.NimHis != "")
+                                if (doc.Hash != "")
                                     {
-                                    filename = filename + "NimHis: " + doc.NimHis + System.Environment.NewLine;
+                                    filename = filename + "NimHis: " + doc.Hash + System.Environment.NewLine;
                                     }
-                                if (doc.SendNumbr != "")
+                                if (doc.MessageId != "")
                                     {
-                                    filename = filename + "SendNumbr: " + doc.SendNumbr + System.Environment.NewLine;
+                                    filename = filename + "SendNumbr: " + doc.MessageId + System.Environment.NewLine;
                                     }
-                                if (doc.Extra1 != "")
+                                if (doc.Prefix != "")
                                     {
-                                    filename = filename + "Extra1: " + doc.Extra1 + System.Environment.NewLine;
+                                    filename = filename + "Extra1: " + doc.Prefix + System.Environment.NewLine;
                                     }
-                                if (doc.Extra2 != "")
+                                if (doc.Suffix != "")
                                     {
-                                    filename = filename + "Extra2: " + doc.Extra2 + System.Environment.NewLine;
+                                    filename = filename + "Extra2: " + doc.Suffix + System.Environment.NewLine;
                                     }
-                                if (doc.Extra3 != "")
+                                if (doc.Guid != "")
                                     {
-                                    filename = filename + "Extra3: " + doc.Extra3 + System.Environment.NewLine;
+                                    filename = filename + "Extra3: " + doc.Guid + System.Environment.NewLine;
                                     }
-                                if (doc.Extra4 != "")
+                                if (doc.Salt != "")
                                     {
-                                    filename = filename + "Extra4: " + doc.Extra4 + System.Environment.NewLine;
+                                    filename = filename + "Extra4: " + doc.Salt + System.Environment.NewLine;
                                     }
-                                if (doc.Extra5 != "")
+                                if (doc.Password != "")
                                     {
-                                    filename = filename + "Extra5: " + doc.Extra5 + System.Environment.NewLine;
+                                    filename = filename + "Extra5: " + doc.Password + System.Environment.NewLine;
                                     }
-                                if (doc.Extra6 != "")
+                                if (doc.Port != "")
                                     {
-                                    filename = filename + "Extra6: " + doc.Extra6 + System.Environment.NewLine;
+                                    filename = filename + "Extra6: " + doc.Port + System.Environment.NewLine;
                                     }
-                                textBody.Text = filename;
+                                LogBox.Text = filename;
                                 filename = "";
-                                if (doc.MainDate != "")
+                                if (doc.CreatedDate != "")
                                     {
-                                    filename = filename + "Date: " + doc.MainDate + System.Environment.NewLine;
+                                    filename = filename + "Date: " + doc.CreatedDate + System.Environment.NewLine;
                                     }
-                                if (doc.FTDDate != "")
+                                if (doc.ModifiedDate != "")
                                     {
-                                    filename = filename + "FTDDate: " + doc.FTDDate + System.Environment.NewLine;
+                                    filename = filename + "FTDDate: " + doc.ModifiedDate + System.Environment.NewLine;
                                     }
-                                if (doc.MainTitle != "")
+                                if (doc.Subject != "")
                                     {
-                                    filename = filename + "Title: " + doc.MainTitle + System.Environment.NewLine;
+                                    filename = filename + "Title: " + doc.Subject + System.Environment.NewLine;
                                     }
-                                if (doc.MainCategory != "")
+                                if (doc.Keywords != "")
                                     {
-                                    filename = filename + "Category: " + doc.MainCategory + System.Environment.NewLine;
+                                    filename = filename + "Category: " + doc.Keywords + System.Environment.NewLine;
                                     }
-                                if (doc.MainShared != "")
+                                if (doc.Account != "")
                                     {
-                                    filename = filename + "Shared: " + doc.MainShared + System.Environment.NewLine;
+                                    filename = filename + "Shared: " + doc.Account + System.Environment.NewLine;
                                     }
-                                if (doc.NotesURL != "")
+                                if (doc.Location != "")
                                     {
-                                    filename = filename + "NotesURL: " + doc.NotesURL + System.Environment.NewLine;
+                                    filename = filename + "NotesURL: " + doc.Location + System.Environment.NewLine;
                                     }
-                                if (doc.NimTyp != "")
+                                if (doc.Kind != "")
                                     {
-                                    filename = filename + "NimTyp: " + doc.NimTyp + System.Environment.NewLine;
+                                    filename = filename + "NimTyp: " + doc.Kind + System.Environment.NewLine;
                                     }
-                                if (doc.NimSpot != "")
+                                if (doc.Target != "")
                                     {
-                                    filename = filename + "NimSpot: " + doc.NimSpot + System.Environment.NewLine;
+                                    filename = filename + "NimSpot: " + doc.Target + System.Environment.NewLine;
                                     }
-                                if (doc.NimDrt != "")
+                                if (doc.Mode != "")
                                     {
-                                    filename = filename + "NimDrt: " + doc.NimDrt + System.Environment.NewLine;
+                                    filename = filename + "NimDrt: " + doc.Mode + System.Environment.NewLine;
                                     }
-                                if (doc.NimCat != "")
+                                if (doc.Label != "")
                                     {
-                                    filename = filename + "NimCat: " + doc.NimCat + System.Environment.NewLine;
+                                    filename = filename + "NimCat: " + doc.Label + System.Environment.NewLine;
                                     }
-                                if (doc.Property != "")
+                                if (doc.Extension != "")
                                     {
-                                    filename = filename + "Property: " + doc.Property + System.Environment.NewLine;
+                                    filename = filename + "Property: " + doc.Extension + System.Environment.NewLine;
                                     }
-                                if (doc.Deptment != "")
+                                if (doc.Domain != "")
                                     {
-                                    filename = filename + "Deptment: " + doc.Deptment + System.Environment.NewLine;
+                                    filename = filename + "Deptment: " + doc.Domain + System.Environment.NewLine;
                                     }
-                                if (doc.Div != "")
+                                if (doc.Root != "")
                                     {
-                                    filename = filename + "Div: " + doc.Div + System.Environment.NewLine;
+                                    filename = filename + "Div: " + doc.Root + System.Environment.NewLine;
                                     }
-                                if (doc.keys != "")
+                                if (doc.Key != "")
                                     {
-                                    filename = filename + "keys: " + doc.keys + System.Environment.NewLine;
+                                    filename = filename + "keys: " + doc.Key + System.Environment.NewLine;
                                     }
-                                if (doc.keyryp != "")
+                                if (doc.Secret != "")
                                     {
-                                    filename = filename + "keyryp: " + doc.keyryp + System.Environment.NewLine;
+                                    filename = filename + "keyryp: " + doc.Secret + System.Environment.NewLine;
                                     }
-                                if (doc.scriptur != "")
+                                if (doc.Note != "")
                                     {
-                                    filename = filename + "scriptur: " + doc.scriptur + System.Environment.NewLine;
+                                    filename = filename + "scriptur: " + doc.Note + System.Environment.NewLine;
                                     }
-                                if (doc.Uniqu != "")
+                                if (doc.Uid != "")
                                     {
-                                    filename = filename + "Uniqu: " + doc.Uniqu + System.Environment.NewLine;
+                                    filename = filename + "Uniqu: " + doc.Uid + System.Environment.NewLine;
                                     }
-                                if (doc.NameP != "")
+                                if (doc.UserName != "")
                                     {
-                                    filename = filename + "NameP: " + doc.NameP + System.Environment.NewLine;
+                                    filename = filename + "NameP: " + doc.UserName + System.Environment.NewLine;
                                     }
-                                if (doc.thatMy != "")
+                                if (doc.Parent != "")
                                     {
-                                    filename = filename + "thatMy: " + doc.thatMy + System.Environment.NewLine;
+                                    filename = filename + "thatMy: " + doc.Parent + System.Environment.NewLine;
                                     }
-                                if (doc.Medo != "")
+                                if (doc.MimeType != "")
                                     {
-                                    filename = filename + "Medo: " + doc.Medo + System.Environment.NewLine;
+                                    filename = filename + "Medo: " + doc.MimeType + System.Environment.NewLine;
                                     }
-                                if (doc.Seasontx != "")
+                                if (doc.Timezone != "")
                                     {
-                                    filename = filename + "Medo: " + doc.Seasontx + System.Environment.NewLine;
+                                    filename = filename + "Medo: " + doc.Timezone + System.Environment.NewLine;
                                     }
-                                if (doc.Formr != "")
+                                if (doc.Format != "")
                                     {
-                                    filename = filename + "Formr: " + doc.Formr + System.Environment.NewLine;
+                                    filename = filename + "Formr: " + doc.Format + System.Environment.NewLine;
                                     }
-                                if (doc.RefrOn != "")
+                                if (doc.ReplyTo != "")
                                     {
-                                    filename = filename + "RefrOn: " + doc.RefrOn + System.Environment.NewLine;
+                                    filename = filename + "RefrOn: " + doc.ReplyTo + System.Environment.NewLine;
                                     }
-                                if (doc.NimFTD != "")
+                                if (doc.Protocol != "")
                                     {
-                                    filename = filename + "NimFTD: " + doc.NimFTD + System.Environment.NewLine;
+                                    filename = filename + "NimFTD: " + doc.Protocol + System.Environment.NewLine;
                                     }
-                                if (doc.Priordel != "")
+                                if (doc.Priority != "")
                                     {
-                                    filename = filename + "Priordel: " + doc.Priordel + System.Environment.NewLine;
+                                    filename = filename + "Priordel: " + doc.Priority + System.Environment.NewLine;
                                     }
-                                if (doc.NimTime != "")
+                                if (doc.Revision != "")
                                     {
-                                    filename = filename + "NimTime: " + doc.NimTime + System.Environment.NewLine;
+                                    filename = filename + "NimTime: " + doc.Revision + System.Environment.NewLine;
                                     }
-                                if (doc.Compan != "")
+                                if (doc.Organizer != "")
                                     {
-                                    filename = filename + "Compan: " + doc.Compan + System.Environment.NewLine;
+                                    filename = filename + "Compan: " + doc.Organizer + System.Environment.NewLine;
                                     }
-                                if (doc.NimDept != "")
+                                if (doc.Server != "")
                                     {
-                                    filename = filename + "NimDept: " + doc.NimDept + System.Environment.NewLine;
+                                    filename = filename + "NimDept: " + doc.Server + System.Environment.NewLine;
                                     }
-                                if (doc.NimManager != "")
+                                if (doc.Owner != "")
                                     {
-                                    filename = filename + "NimManager: " + doc.NimManager + System.Environment.NewLine;
+                                    filename = filename + "NimManager: " + doc.Owner + System.Environment.NewLine;
                                     }
-                                if (doc.NimThreat != "")
+                                if (doc.Importance != "")
                                     {
-                                    filename = filename + "NimThreat: " + doc.NimThreat + System.Environment.NewLine;
+                                    filename = filename + "NimThreat: " + doc.Importance + System.Environment.NewLine;
                                     }
-                                if (doc.Redund != "")
+                                if (doc.Checksum != "")
                                     {
-                                    filename = filename + "Redund: " + doc.Redund + System.Environment.NewLine;
+                                    filename = filename + "Redund: " + doc.Checksum + System.Environment.NewLine;
                                     }
-                                if (doc.NimEmFtr != "")
+                                if (doc.Encoding != "")
                                     {
-                                    filename = filename + "NimEmFtr: " + doc.NimEmFtr + System.Environment.NewLine;
+                                    filename = filename + "NimEmFtr: " + doc.Encoding + System.Environment.NewLine;
                                     }
-                                if (doc.RefrIn != "")
+                                if (doc.ConversationTopic != "")
                                     {
-                                    filename = filename + "RefrIn: " + doc.RefrIn + System.Environment.NewLine;
+                                    filename = filename + "RefrIn: " + doc.ConversationTopic + System.Environment.NewLine;
                                     }
-                                if (doc.Signor != "")
+                                if (doc.Author != "")
                                     {
-                                    filename = filename + "Signor: " + doc.Signor + System.Environment.NewLine;
+                                    filename = filename + "Signor: " + doc.Author + System.Environment.NewLine;
                                     }
-                                if (doc.Desctr != "")
+                                if (doc.Comments != "")
                                     {
-                                    filename = filename + "Desctr: " + doc.Desctr + System.Environment.NewLine;
+                                    filename = filename + "Desctr: " + doc.Comments + System.Environment.NewLine;
                                     }
-                                if (doc.Represe != "")
+                                if (doc.Recipient != "")
                                     {
-                                    filename = filename + "Represe: " + doc.Represe + System.Environment.NewLine;
+                                    filename = filename + "Represe: " + doc.Recipient + System.Environment.NewLine;
                                     }
-                                if (doc.Reminde != "")
+                                if (doc.Notes != "")
                                     {
-                                    filename = filename + "Reminde: " + doc.Reminde + System.Environment.NewLine;
+                                    filename = filename + "Reminde: " + doc.Notes + System.Environment.NewLine;
                                     }
-                                if (doc.Reminder != "")
+                                if (doc.Reason != "")
                                     {
-                                    filename = filename + "Reminder: " + doc.Reminder + System.Environment.NewLine;
+                                    filename = filename + "Reminder: " + doc.Reason + System.Environment.NewLine;
                                     }
-                                if (doc.NimAlert != "")
+                                if (doc.Flags != "")
                                     {
-                                    filename = filename + "NimAlert: " + doc.NimAlert + System.Environment.NewLine;
+                                    filename = filename + "NimAlert: " + doc.Flags + System.Environment.NewLine;
                                     }
-                                if (doc.NimLife != "")
+                                if (doc.Version != "")
                                     {
-                                    filename = filename + "NimLife: " + doc.NimLife + System.Environment.NewLine;
+                                    filename = filename + "NimLife: " + doc.Version + System.Environment.NewLine;
                                     }
-                                if (doc.NimAlfrdk != "")
+                                if (doc.Status != "")
                                     {
-                                    filename = filename + "NimAlfrdk: " + doc.NimAlfrdk + System.Environment.NewLine;
+                                    filename = filename + "NimAlfrdk: " + doc.Status + System.Environment.NewLine;
                                     }
-                                if (doc.Orgnis != "")
+                                if (doc.Sender != "")
                                     {
-                                    filename = filename + "Orgnis: " + doc.Orgnis + System.Environment.NewLine;
+                                    filename = filename + "Orgnis: " + doc.Sender + System.Environment.NewLine;
                                     }
-                                if (doc.Disk_on != "")
+                                if (doc.Size != "")
                                     {
-                                    filename = filename + "Disk_on: " + doc.Disk_on + System.Environment.NewLine;
+                                    filename = filename + "Disk_on: " + doc.Size + System.Environment.NewLine;
                                     }
-                                if (doc.NimExp != "")
+                                if (doc.Token != "")
                                     {
-                                    filename = filename + "NimExp: " + doc.NimExp + System.Environment.NewLine;
+                                    filename = filename + "NimExp: " + doc.Token + System.Environment.NewLine;
                                     }
-                                if (doc.NimHis != "")
+                                if (doc.Hash != "")
                                     {
-                                    filename = filename + "NimHis: " + doc.NimHis + System.Environment.NewLine;
+                                    filename = filename + "NimHis: " + doc.Hash + System.Environment.NewLine;
                                     }
-                                if (doc.SendNumbr != "")
+                                if (doc.MessageId != "")
                                     {
-                                    filename = filename + "SendNumbr: " + doc.SendNumbr + System.Environment.NewLine;
+                                    filename = filename + "SendNumbr: " + doc.MessageId + System.Environment.NewLine;
                                     }
-                                if (doc.Extra1 != "")
+                                if (doc.Prefix != "")
                                     {
-                                    filename = filename + "Extra1: " + doc.Extra1 + System.Environment.NewLine;
+                                    filename = filename + "Extra1: " + doc.Prefix + System.Environment.NewLine;
                                     }
-                                if (doc.Extra2 != "")
+                                if (doc.Suffix != "")
                                     {
-                                    filename = filename + "Extra2: " + doc.Extra2 + System.Environment.NewLine;
+                                    filename = filename + "Extra2: " + doc.Suffix + System.Environment.NewLine;
                                     }
-                                if (doc.Extra3 != "")
+                                if (doc.Guid != "")
                                     {
-                                    filename = filename + "Extra3: " + doc.Extra3 + System.Environment.NewLine;
+                                    filename = filename + "Extra3: " + doc.Guid + System.Environment.NewLine;
                                     }
-                                if (doc.Extra4 != "")
+                                if (doc.Salt != "")
                                     {
-                                    filename = filename + "Extra4: " + doc.Extra4 + System.Environment.NewLine;
+                                    filename = filename + "Extra4: " + doc.Salt + System.Environment.NewLine;
                                     }
-                                if (doc.Extra5 != "")
+                                if (doc.Password != "")
                                     {
-                                    filename = filename + "Extra5: " + doc.Extra5 + System.Environment.NewLine;
+                                    filename = filename + "Extra5: " + doc.Password + System.Environment.NewLine;
                                     }
-                                if (doc.Extra6 != "")
+                                if (doc.Port != "")
                                     {
-                                    filename = filename + "Extra6: " + doc.Extra6 + System.Environment.NewLine;
+                                    filename = filename + "Extra6: " + doc.Port + System.Environment.NewLine;
                                     }
                                 Content = "<html><head><meta charset=\"utf-8\"></head><body>";
                                 Content += "<h3>Main Details</h3>";
-                                if (doc.MainDate != "")
+                                if (doc.CreatedDate != "")
                                     {
-                                    Content = Content + "<p> Date: " + WebUtility.HtmlEncode(doc.MainDate) + "</p>";
+                                    Content = Content + "<p> Date: " + WebUtility.HtmlEncode(doc.CreatedDate) + "</p>";
                                     }
-                                if (doc.FTDDate != "")
+                                if (doc.ModifiedDate != "")
                                     {
-                                    Content = Content + "<p> FTDDate: " + WebUtility.HtmlEncode(doc.FTDDate) + "</p>";
+                                    Content = Content + "<p> FTDDate: " + WebUtility.HtmlEncode(doc.ModifiedDate) + "</p>";
                                     }
-                                if (doc.MainTitle != "")
+                                if (doc.Subject != "")
                                     {
-                                    Content = Content + "<p> Title: " + WebUtility.HtmlEncode(doc.MainTitle) + "</p>";
+                                    Content = Content + "<p> Title: " + WebUtility.HtmlEncode(doc.Subject) + "</p>";
                                     }
-                                if (doc.MainCategory != "")
+                                if (doc.Keywords != "")
                                     {
-                                    Content = Content + "<p>Category: " + WebUtility.HtmlEncode(doc.MainCategory) + "</p>";
+                                    Content = Content + "<p>Category: " + WebUtility.HtmlEncode(doc.Keywords) + "</p>";
                                     }
-                                if (doc.MainShared != "")
+                                if (doc.Account != "")
                                     {
-                                    Content = Content + "<p> Shared: " + WebUtility.HtmlEncode(doc.MainShared) + "</p>";
+                                    Content = Content + "<p> Shared: " + WebUtility.HtmlEncode(doc.Account) + "</p>";
                                     }
-                                if (doc.NotesURL != "")
+                                if (doc.Location != "")
                                     {
-                                    Content = Content + "<p> NotesURL: " + WebUtility.HtmlEncode(doc.NotesURL) + "</p>";
+                                    Content = Content + "<p> NotesURL: " + WebUtility.HtmlEncode(doc.Location) + "</p>";
                                     }
-                                if (doc.NimTyp != "")
+                                if (doc.Kind != "")
                                     {
-                                    Content = Content + "<p> NimTyp: " + WebUtility.HtmlEncode(doc.NimTyp) + "</p>";
+                                    Content = Content + "<p> NimTyp: " + WebUtility.HtmlEncode(doc.Kind) + "</p>";
                                     }
-                                if (doc.NimSpot != "")
+                                if (doc.Target != "")
                                     {
-                                    Content = Content + "<p> NimSpot: " + WebUtility.HtmlEncode(doc.NimSpot) + "</p>";
+                                    Content = Content + "<p> NimSpot: " + WebUtility.HtmlEncode(doc.Target) + "</p>";
                                     }
-                                if (doc.NimDrt != "")
+                                if (doc.Mode != "")
                                     {
-                                    Content = Content + "<p> NimDrt: " + WebUtility.HtmlEncode(doc.NimDrt) + "</p>";
+                                    Content = Content + "<p> NimDrt: " + WebUtility.HtmlEncode(doc.Mode) + "</p>";
                                     }
-                                if (doc.NimCat != "")
+                                if (doc.Label != "")
                                     {
-                                    Content = Content + "<p> NimCat: " + WebUtility.HtmlEncode(doc.NimCat) + "</p>";
+                                    Content = Content + "<p> NimCat: " + WebUtility.HtmlEncode(doc.Label) + "</p>";
                                     }
-                                if (doc.Property != "")
+                                if (doc.Extension != "")
                                     {
-                                    Content = Content + "<p> Property: " + WebUtility.HtmlEncode(doc.Property) + "</p>";
+                                    Content = Content + "<p> Property: " + WebUtility.HtmlEncode(doc.Extension) + "</p>";
                                     }
-                                if (doc.Deptment != "")
+                                if (doc.Domain != "")
                                     {
-                                    Content = Content + "<p> Deptment: " + WebUtility.HtmlEncode(doc.Deptment) + "</p>";
+                                    Content = Content + "<p> Deptment: " + WebUtility.HtmlEncode(doc.Domain) + "</p>";
                                     }
-                                if (doc.Div != "")
+                                if (doc.Root != "")
                                     {
-                                    Content = Content + "<p> Div: " + WebUtility.HtmlEncode(doc.Div) + "</p>";
+                                    Content = Content + "<p> Div: " + WebUtility.HtmlEncode(doc.Root) + "</p>";
                                     }
-                                if (doc.keys != "")
+                                if (doc.Key != "")
                                     {
-                                    Content = Content + "<p> keys: " + WebUtility.HtmlEncode(doc.keys) + "</p>";
+                                    Content = Content + "<p> keys: " + WebUtility.HtmlEncode(doc.Key) + "</p>";
                                     }
-                                if (doc.keyryp != "")
+                                if (doc.Secret != "")
                                     {
-                                    Content = Content + "<p> keyryp: " + WebUtility.HtmlEncode(doc.keyryp) + "</p>";
+                                    Content = Content + "<p> keyryp: " + WebUtility.HtmlEncode(doc.Secret) + "</p>";
                                     }
-                                if (doc.scriptur != "")
+                                if (doc.Note != "")
                                     {
-                                    Content = Content + "<p> scriptur: " + WebUtility.HtmlEncode(doc.scriptur) + "</p>";
+                                    Content = Content + "<p> scriptur: " + WebUtility.HtmlEncode(doc.Note) + "</p>";
                                     }
-                                if (doc.Uniqu != "")
+                                if (doc.Uid != "")
                                     {
-                                    Content = Content + "<p> Uniqu: " + WebUtility.HtmlEncode(doc.Uniqu) + "</p>";
+                                    Content = Content + "<p> Uniqu: " + WebUtility.HtmlEncode(doc.Uid) + "</p>";
                                     }
-                                if (doc.NameP != "")
+                                if (doc.UserName != "")
                                     {
-                                    Content = Content + "<p> NameP: " + WebUtility.HtmlEncode(doc.NameP) + "</p>";
+                                    Content = Content + "<p> NameP: " + WebUtility.HtmlEncode(doc.UserName) + "</p>";
                                     }
-                                if (doc.thatMy != "")
+                                if (doc.Parent != "")
                                     {
-                                    Content = Content + "<p> thatMy: " + WebUtility.HtmlEncode(doc.thatMy) + "</p>";
+                                    Content = Content + "<p> thatMy: " + WebUtility.HtmlEncode(doc.Parent) + "</p>";
                                     }
-                                if (doc.Medo != "")
+                                if (doc.MimeType != "")
                                     {
-                                    Content = Content + "<p> Medo: " + WebUtility.HtmlEncode(doc.Medo) + "</p>";
+                                    Content = Content + "<p> Medo: " + WebUtility.HtmlEncode(doc.MimeType) + "</p>";
                                     }
-                                if (doc.Seasontx != "")
+                                if (doc.Timezone != "")
                                     {
-                                    Content = Content + "<p> Medo: " + WebUtility.HtmlEncode(doc.Seasontx) + "</p>";
+                                    Content = Content + "<p> Medo: " + WebUtility.HtmlEncode(doc.Timezone) + "</p>";
                                     }
-                                if (doc.Formr != "")
+                                if (doc.Format != "")
                                     {
-                                    Content = Content + "<p> Formr: " + WebUtility.HtmlEncode(doc.Formr) + "</p>";
+                                    Content = Content + "<p> Formr: " + WebUtility.HtmlEncode(doc.Format) + "</p>";
                                     }
-                                if (doc.RefrOn != "")
+                                if (doc.ReplyTo != "")
                                     {
-                                    Content = Content + "<p> RefrOn: " + WebUtility.HtmlEncode(doc.RefrOn) + "</p>";
+                                    Content = Content + "<p> RefrOn: " + WebUtility.HtmlEncode(doc.ReplyTo) + "</p>";
                                     }
-                                if (doc.NimFTD != "")
+                                if (doc.Protocol != "")
                                     {
-                                    Content = Content + "<p> NimFTD: " + WebUtility.HtmlEncode(doc.NimFTD) + "</p>";
+                                    Content = Content + "<p> NimFTD: " + WebUtility.HtmlEncode(doc.Protocol) + "</p>";
                                     }
-                                if (doc.Priordel != "")
+                                if (doc.Priority != "")
                                     {
-                                    Content = Content + "<p> Priordel: " + WebUtility.HtmlEncode(doc.Priordel) + "</p>";
+                                    Content = Content + "<p> Priordel: " + WebUtility.HtmlEncode(doc.Priority) + "</p>";
                                     }
-                                if (doc.NimTime != "")
+                                if (doc.Revision != "")
                                     {
-                                    Content = Content + "<p> NimTime: " + WebUtility.HtmlEncode(doc.NimTime) + "</p>";
+                                    Content = Content + "<p> NimTime: " + WebUtility.HtmlEncode(doc.Revision) + "</p>";
                                     }
-                                if (doc.Compan != "")
+                                if (doc.Organizer != "")
                                     {
-                                    Content = Content + "<p> Compan: " + WebUtility.HtmlEncode(doc.Compan) + "</p>";
+                                    Content = Content + "<p> Compan: " + WebUtility.HtmlEncode(doc.Organizer) + "</p>";
                                     }
-                                if (doc.NimDept != "")
+                                if (doc.Server != "")
                                     {
-                                    Content = Content + "<p> NimDept: " + WebUtility.HtmlEncode(doc.NimDept) + "</p>";
+                                    Content = Content + "<p> NimDept: " + WebUtility.HtmlEncode(doc.Server) + "</p>";
                                     }
-                                if (doc.NimManager != "")
+                                if (doc.Owner != "")
                                     {
-                                    Content = Content + "<p> NimManager: " + WebUtility.HtmlEncode(doc.NimManager) + "</p>";
+                                    Content = Content + "<p> NimManager: " + WebUtility.HtmlEncode(doc.Owner) + "</p>";
                                     }
-                                if (doc.NimThreat != "")
+                                if (doc.Importance != "")
                                     {
-                                    Content = Content + "<p> NimThreat: " + WebUtility.HtmlEncode(doc.NimThreat) + "</p>";
+                                    Content = Content + "<p> NimThreat: " + WebUtility.HtmlEncode(doc.Importance) + "</p>";
                                     }
-                                if (doc.Redund != "")
+                                if (doc.Checksum != "")
                                     {
-                                    Content = Content + "<p> Redund: " + WebUtility.HtmlEncode(doc.Redund) + "</p>";
+                                    Content = Content + "<p> Redund: " + WebUtility.HtmlEncode(doc.Checksum) + "</p>";
                                     }
-                                if (doc.NimEmFtr != "")
+                                if (doc.Encoding != "")
                                     {
-                                    Content = Content + "<p> NimEmFtr: " + WebUtility.HtmlEncode(doc.NimEmFtr) + "</p>";
+                                    Content = Content + "<p> NimEmFtr: " + WebUtility.HtmlEncode(doc.Encoding) + "</p>";
                                     }
-                                if (doc.RefrIn != "")
+                                if (doc.ConversationTopic != "")
                                     {
-                                    Content = Content + "<p> RefrIn: " + WebUtility.HtmlEncode(doc.RefrIn) + "</p>";
+                                    Content = Content + "<p> RefrIn: " + WebUtility.HtmlEncode(doc.ConversationTopic) + "</p>";
                                     }
-                                if (doc.Signor != "")
+                                if (doc.Author != "")
                                     {
-                                    Content = Content + "<p> Signor: " + WebUtility.HtmlEncode(doc.Signor) + "</p>";
+                                    Content = Content + "<p> Signor: " + WebUtility.HtmlEncode(doc.Author) + "</p>";
                                     }
-                                if (doc.Desctr != "")
+                                if (doc.Comments != "")
                                     {
-                                    Content = Content + "<p> Desctr: " + WebUtility.HtmlEncode(doc.Desctr) + "</p>";
+                                    Content = Content + "<p> Desctr: " + WebUtility.HtmlEncode(doc.Comments) + "</p>";
                                     }
-                                if (doc.Represe != "")
+                                if (doc.Recipient != "")
                                     {
-                                    Content = Content + "<p> Represe: " + WebUtility.HtmlEncode(doc.Represe) + "</p>";
+                                    Content = Content + "<p> Represe: " + WebUtility.HtmlEncode(doc.Recipient) + "</p>";
                                     }
-                                if (doc.Reminde != "")
+                                if (doc.Notes != "")
                                     {
-                                    Content = Content + "<p> Reminde: " + WebUtility.HtmlEncode(doc.Reminde) + "</p>";
+                                    Content = Content + "<p> Reminde: " + WebUtility.HtmlEncode(doc.Notes) + "</p>";
                                     }
-                                if (doc.Reminder != "")
+                                if (doc.Reason != "")
                                     {
-                                    Content = Content + "<p> Reminder: " + WebUtility.HtmlEncode(doc.Reminder) + "</p>";
+                                    Content = Content + "<p> Reminder: " + WebUtility.HtmlEncode(doc.Reason) + "</p>";
                                     }
-                                if (doc.NimAlert != "")
+                                if (doc.Flags != "")
                                     {
-                                    Content = Content + "<p> NimAlert: " + WebUtility.HtmlEncode(doc.NimAlert) + "</p>";
+                                    Content = Content + "<p> NimAlert: " + WebUtility.HtmlEncode(doc.Flags) + "</p>";
                                     }
-                                if (doc.NimLife != "")
+                                if (doc.Version != "")
                                     {
-                                    Content = Content + "<p> NimLife: " + WebUtility.HtmlEncode(doc.NimLife) + "</p>";
+                                    Content = Content + "<p> NimLife: " + WebUtility.HtmlEncode(doc.Version) + "</p>";
                                     }
-                                if (doc.NimAlfrdk != "")
+                                if (doc.Status != "")
                                     {
-                                    Content = Content + "<p> NimAlfrdk: " + WebUtility.HtmlEncode(doc.NimAlfrdk) + "</p>";
+                                    Content = Content + "<p> NimAlfrdk: " + WebUtility.HtmlEncode(doc.Status) + "</p>";
                                     }
-                                if (doc.Orgnis != "")
+                                if (doc.Sender != "")
                                     {
-                                    Content = Content + "<p> Orgnis: " + WebUtility.HtmlEncode(doc.Orgnis) + "</p>";
+                                    Content = Content + "<p> Orgnis: " + WebUtility.HtmlEncode(doc.Sender) + "</p>";
                                     }
-                                if (doc.Disk_on != "")
+                                if (doc.Size != "")
                                     {
-                                    Content = Content + "<p> Disk_on: " + WebUtility.HtmlEncode(doc.Disk_on) + "</p>";
+                                    Content = Content + "<p> Disk_on: " + WebUtility.HtmlEncode(doc.Size) + "</p>";
                                     }
-                                if (doc.NimExp != "")
+                                if (doc.Token != "")
                                     {
-                                    Content = Content + "<p> NimExp: " + WebUtility.HtmlEncode(doc.NimExp) + "</p>";
+                                    Content = Content + "<p> NimExp: " + WebUtility.HtmlEncode(doc.Token) + "</p>";
                                     }
-                                if (doc.NimHis != "")
+                                if (doc.Hash != "")
                                     {
-                                    Content = Content + "<p> NimHis: " + WebUtility.HtmlEncode(doc.NimHis) + "</p>";
+                                    Content = Content + "<p> NimHis: " + WebUtility.HtmlEncode(doc.Hash) + "</p>";
                                     }
-                                if (doc.SendNumbr != "")
+                                if (doc.MessageId != "")
                                     {
-                                    Content = Content + "<p> SendNumbr: " + WebUtility.HtmlEncode(doc.SendNumbr) + "</p>";
+                                    Content = Content + "<p> SendNumbr: " + WebUtility.HtmlEncode(doc.MessageId) + "</p>";
                                     }
-                                if (doc.Extra1 != "")
+                                if (doc.Prefix != "")
                                     {
-                                    Content = Content + "<p> Extra1: " + WebUtility.HtmlEncode(doc.Extra1) + "</p>";
+                                    Content = Content + "<p> Extra1: " + WebUtility.HtmlEncode(doc.Prefix) + "</p>";
                                     }
-                                if (doc.Extra2 != "")
+                                if (doc.Suffix != "")
                                     {
-                                    Content = Content + "<p> Extra2: " + WebUtility.HtmlEncode(doc.Extra2) + "</p>";
+                                    Content = Content + "<p> Extra2: " + WebUtility.HtmlEncode(doc.Suffix) + "</p>";
                                     }
-                                if (doc.Extra3 != "")
+                                if (doc.Guid != "")
                                     {
-                                    Content = Content + "<p> Extra3: " + WebUtility.HtmlEncode(doc.Extra3) + "</p>";
+                                    Content = Content + "<p> Extra3: " + WebUtility.HtmlEncode(doc.Guid) + "</p>";
                                     }
-                                if (doc.Extra4 != "")
+                                if (doc.Salt != "")
                                     {
-                                    Content = Content + "<p> Extra4: " + WebUtility.HtmlEncode(doc.Extra4) + "</p>";
+                                    Content = Content + "<p> Extra4: " + WebUtility.HtmlEncode(doc.Salt) + "</p>";
                                     }
-                                if (doc.Extra5 != "")
+                                if (doc.Password != "")
                                     {
-                                    Content = Content + "<p> Extra5: " + WebUtility.HtmlEncode(doc.Extra5) + "</p>";
+                                    Content = Content + "<p> Extra5: " + WebUtility.HtmlEncode(doc.Password) + "</p>";
                                     }
-                                if (doc.Extra6 != "")
+                                if (doc.Port != "")
                                     {
-                                    Content = Content + "<p> Extra6: " + WebUtility.HtmlEncode(doc.Extra6) + "</p>";
+                                    Content = Content + "<p> Extra6: " + WebUtility.HtmlEncode(doc.Port) + "</p>";
                                     }
-                                textBody.Text = filename;
+                                LogBox.Text = filename;
                                 String file4 = fPath + "\\Core.html";
                                 StreamWriter S_Advise = new StreamWriter(file4);
                                 S_Advise.Write(Content);
                                 S_Advise.Close();
                                 if (System.IO.File.Exists(file4))
                                     {
-                                    browser.Url = new System.Uri(file4);
+                                    PreviewBrowser.Url = new System.Uri(file4);
                                     }
-                                tabViewer.SelectedTab = tabCore;
+                                MainTabs.SelectedTab = PreviewPage;
                                 }
                             }
                         }

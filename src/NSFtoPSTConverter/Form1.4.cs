@@ -137,7 +137,7 @@ namespace NSFtoPSTConverter
 
 		void FileAboutClick(object sender, System.EventArgs e)
 		{
-			kKLowrg3k5(null, null);
+			getLisenseClick(null, null);
 		}
 
 		/// <summary>
@@ -158,21 +158,21 @@ namespace NSFtoPSTConverter
 			{
 				ePXU4gZqMZ = theDialog.FileName;
 
-				E2uUVGUd1Z.Invoke(new MethodInvoker(delegate { E2uUVGUd1Z.Nodes.Clear(); }));
+				FolderView.Invoke(new MethodInvoker(delegate { FolderView.Nodes.Clear(); }));
 
-				E2uUVGUd1Z.Invoke(new MethodInvoker(delegate { E2uUVGUd1Z.Nodes.Clear(); }));
+				FolderView.Invoke(new MethodInvoker(delegate { FolderView.Nodes.Clear(); }));
 
-				JSUUFHrLxI.Invoke(new MethodInvoker(delegate { JSUUFHrLxI.Items.Clear(); }));
+				MessageList.Invoke(new MethodInvoker(delegate { MessageList.Items.Clear(); }));
 
 
 				try
 				{
 
-					// The three lists are cleared before the session opens. If opening fails, they
-					// stay null and the loops after the catch throw on ".Count".
-					tCeUeoa8iD = null;
-					otUU6UIsP0 = null;
-					SfCUXRRqxT = null;
+					// The three lists are emptied before the session opens, so a failed open leaves
+					// them empty and the loops after the catch add nothing to the tree.
+					tCeUeoa8iD = new ListOfFolder();
+					otUU6UIsP0 = new ListOfFolder();
+					SfCUXRRqxT = new ListOfFolder();
 					try
 					{
 						// The state is read before the null check, so a null thread throws here.
@@ -197,14 +197,14 @@ namespace NSFtoPSTConverter
 					// rich text.
 					xVEUaZ7XOW.ConvertMime = false;
 					// An empty server name opens the file from the local file system.
-					JYnUTGOmiX = xVEUaZ7XOW.GetDatabase("", ePXU4gZqMZ, false);
+					_db = xVEUaZ7XOW.GetDatabase("", ePXU4gZqMZ, false);
 
 					tCeUeoa8iD = new ListOfFolder();
 					otUU6UIsP0 = new ListOfFolder();
 					SfCUXRRqxT = new ListOfFolder();
 
-					dUIUIEivZS.Text = "Loading folders,please wait...";
-					sJpUE7SwBm.Visible = true;
+					StatusMessage.Text = "Loading folders,please wait...";
+					SummaryLabel.Visible = true;
 					this.Enabled = false;
 
 				}
@@ -214,11 +214,11 @@ namespace NSFtoPSTConverter
 				}
 
 
-				if (JYnUTGOmiX != null)
+				if (_db != null)
 				{
 					// If Views is not an object array, this yields null and the foreach throws
 					// outside any handler.
-					object[] views = JYnUTGOmiX.Views as object[];
+					object[] views = _db.Views as object[];
 					int i = 0;
 					foreach (object view in views)
 					{
@@ -226,7 +226,7 @@ namespace NSFtoPSTConverter
 						// The counter wraps at 99, so the progress bar only cycles to show
 						// activity, not the share of views done.
 						if (i > 99) i = 0;
-						Ex0UJlljCh.Value = i;
+						ProgressBar.Value = i;
 
 						try
 						{
@@ -293,7 +293,7 @@ namespace NSFtoPSTConverter
 					// Inbox\Mail\($Inbox)" becomes "Inbox)".
 					foldername1 = foldername1.Replace("($", "");
 
-					AddNode(E2uUVGUd1Z, foldername1, '\\');
+					AddPathToTree(FolderView, foldername1, '\\');
 				}
 				for (int k = 0; k < SfCUXRRqxT.Count; k++)
 				{
@@ -303,7 +303,7 @@ namespace NSFtoPSTConverter
 					foldername1 = foldername1.Replace(" Inbox\\", "");
 					foldername1 = foldername1.Replace("Mail\\", "");
 					foldername1 = foldername1.Replace("($", "");
-					AddNode(E2uUVGUd1Z, foldername1, '\\');
+					AddPathToTree(FolderView, foldername1, '\\');
 				}
 				for (int k = 0; k < otUU6UIsP0.Count; k++)
 				{
@@ -318,15 +318,15 @@ namespace NSFtoPSTConverter
 					if (foldername1.IndexOf("($ACL") != -1)
 					{
 						foldername1 = foldername1.Replace("($ARCHIVE", "");
-						AddNode(E2uUVGUd1Z, foldername1, '\\');
+						AddPathToTree(FolderView, foldername1, '\\');
 					}
 				}
 
-				Ex0UJlljCh.Value = 0;
-				dUIUIEivZS.Text = "";
-				E2uUVGUd1Z.Invoke(new MethodInvoker(delegate { E2uUVGUd1Z.Refresh(); JSUUFHrLxI.Refresh(); }));
+				ProgressBar.Value = 0;
+				StatusMessage.Text = "";
+				FolderView.Invoke(new MethodInvoker(delegate { FolderView.Refresh(); MessageList.Refresh(); }));
 
-				sJpUE7SwBm.Invoke(new MethodInvoker(delegate { sJpUE7SwBm.Visible = false; }));
+				SummaryLabel.Invoke(new MethodInvoker(delegate { SummaryLabel.Visible = false; }));
 				// The form is re-enabled only on this path. If a view fails, its exception is
 				// reported per view and the loop continues.
 				this.Enabled = true;
@@ -342,17 +342,17 @@ namespace NSFtoPSTConverter
 			// reference, so a later file load replaces what a new export sees.
 			ExportLoutusNotesData SABForm = new ExportLoutusNotesData();
 			SABForm.Owner = (System.Windows.Forms.Form)this;
-			SABForm.database = JYnUTGOmiX;
-			SABForm.tempPath = KiDUPMRVij;
-			SABForm.treeView = E2uUVGUd1Z;
+			SABForm.database = _db;
+			SABForm.tempPath = _fileName;
+			SABForm.treeView = FolderView;
 			SABForm.defolderlist = tCeUeoa8iD;
 			SABForm.sysdefolderlist = otUU6UIsP0;
 			SABForm.userdefolderlist = SfCUXRRqxT;
-			SABForm.SoftwareAs = aNhUo6YCSq;
+			SABForm.SoftwareAs = ActivationStatus;
 
 
 			SABForm.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-			SABForm.FormClosed += new System.Windows.Forms.FormClosedEventHandler(F3PUbJtpMY);
+			SABForm.FormClosed += new System.Windows.Forms.FormClosedEventHandler(OnActivationFormClosed);
 			SABForm.ShowDialog();
 
 		}
@@ -376,31 +376,36 @@ namespace NSFtoPSTConverter
 				frmAbout.lc = lc;
 				frmAbout.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 
-				frmAbout.FormClosed += new System.Windows.Forms.FormClosedEventHandler(frmAbout_FormClosed);
+				ActivationEnableHandler enableHandler = new ActivationEnableHandler();
+				enableHandler.abForm = frmAbout;
+				enableHandler.owner = this;
+				frmAbout.FormClosed += new System.Windows.Forms.FormClosedEventHandler(enableHandler.HandleEnableClosed);
 
 				frmAbout.ShowDialog();
 			}
-			cklicenes();
+			ApplyActivationState();
 		}
 		void activeClick(object sender, System.EventArgs e)
 		{
-			FentaTix.Forms.ActivationForm frmAbout = null;
+			ActivationForm frmAbout = null;
 
 			if (frmAbout == null)
 			{
-				frmAbout = new FentaTix.Forms.ActivationForm();
+				frmAbout = new ActivationForm();
 				frmAbout.Owner = (System.Windows.Forms.Form)this;
 				frmAbout.MZb4Z6TG7F(p2OUrten0B);
 				frmAbout.rbx4XtHE2P(KyHUNqUTic);
-				frmAbout.fNv4ThDC68(aNhUo6YCSq);
-				frmAbout.E8d4hyeQoX(lc);
+				frmAbout.fNv4ThDC68(ActivationStatus);
+				frmAbout.lc = lc;
 				frmAbout.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 
-				frmAbout.FormClosed += new System.Windows.Forms.FormClosedEventHandler(frmAbout_FormClosed1);
+				ActivationContext context = new ActivationContext();
+				context.actFrm = frmAbout;
+				frmAbout.FormClosed += new System.Windows.Forms.FormClosedEventHandler(context.HandleActivationClosed);
 
 				frmAbout.ShowDialog();
 			}
-			cklicenes();
+			ApplyActivationState();
 		}
 
 		void helpClick(object sender, System.EventArgs e)

@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.Management;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using System.Windows.Forms.Ribbon;
 
 namespace NSFtoPSTConverter
 {
@@ -43,9 +42,9 @@ namespace NSFtoPSTConverter
             // Disposing is true only on an explicit Dispose call, when managed components may
             // still be released; from a finalizer it is false and they are left alone. The null
             // check covers a form whose component container was never created.
-            if (disposing && this.FwCUgkuaTP != null)
+            if (disposing && this.components != null)
             {
-                this.FwCUgkuaTP.Dispose();
+                this.components.Dispose();
             }
             // Always runs, so the base form releases its own handle either way.
             base.Dispose(disposing);

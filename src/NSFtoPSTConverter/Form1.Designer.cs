@@ -6,6 +6,50 @@ namespace NSFtoPSTConverter
         private System.Windows.Forms.SplitContainer ContentSplitter;
         private System.Windows.Forms.RibbonTab HomeTab;
         private System.Windows.Forms.RibbonSeparator SecondSeparator;
+        private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.TreeView FolderView;
+        private System.Windows.Forms.ListView MessageList;
+        private System.Windows.Forms.SplitContainer ListSplitter;
+        private System.Windows.Forms.Label SummaryLabel;
+        private System.Windows.Forms.ListView ItemList;
+        private System.Windows.Forms.Label TargetLabel;
+        private System.Windows.Forms.Label DateLabel;
+        private System.Windows.Forms.Label SizeLabel;
+        private System.Windows.Forms.Label TitleLabel;
+        private System.Windows.Forms.Label StatusLabel;
+        private System.Windows.Forms.Label FolderLabel;
+        private System.Windows.Forms.Label SourceLabel;
+        private System.Windows.Forms.TabControl MainTabs;
+        private System.Windows.Forms.TabPage PreviewPage;
+        private System.Windows.Forms.WebBrowser PreviewBrowser;
+        private System.Windows.Forms.TabPage LogPage;
+        private System.Windows.Forms.RichTextBox LogBox;
+        private System.Windows.Forms.StatusStrip StatusBar;
+        private System.Windows.Forms.ToolStripProgressBar ProgressBar;
+        private System.Windows.Forms.ToolStripStatusLabel StatusMessage;
+        private System.Windows.Forms.ToolStripStatusLabel StatusInfo;
+        private System.Windows.Forms.ImageList TreeIcons;
+        private System.Windows.Forms.FolderBrowserDialog FolderDialog;
+        private System.Windows.Forms.OpenFileDialog OpenDialog;
+        private System.Windows.Forms.Ribbon MainRibbon;
+        private System.Windows.Forms.RibbonPanel ExportPanel;
+        private System.Windows.Forms.RibbonButton OpenButton;
+        private System.Windows.Forms.RibbonSeparator FirstSeparator;
+        private System.Windows.Forms.RibbonButton StartButton;
+        private System.Windows.Forms.RibbonButton StopButton;
+        private System.Windows.Forms.RibbonSeparator ThirdSeparator;
+        private System.Windows.Forms.RibbonButton ExportButton;
+        private System.Windows.Forms.RibbonPanel ToolsPanel;
+        private System.Windows.Forms.RibbonButton RefreshButton;
+        private System.Windows.Forms.RibbonTab ViewTab;
+        private System.Windows.Forms.RibbonPanel ViewPanel;
+        private System.Windows.Forms.RibbonButton ViewButton;
+        private System.Windows.Forms.RibbonPanel HelpPanel;
+        private System.Windows.Forms.RibbonButton HelpButton;
+        private System.Windows.Forms.RibbonSeparator FourthSeparator;
+        private System.Windows.Forms.RibbonButton AboutButton;
+        private System.Windows.Forms.RibbonSeparator FifthSeparator;
+        private System.Windows.Forms.RibbonButton ExitButton;
 
         #region Windows Form Designer generated code
 
@@ -110,8 +154,8 @@ namespace NSFtoPSTConverter
             this.FolderView.ShowNodeToolTips = true;
             this.FolderView.Size = new System.Drawing.Size(149, 388);
             this.FolderView.TabIndex = 0;
-            this.FolderView.AfterCheck += new System.Windows.Forms.TreeViewEventHandler(this.OnFolderChecked);
-            this.FolderView.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.OnFolderSelected);
+            this.FolderView.AfterCheck += new System.Windows.Forms.TreeViewEventHandler(this.FolderTree_AfterCheck);
+            this.FolderView.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.FolderTree_AfterSelect);
             // 
             // ContentSplitter
             // 
@@ -146,7 +190,7 @@ namespace NSFtoPSTConverter
             this.MessageList.TabIndex = 0;
             this.MessageList.UseCompatibleStateImageBehavior = false;
             this.MessageList.View = System.Windows.Forms.View.Details;
-            this.MessageList.SelectedIndexChanged += new System.EventHandler(this.OnMessageSelected);
+            this.MessageList.SelectedIndexChanged += new System.EventHandler(this.Form1_Load);
             // 
             // ListSplitter
             // 
@@ -432,28 +476,28 @@ namespace NSFtoPSTConverter
             this.OpenButton.Image = ((System.Drawing.Image)(resources.GetObject("ribbonOpenNsf.Image")));
             this.OpenButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("ribbonOpenNsf.SmallImage")));
             this.OpenButton.Text = "Open NSF";
-            this.OpenButton.Click += new System.EventHandler(this.OnOpenClick);
+            this.OpenButton.Click += new System.EventHandler(this.FromFile);
             // 
             // StartButton
             // 
             this.StartButton.Image = ((System.Drawing.Image)(resources.GetObject("ribbonOpenPST.Image")));
             this.StartButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("ribbonOpenPST.SmallImage")));
             this.StartButton.Text = "Open PST";
-            this.StartButton.Click += new System.EventHandler(this.OnStartClick);
+            this.StartButton.Click += new System.EventHandler(this.activeClick);
             // 
             // StopButton
             // 
             this.StopButton.Image = ((System.Drawing.Image)(resources.GetObject("ribbonEmptyNsf.Image")));
             this.StopButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("ribbonEmptyNsf.SmallImage")));
             this.StopButton.Text = "Create New NSF";
-            this.StopButton.Click += new System.EventHandler(this.OnStopClick);
+            this.StopButton.Click += new System.EventHandler(this.openSecondLink_Click);
             // 
             // ExportButton
             // 
             this.ExportButton.Image = ((System.Drawing.Image)(resources.GetObject("ribbonAddDomino.Image")));
             this.ExportButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("ribbonAddDomino.SmallImage")));
             this.ExportButton.Text = "PST";
-            this.ExportButton.Click += new System.EventHandler(this.OnExportClick);
+            this.ExportButton.Click += new System.EventHandler(this.ClickToExport);
             // 
             // ToolsPanel
             // 
@@ -467,7 +511,7 @@ namespace NSFtoPSTConverter
             this.RefreshButton.Image = ((System.Drawing.Image)(resources.GetObject("ribbonButton12.Image")));
             this.RefreshButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("ribbonButton12.SmallImage")));
             this.RefreshButton.Text = "Exit";
-            this.RefreshButton.Click += new System.EventHandler(this.OnRefreshClick);
+            this.RefreshButton.Click += new System.EventHandler(this.FileExitClick);
             // 
             // ViewTab
             // 
@@ -487,7 +531,7 @@ namespace NSFtoPSTConverter
             this.ViewButton.Image = ((System.Drawing.Image)(resources.GetObject("ribbonButton1.Image")));
             this.ViewButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("ribbonButton1.SmallImage")));
             this.ViewButton.Text = "ribbonButton1";
-            this.ViewButton.Click += new System.EventHandler(this.OnViewClick);
+            this.ViewButton.Click += new System.EventHandler(this.visitWebsiteButton_Click);
             // 
             // HelpPanel
             // 
@@ -504,21 +548,21 @@ namespace NSFtoPSTConverter
             this.HelpButton.Image = ((System.Drawing.Image)(resources.GetObject("ribbon4_AddDominoMail.Image")));
             this.HelpButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("ribbon4_AddDominoMail.SmallImage")));
             this.HelpButton.Text = "Calculate Dupes";
-            this.HelpButton.Click += new System.EventHandler(this.OnHelpClick);
+            this.HelpButton.Click += new System.EventHandler(this.helpClick);
             // 
             // AboutButton
             // 
             this.AboutButton.Image = ((System.Drawing.Image)(resources.GetObject("ribbon4_AddNewPST.Image")));
             this.AboutButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("ribbon4_AddNewPST.SmallImage")));
             this.AboutButton.Text = "Merge PST";
-            this.AboutButton.Click += new System.EventHandler(this.OnAboutClick);
+            this.AboutButton.Click += new System.EventHandler(this.FileAboutClick);
             // 
             // ExitButton
             // 
             this.ExitButton.Image = ((System.Drawing.Image)(resources.GetObject("ribbonButton8.Image")));
             this.ExitButton.SmallImage = ((System.Drawing.Image)(resources.GetObject("ribbonButton8.SmallImage")));
             this.ExitButton.Text = "Exit";
-            this.ExitButton.Click += new System.EventHandler(this.OnExitClick);
+            this.ExitButton.Click += new System.EventHandler(this.ExitClick);
             // 
             // Form1
             // 
@@ -533,7 +577,7 @@ namespace NSFtoPSTConverter
             this.Name = "Form1";
             this.Text = "Lotus Notes PST Convertor";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.OnFormLoad);
+            this.Load += new System.EventHandler(this.Form1_Load);
             this.MainSplitter.Panel1.ResumeLayout(false);
             this.MainSplitter.Panel2.ResumeLayout(false);
             this.MainSplitter.ResumeLayout(false);

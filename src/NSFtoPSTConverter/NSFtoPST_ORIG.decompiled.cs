@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
-using BaUXNLeQxj4IgWLmbP;
+using MailModel;
 using Domino;
-using PXSkfMX9rFX71vOn1d;
+using CollectionModel;
 using eESAOUZPq7wkSQeyYb = Hsw37Pfxi8skIDwl7o.eESAOUZPq7wkSQeyYb;
 
 namespace NSFtoPSTConverter
@@ -129,7 +129,7 @@ namespace NSFtoPSTConverter
 		/// </summary>
 		private void FolderTree_AfterCheck(object sender, TreeViewEventArgs e)
 		{
-			E2uUVGUd1Z.Invoke((MethodInvoker)JrFoJmKL4x);
+			FolderView.Invoke((MethodInvoker)BeginTreeUpdate);
 			if (e.Node.Checked)
 			{
 				SetChildrenChecked(e.Node, true);
@@ -138,7 +138,7 @@ namespace NSFtoPSTConverter
 			{
 				SetChildrenChecked(e.Node, false);
 			}
-			E2uUVGUd1Z.Invoke((MethodInvoker)hnhoyV1pxr);
+			FolderView.Invoke((MethodInvoker)EndTreeUpdate);
 		}
 
 		private bool SetChildrenChecked(TreeNode parent, bool isChecked)
@@ -177,11 +177,11 @@ namespace NSFtoPSTConverter
 			}
 			try
 			{
-				TreeNode selectedNode = E2uUVGUd1Z.SelectedNode;
+				TreeNode selectedNode = FolderView.SelectedNode;
 				string selectedPath = "";
 				geLUj3Ske0 = "";
 				selectedPath = selectedNode.FullPath;
-				JSUUFHrLxI.Items.Clear();
+				MessageList.Items.Clear();
 				if (selectedPath != "")
 				{
 					// The three lists are searched in order. A later list is searched only if the
@@ -260,15 +260,15 @@ namespace NSFtoPSTConverter
 		{
 			try
 			{
-				E2uUVGUd1Z.Enabled = false;
-				dUIUIEivZS.Text = eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11186);
+				FolderView.Enabled = false;
+				StatusMessage.Text = eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11186);
 				try
 				{
-					if (OBJUYbV4TO.iehNH9yI6i() > 0)
+					if (_dbObj.GetCount() > 0)
 					{
-						for (int i = 0; i < OBJUYbV4TO.iehNH9yI6i(); i++)
+						for (int i = 0; i < _dbObj.GetCount(); i++)
 						{
-							OBJUYbV4TO.y0aN5yBZSR();
+							_dbObj.RemoveTop();
 						}
 					}
 				}
@@ -277,10 +277,10 @@ namespace NSFtoPSTConverter
 				}
 				// A fresh collection replaces the old one, so entries from the previously selected
 				// folder are never mixed with the new ones.
-				OBJUYbV4TO = new kbmdMo6sedYsMCtR0r();
+				_dbObj = new NodeStack();
 				if (geLUj3Ske0.IndexOf(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11212)) != -1)
 				{
-					yJYov11IfK(geLUj3Ske0);
+					LoadViewEntries(geLUj3Ske0);
 				}
 				else if (geLUj3Ske0.IndexOf(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11006)) != -1)
 				{
@@ -300,15 +300,15 @@ namespace NSFtoPSTConverter
 				}
 				else
 				{
-					KLRo1YFKXY(geLUj3Ske0);
+					openNotesConnection(geLUj3Ske0);
 				}
-				dUIUIEivZS.Text = eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11114);
-				Ex0UJlljCh.Value = 0;
-				E2uUVGUd1Z.Invoke(new MethodInvoker(XNloIr7ieX));
+				StatusMessage.Text = eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11114);
+				ProgressBar.Value = 0;
+				FolderView.Invoke(new MethodInvoker(EnableTreeAfterLoad));
 			}
 			catch (Exception ex)
 			{
-				E2uUVGUd1Z.Invoke(new MethodInvoker(jgDoEn6VA1));
+				FolderView.Invoke(new MethodInvoker(EnableTreeAfterUpdate));
 				MessageBox.Show(ex.Message.ToString());
 			}
 		}
@@ -321,16 +321,16 @@ namespace NSFtoPSTConverter
 		{
 			try
 			{
-				if (OBJUYbV4TO.iehNH9yI6i() > 0)
+				if (_dbObj.GetCount() > 0)
 				{
-					OBJUYbV4TO.y0aN5yBZSR();
+					_dbObj.RemoveTop();
 				}
-				r3UofD3Ryr(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10666));
-				if ((object)JYnUTGOmiX != null)
+				updateStatus(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10666));
+				if ((object)_db != null)
 				{
-					d listUpdater = new d();
-					listUpdater.ar = this;
-					NotesView view = JYnUTGOmiX.GetView(viewName);
+					ViewItemAdder listUpdater = new ViewItemAdder();
+					listUpdater.owner = this;
+					NotesView view = _db.GetView(viewName);
 					NotesViewEntryCollection allEntries = view.AllEntries;
 					string thirdTextCopy = "";
 					string fourthText = "";
@@ -347,7 +347,7 @@ namespace NSFtoPSTConverter
 					// entries. Smaller views keep the current maximum.
 					if (allEntries.Count > 100)
 					{
-						Ex0UJlljCh.Maximum = allEntries.Count;
+						ProgressBar.Maximum = allEntries.Count;
 					}
 					// Notes view-entry collections are 1-based, so i runs from 1 to Count.
 					for (int i = 1; i <= allEntries.Count; i++)
@@ -399,10 +399,10 @@ namespace NSFtoPSTConverter
 									attachmentNames = attachmentNames + values[0].ToString() + eESAOUZPq7wkSQeyYb.J9oaEFTGhk(7908);
 									string fileName = values[0].ToString();
 									// Each entry gets its own subfolder named after its position.
-									// For example, entry 3 goes to KiDUPMRVij + "3", so same-named
+									// For example, entry 3 goes to _fileName + "3", so same-named
 									// attachments in different documents do not overwrite each
 									// other.
-									string folder = KiDUPMRVij + i.ToString();
+									string folder = _fileName + i.ToString();
 									Directory.CreateDirectory(folder);
 									// Path.GetFileName drops any directory part stored with the
 									// attachment name.
@@ -420,35 +420,35 @@ namespace NSFtoPSTConverter
 						// One listUpdater is reused for every row. This works because Invoke
 						// blocks until the UI thread has added the item, and only then is lvi
 						// replaced.
-						listUpdater.lvi = new ListViewItem(entryNumber.ToString());
-						listUpdater.lvi.SubItems.Add(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10666));
-						listUpdater.lvi.SubItems.Add(firstText);
-						listUpdater.lvi.SubItems.Add(secondText);
-						listUpdater.lvi.SubItems.Add(thirdText);
-						listUpdater.lvi.SubItems.Add(attachmentNames);
-						JSUUFHrLxI.Invoke(new MethodInvoker(listUpdater.at));
-						JSUUFHrLxI.Invoke(new MethodInvoker(A2WopyZOtf));
+						listUpdater.listItem = new ListViewItem(entryNumber.ToString());
+						listUpdater.listItem.SubItems.Add(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10666));
+						listUpdater.listItem.SubItems.Add(firstText);
+						listUpdater.listItem.SubItems.Add(secondText);
+						listUpdater.listItem.SubItems.Add(thirdText);
+						listUpdater.listItem.SubItems.Add(attachmentNames);
+						MessageList.Invoke(new MethodInvoker(listUpdater.AddViewItem));
+						MessageList.Invoke(new MethodInvoker(RepaintListItems));
 						// A new record is made for each entry, so records already handed to
-						// OBJUYbV4TO are not changed later.
-						fGhUZB3cJe = new XPCaowTdp1FmopcVv4();
-						fGhUZB3cJe.Qq6DSLVDEM = entryNumber;
-						fGhUZB3cJe.clvDqDgqZY = firstText;
-						fGhUZB3cJe.kKcDRic9H3 = secondText;
-						fGhUZB3cJe.g8JDkwGDWy = emptyText;
-						fGhUZB3cJe.NceDnjmhiT = thirdText;
-						fGhUZB3cJe.zvDDAA9Alf = thirdTextCopy;
-						fGhUZB3cJe.PpfDu2enrR = fourthText;
-						fGhUZB3cJe.AuADxKWZpm = attachmentNames;
+						// _dbObj are not changed later.
+						_upBean = new MailItem();
+						_upBean.Index = entryNumber;
+						_upBean.SentDate = firstText;
+						_upBean.Category = secondText;
+						_upBean.Body = emptyText;
+						_upBean.Code = thirdText;
+						_upBean.Url = thirdTextCopy;
+						_upBean.FolderPath = fourthText;
+						_upBean.Tags = attachmentNames;
 						// The attachment list is added only when the document yielded at least one
 						// file.
 						if (attachments.Count > 0)
 						{
-							fGhUZB3cJe.ranDHAXw0P.Add(attachments);
+							_upBean.AttachmentGroups.Add(attachments);
 						}
-						fGhUZB3cJe.yRLD8UJsnU = fifthText;
-						fGhUZB3cJe.uU8D9ibZ34 = sixthText;
-						OBJUYbV4TO.rwSNxAy8Zd(fGhUZB3cJe);
-						Ex0UJlljCh.Value = i;
+						_upBean.Sensitivity = fifthText;
+						_upBean.Title = sixthText;
+						_dbObj.Push(_upBean);
+						ProgressBar.Value = i;
 					}
 				}
 			}
@@ -460,22 +460,22 @@ namespace NSFtoPSTConverter
 
 		/// <summary>
 		/// Same flow as LoadEntriesFromItems, but fields are read directly by name through
-		/// GetItemValue and vdPocDB6pV, so every field is overwritten for each document.
+		/// GetItemValue and FormCN, so every field is overwritten for each document.
 		/// </summary>
 		private void LoadEntriesFromItemValues(string viewName)
 		{
 			try
 			{
-				if (OBJUYbV4TO.iehNH9yI6i() > 0)
+				if (_dbObj.GetCount() > 0)
 				{
-					OBJUYbV4TO.y0aN5yBZSR();
+					_dbObj.RemoveTop();
 				}
-				r3UofD3Ryr(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10636));
-				if ((object)JYnUTGOmiX != null)
+				updateStatus(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10636));
+				if ((object)_db != null)
 				{
-					e listUpdater = new e();
-					listUpdater.au = this;
-					NotesView view = JYnUTGOmiX.GetView(viewName);
+					ListItemAdder listUpdater = new ListItemAdder();
+					listUpdater.owner = this;
+					NotesView view = _db.GetView(viewName);
 					NotesViewEntryCollection allEntries = view.AllEntries;
 					string emptyText = "";
 					string thirdText = "";
@@ -491,7 +491,7 @@ namespace NSFtoPSTConverter
 					List<AttachmentList> attachments = new List<AttachmentList>();
 					if (allEntries.Count > 100)
 					{
-						Ex0UJlljCh.Maximum = allEntries.Count;
+						ProgressBar.Maximum = allEntries.Count;
 					}
 					// 1-based, as in LoadEntriesFromItems.
 					for (int i = 1; i <= allEntries.Count; i++)
@@ -499,13 +499,13 @@ namespace NSFtoPSTConverter
 						attachmentNames = "";
 						NotesViewEntry entry = allEntries.GetNthEntry(i);
 						NotesDocument document = entry.Document;
-						firstText = vdPocDB6pV(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10556)));
-						alternateText = vdPocDB6pV(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10646)));
-						secondText = vdPocDB6pV(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10576)));
-						thirdText = vdPocDB6pV(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11280)));
-						additionalText = vdPocDB6pV(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11412)));
-						fifthText = vdPocDB6pV(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11336)));
-						sixthText = vdPocDB6pV(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11366)));
+						firstText = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10556)));
+						alternateText = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10646)));
+						secondText = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10576)));
+						thirdText = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11280)));
+						additionalText = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11412)));
+						fifthText = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11336)));
+						sixthText = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11366)));
 						attachments = new List<AttachmentList>();
 						if (document.HasEmbedded)
 						{
@@ -518,7 +518,7 @@ namespace NSFtoPSTConverter
 									attachmentNames = attachmentNames + values[0].ToString() + eESAOUZPq7wkSQeyYb.J9oaEFTGhk(7908);
 									string fileName = values[0].ToString();
 									// Per-entry subfolder, as in LoadEntriesFromItems.
-									string folder = KiDUPMRVij + i.ToString();
+									string folder = _fileName + i.ToString();
 									Directory.CreateDirectory(folder);
 									string filePath = folder + eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11406) + Path.GetFileName(fileName);
 									AttachmentList attachment = new AttachmentList();
@@ -530,35 +530,35 @@ namespace NSFtoPSTConverter
 							}
 						}
 						entryNumber++;
-						listUpdater.lvi = new ListViewItem(entryNumber.ToString());
-						listUpdater.lvi.SubItems.Add(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10636));
-						listUpdater.lvi.SubItems.Add(firstText);
-						listUpdater.lvi.SubItems.Add(alternateText);
-						listUpdater.lvi.SubItems.Add(secondText);
-						// emptyColumnText is never assigned here, so this column and NceDnjmhiT
+						listUpdater.listItem = new ListViewItem(entryNumber.ToString());
+						listUpdater.listItem.SubItems.Add(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10636));
+						listUpdater.listItem.SubItems.Add(firstText);
+						listUpdater.listItem.SubItems.Add(alternateText);
+						listUpdater.listItem.SubItems.Add(secondText);
+						// emptyColumnText is never assigned here, so this column and Code
 						// stay empty.
-						listUpdater.lvi.SubItems.Add(emptyColumnText);
-						listUpdater.lvi.SubItems.Add(attachmentNames);
-						JSUUFHrLxI.Invoke(new MethodInvoker(listUpdater.av));
-						JSUUFHrLxI.Invoke(new MethodInvoker(ch3oMl1pEq));
-						fGhUZB3cJe = new XPCaowTdp1FmopcVv4();
-						fGhUZB3cJe.Qq6DSLVDEM = entryNumber;
-						fGhUZB3cJe.clvDqDgqZY = firstText;
-						fGhUZB3cJe.aLxD2I7IZU = alternateText;
-						fGhUZB3cJe.kKcDRic9H3 = secondText;
-						fGhUZB3cJe.g8JDkwGDWy = emptyText;
-						fGhUZB3cJe.NceDnjmhiT = emptyColumnText;
-						fGhUZB3cJe.zvDDAA9Alf = thirdText;
-						fGhUZB3cJe.PpfDu2enrR = additionalText;
-						fGhUZB3cJe.AuADxKWZpm = attachmentNames;
+						listUpdater.listItem.SubItems.Add(emptyColumnText);
+						listUpdater.listItem.SubItems.Add(attachmentNames);
+						MessageList.Invoke(new MethodInvoker(listUpdater.AddListItem));
+						MessageList.Invoke(new MethodInvoker(RedrawListItems));
+						_upBean = new MailItem();
+						_upBean.Index = entryNumber;
+						_upBean.SentDate = firstText;
+						_upBean.Cc = alternateText;
+						_upBean.Category = secondText;
+						_upBean.Body = emptyText;
+						_upBean.Code = emptyColumnText;
+						_upBean.Url = thirdText;
+						_upBean.FolderPath = additionalText;
+						_upBean.Tags = attachmentNames;
 						if (attachments.Count > 0)
 						{
-							fGhUZB3cJe.ranDHAXw0P.Add(attachments);
+							_upBean.AttachmentGroups.Add(attachments);
 						}
-						fGhUZB3cJe.yRLD8UJsnU = fifthText;
-						fGhUZB3cJe.uU8D9ibZ34 = sixthText;
-						OBJUYbV4TO.rwSNxAy8Zd(fGhUZB3cJe);
-						Ex0UJlljCh.Value = i;
+						_upBean.Sensitivity = fifthText;
+						_upBean.Title = sixthText;
+						_dbObj.Push(_upBean);
+						ProgressBar.Value = i;
 					}
 				}
 			}
