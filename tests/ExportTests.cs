@@ -67,26 +67,17 @@ namespace NSFtoPSTConverter.Tests
         }
 
         [Fact]
-        public void ExportWithNoFolderCheckedSaysSoAndWritesNothing()
+        public void ExportRefusesWhatAUserCanGetWrongAndWritesNothing()
         {
-            string pst = Path.Combine(Path.GetTempPath(), "nothing-checked.pst");
-            File.Delete(pst);
-            using (Form1 form = Ui.ShowMainWindow())
-            {
-                Ui.OpenSample(form);
-                Export(form, pst, out string status, out string title, "Check at least one folder to export.");
-            }
-            Assert.False(File.Exists(pst));
-        }
-
-        [Fact]
-        public void ExportWithNoDatabaseOpenSaysSo()
-        {
-            string pst = Path.Combine(Path.GetTempPath(), "no-database.pst");
+            string pst = Path.Combine(Path.GetTempPath(), "refused.pst");
             File.Delete(pst);
             using (Form1 form = Ui.ShowMainWindow())
             {
                 Export(form, pst, out string status, out string title, "Open a Lotus Notes database first.");
+                Ui.OpenSample(form);
+                Export(form, pst, out status, out title, "Check at least one folder to export.");
+                Ui.Node(form, "Inbox)").Checked = true;
+                Export(form, " ", out status, out title, "Choose the PST file to export to.");
             }
             Assert.False(File.Exists(pst));
         }
