@@ -47,11 +47,6 @@ namespace NSFtoPSTConverter.Tests
             return (T)root.Controls.Find(name, true).Single();
         }
 
-        public static Button Button(Control root, string text)
-        {
-            return All(root).OfType<Button>().First(b => b.Text.Replace("&", "") == text);
-        }
-
         public static IEnumerable<Control> All(Control root)
         {
             foreach (Control child in root.Controls)
@@ -75,9 +70,7 @@ namespace NSFtoPSTConverter.Tests
             };
         }
 
-        /// <summary>
-        /// Selects the node at path in the main window's tree (the node whose FullPath it is).
-        /// </summary>
+        /// <summary>The node of the main window's tree whose FullPath is path.</summary>
         public static TreeNode Node(Form1 form, string path)
         {
             return Nodes(Get<TreeView>(form, "FolderView").Nodes).Single(n => n.FullPath == path);
