@@ -16,8 +16,9 @@ namespace NSFtoPSTConverter.Tests
 
                 Assert.Equal(new[] { "Load Lotus Notes mail database completed!" }, messages);
                 TreeView tree = Ui.Get<TreeView>(form, "FolderView");
-                // Default folders first, then user folders; left-out and system views are not shown.
-                Assert.Equal(new[] { "Inbox)", "All)", "Calendar)", "Projects" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                // Default folders first, then user folders, then the system views marked "($ACL";
+                // left-out and other system views are not shown.
+                Assert.Equal(new[] { "Inbox)", "All)", "Calendar)", "Projects", "ACL)" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
                 Assert.Equal(new[] { "2024" }, Ui.Node(form, "Projects").Nodes.Cast<TreeNode>().Select(n => n.Text));
                 Assert.Same(Ui.Get<ImageList>(form, "TreeIcons"), tree.ImageList);
                 Assert.Equal(11, tree.ImageList.Images.Count);
@@ -50,11 +51,13 @@ namespace NSFtoPSTConverter.Tests
             File.WriteAllText(bad, "this is not a Notes database");
             using (Form1 form = Ui.ShowMainWindow())
             {
+                Ui.OpenSample(form);
                 var messages = Ui.OpenSample(form, bad);
 
                 Assert.Equal(3, messages.Count);
                 Assert.Contains("could not be opened", messages[0]);
                 Assert.Equal("Can not get database view.", messages[1]);
+                // Nothing of the database opened before is shown again.
                 Assert.Empty(Ui.Get<TreeView>(form, "FolderView").Nodes);
                 Assert.True(form.Enabled);
             }

@@ -80,7 +80,7 @@ namespace CollectionModel
 					{
 						MailItem ni;
 						ni = this.top.NextNode;
-						this.top.NextNode = ni.NextNode;
+						this.top = ni;
 						this.myCount--;
 					}
 					catch(Exception)

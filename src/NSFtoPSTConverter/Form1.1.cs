@@ -57,7 +57,7 @@ namespace NSFtoPSTConverter
 
         private void updateStatus(string text)
         {
-            StatusMessage.Text = text;
+            FolderView.Invoke(new MethodInvoker(delegate { StatusMessage.Text = text; }));
         }
 
         /// <summary>

@@ -39,7 +39,7 @@ namespace NSFtoPSTConverter
                     // the bar keeps its existing maximum, and ProgressBar.Value = curEntryIdx must
                     // stay within it or the assignment throws.
                     if (allEntries.Count > 100)
-                        ProgressBar.Maximum = allEntries.Count;
+                        FolderView.Invoke(new MethodInvoker(delegate { ProgressBar.Maximum = allEntries.Count; }));
 
                     // Domino collections are 1-based, so the index runs from 1 to Count inclusive.
                     // The same index names the attachment folder, fills the first list column and
@@ -276,8 +276,8 @@ namespace NSFtoPSTConverter
                         lvi.SubItems.Add(sendercn);
                         lvi.SubItems.Add(unitNo);
                         lvi.SubItems.Add(classNo);
-                        // The list view is updated through Invoke because this method may run off
-                        // the UI thread. The progress bar below is set directly, without Invoke.
+                        // The list view and the progress bar are updated through Invoke because this
+                        // method may run off the UI thread.
                         MessageList.Invoke(new MethodInvoker(() => MessageList.Items.Add(lvi)));
                         MessageList.Invoke(new MethodInvoker(() => MessageList.LastAutoAdjustColmn()));
 
@@ -300,7 +300,7 @@ namespace NSFtoPSTConverter
                         }
                         _dbObj.Push(_upBean);
 
-                        ProgressBar.Value = curEntryIdx;
+                        FolderView.Invoke(new MethodInvoker(delegate { ProgressBar.Value = curEntryIdx; }));
                     }
                 }
             }

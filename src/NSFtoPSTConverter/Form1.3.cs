@@ -88,12 +88,12 @@ namespace NSFtoPSTConverter
                                 dxl = doc.Source;
                                 dxl1 = doc.Body;
                                 MainTabs.SelectedTab = PreviewPage;
-                                dxl = dxl.Replace("\r\n", "<br />");
                                 LogBox.Text += dxl1;
                                 String file = fPath + "\\Core.html";
                                 StreamWriter S_Core = new StreamWriter(file);
                                 if (dxl != null)
                                     {
+                                    dxl = dxl.Replace("\r\n", "<br />");
                                     dxl = dxl.Replace("<html>", "");
                                     dxl = dxl.Replace("</html>", "");
                                     dxl = dxl.Replace("<HTML>", "");
@@ -148,9 +148,8 @@ namespace NSFtoPSTConverter
                                 Content = Content + "<p> File Path: " + WebUtility.HtmlEncode(doc.FolderPath) + "</p>";
                                 if (Content1 != "")
                                     {
-                                    Content = Content + "Attached Files: " + WebUtility.HtmlEncode(Content1) + "</p>";
+                                    Content = Content + "<p> Attached Files: " + WebUtility.HtmlEncode(Content1) + "</p>";
                                     }
-                                Content += "</p>";
                                 try
                                     {
                                     if (doc.AttachmentGroups.Count > 0)
@@ -326,7 +325,7 @@ namespace NSFtoPSTConverter
                                     }
                                 if (doc.Timezone != "")
                                     {
-                                    filename = filename + "Medo: " + doc.Timezone + System.Environment.NewLine;
+                                    filename = filename + "Seasontx: " + doc.Timezone + System.Environment.NewLine;
                                     }
                                 if (doc.Format != "")
                                     {
@@ -536,7 +535,7 @@ namespace NSFtoPSTConverter
                                     }
                                 if (doc.Timezone != "")
                                     {
-                                    filename = filename + "Medo: " + doc.Timezone + System.Environment.NewLine;
+                                    filename = filename + "Seasontx: " + doc.Timezone + System.Environment.NewLine;
                                     }
                                 if (doc.Format != "")
                                     {
@@ -746,7 +745,7 @@ namespace NSFtoPSTConverter
                                     }
                                 if (doc.Timezone != "")
                                     {
-                                    Content = Content + "<p> Medo: " + WebUtility.HtmlEncode(doc.Timezone) + "</p>";
+                                    Content = Content + "<p> Seasontx: " + WebUtility.HtmlEncode(doc.Timezone) + "</p>";
                                     }
                                 if (doc.Format != "")
                                     {

@@ -34,17 +34,17 @@ namespace NSFtoPSTConverter
 				// attribute up to that point is dropped.
 				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "onblur=.*?\" ", "\"", RegexOptions.IgnoreCase);
 				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, @"imgname=.*?\"" <a href=", "<a href=", RegexOptions.IgnoreCase);
-				// The leading "(.*?)" makes each match also consume everything before the link, so
-				// all text from the previous match up to the closing "\">" is removed.
-				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "(.*?)(<a href=\"javascript:ldvwin).*?(\">)", string.Empty, RegexOptions.IgnoreCase);
+				// Each match runs from the link's "<a href" to the closing "\">" of its tag, so the
+				// text around the link is kept.
+				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "(<a href=\"javascript:ldvwin).*?(\">)", string.Empty, RegexOptions.IgnoreCase);
 				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "<a href=.*?cache.gif\" ", "<a href=\"http://local-image.PST-tbd\" ", RegexOptions.IgnoreCase);
 				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "<a href=.*?p_orig_32x16\" ", "<a href=\"http://local-image.PST-tbd\" ", RegexOptions.IgnoreCase);
-				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "(.*?)(<a href=\"CSXAttachment).*?(\">)", string.Empty, RegexOptions.IgnoreCase);
+				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "(<a href=\"CSXAttachment).*?(\">)", string.Empty, RegexOptions.IgnoreCase);
 				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "src.*?CallRecipientToSelect\\([0-9]{1,11},[0-9]{1,11}\\)", "<a href=\"http://local-image.PST-tbd", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "<a href=\"javascript:addRecipient\\(\".*?(\">)", "<a href=\"\">", RegexOptions.IgnoreCase);
-				// This removes everything from the first "<a href" up to the next "<h2>", and that
-				// includes the "<h2>" itself.
-				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "<a href.*?(<h2>)", string.Empty, RegexOptions.IgnoreCase);
+				// This removes a link's opening tag that stands right before a "<h2>"; the heading
+				// and any text between them are kept.
+				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "<a href[^>]*>(<h2>)", "$1", RegexOptions.IgnoreCase);
 				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "<a href=\"javascript:addRecipient\\(\\);\".*?(\">)", "<br>", RegexOptions.IgnoreCase);
 				// Without Singleline, ".*" stops at the end of the line, so the rest of that line
 				// after the image src becomes "<tr>".
@@ -79,19 +79,17 @@ namespace NSFtoPSTConverter
 				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "<ps_rendition STYLE=\"text-decoration:underline\">", "</span>", RegexOptions.IgnoreCase);
 				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "<ps_rendition style=\"text-decoration: underline\" editable=\"false\">", "<font color=\"blue\">", RegexOptions.IgnoreCase);
 
-				// On each pass the search strings grow by one more suffix ("<tr>" and "<br>"). The
+				// On each pass the search string grows by one more "<tr>". The
 				// loop bound is the current length, which changes as replacements are made.
 				string from = "CallRecipientToSelect";
 				string ch = "&";
 				for (int i = 0; i < Plaintex.Length; i++)
 				{
 					Plaintex = Plaintex.Replace(from, "</span>");
-					// The first pass escapes every "&", including the one in the "&amp;" it
-					// inserts. On the second pass the text is already "&amp;" and is escaped again
-					// only where "&<br>" occurs.
-					Plaintex = Plaintex.Replace(ch, "&amp;");
+					// The first pass escapes every "&" that does not already start an entity such
+					// as "&nbsp;" or "&#160;"; later passes find no bare "&" left.
+					Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, ch + "(?!#?[0-9A-Za-z]+;)", "&amp;");
 					from += "<tr>";
-					ch += "<br>";
 				}
 
 				return Plaintex;
@@ -148,9 +146,8 @@ namespace NSFtoPSTConverter
 		{
 			// This function will browser to poke the Notes DOC file into fn.text
 			OpenFileDialog theDialog = new OpenFileDialog();
-			// OpenFileDialog does not expand environment variables, so "%USERPROFILE%" is passed
-			// to it as literal text.
-			theDialog.InitialDirectory = @"%USERPROFILE%";
+			// The dialog starts in the user's profile folder.
+			theDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.UserProfile);
 			theDialog.Filter = "Notes Database(*.nsf)|*.nsf";
 			theDialog.RestoreDirectory = false;
 			theDialog.ShowHelp = true;
@@ -168,18 +165,20 @@ namespace NSFtoPSTConverter
 				try
 				{
 
-					// The three lists are emptied before the session opens, so a failed open leaves
-					// them empty and the loops after the catch add nothing to the tree.
+					// The database and the three lists are emptied before the session opens, so a
+					// failed open leaves no database and the loops after the catch add nothing to
+					// the tree.
+					_db = null;
 					tCeUeoa8iD = new ListOfFolder();
 					otUU6UIsP0 = new ListOfFolder();
 					SfCUXRRqxT = new ListOfFolder();
 					try
 					{
-						// The state is read before the null check, so a null thread throws here.
-						// The empty catch swallows that exception.
-						if (CcoUhrEAX8.ThreadState.ToString() == System.Threading.ThreadState.Running.ToString() && CcoUhrEAX8 != null)
+						// A folder loader still at work on the previous database, running or waiting
+						// on the window, is let finish first; the window keeps handling its calls.
+						while (CcoUhrEAX8 != null && !CcoUhrEAX8.Join(10))
 						{
-							CcoUhrEAX8.Suspend();
+							Application.DoEvents();
 						}
 					}
 					catch
@@ -313,9 +312,9 @@ namespace NSFtoPSTConverter
 					foldername1 = foldername1.Replace(" Inbox\\", "");
 					foldername1 = foldername1.Replace("Mail\\", "");
 					foldername1 = foldername1.Replace("($", "");
-					// "($" was already removed on the line before, so a name containing "($ACL"
-					// has to have had that sequence twice.
-					if (foldername1.IndexOf("($ACL") != -1)
+					// The marker is looked for in the stored path, as "($" is already gone from
+					// foldername1.
+					if (d1.folderpath.IndexOf("($ACL") != -1)
 					{
 						foldername1 = foldername1.Replace("($ARCHIVE", "");
 						AddPathToTree(FolderView, foldername1, '\\');

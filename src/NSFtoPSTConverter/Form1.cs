@@ -41,7 +41,7 @@ namespace NSFtoPSTConverter
                     // 40 of 100, while 250 entries give a Maximum of 250 and end at 250.
                     if (entries.Count > 100)
                     {
-                        ProgressBar.Maximum = entries.Count;
+                        FolderView.Invoke(new MethodInvoker(delegate { ProgressBar.Maximum = entries.Count; }));
                     }
 
                     // Domino view entry collections are 1-based, so the loop runs from 1 up to and
@@ -300,7 +300,7 @@ namespace NSFtoPSTConverter
                             // The progress bar advances only after the record is queued. A failed
                             // entry leaves it at the previous successful index until the next
                             // success jumps past it.
-                            ProgressBar.Value = entryIndex;
+                            FolderView.Invoke(new MethodInvoker(delegate { ProgressBar.Value = entryIndex; }));
                         }
                         catch (Exception ex)
                         {

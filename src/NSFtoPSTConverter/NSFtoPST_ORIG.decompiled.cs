@@ -160,16 +160,17 @@ namespace NSFtoPSTConverter
 		}
 
 		/// <summary>
-		/// Any loader thread that is still running is suspended before a new one is started for the
-		/// new selection. The empty catch covers the case where no thread exists yet.
+		/// A loader thread that is still alive, running or waiting on the window, is let finish
+		/// before a new one is started for the new selection; the window keeps handling its calls
+		/// meanwhile.
 		/// </summary>
 		private void FolderTree_AfterSelect(object sender, TreeViewEventArgs e)
 		{
 			try
 			{
-				if (((object)CcoUhrEAX8.ThreadState).ToString() == ((object)ThreadState.Running).ToString() && CcoUhrEAX8 != null)
+				while (CcoUhrEAX8 != null && !CcoUhrEAX8.Join(10))
 				{
-					CcoUhrEAX8.Suspend();
+					Application.DoEvents();
 				}
 			}
 			catch
@@ -260,8 +261,8 @@ namespace NSFtoPSTConverter
 		{
 			try
 			{
-				FolderView.Enabled = false;
-				StatusMessage.Text = eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11186);
+				FolderView.Invoke(new MethodInvoker(delegate { FolderView.Enabled = false; }));
+				updateStatus(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11186));
 				try
 				{
 					if (_dbObj.GetCount() > 0)
@@ -302,8 +303,8 @@ namespace NSFtoPSTConverter
 				{
 					openNotesConnection(geLUj3Ske0);
 				}
-				StatusMessage.Text = eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11114);
-				ProgressBar.Value = 0;
+				updateStatus(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11114));
+				FolderView.Invoke(new MethodInvoker(delegate { ProgressBar.Value = 0; }));
 				FolderView.Invoke(new MethodInvoker(EnableTreeAfterLoad));
 			}
 			catch (Exception ex)
@@ -347,14 +348,15 @@ namespace NSFtoPSTConverter
 					// entries. Smaller views keep the current maximum.
 					if (allEntries.Count > 100)
 					{
-						ProgressBar.Maximum = allEntries.Count;
+						FolderView.Invoke(new MethodInvoker(delegate { ProgressBar.Maximum = allEntries.Count; }));
 					}
 					// Notes view-entry collections are 1-based, so i runs from 1 to Count.
 					for (int i = 1; i <= allEntries.Count; i++)
 					{
-						// Only the attachment names are reset for each entry. The text fields keep
-						// the previous document's value when a document lacks that item.
+						// The attachment names and text fields are reset for each entry, so a
+						// document that lacks an item gets "" for it.
 						attachmentNames = "";
+						firstText = secondText = thirdText = thirdTextCopy = fourthText = fifthText = sixthText = "";
 						NotesViewEntry entry = allEntries.GetNthEntry(i);
 						NotesDocument document = entry.Document;
 						Array items = (Array)document.Items;
@@ -448,7 +450,7 @@ namespace NSFtoPSTConverter
 						_upBean.Sensitivity = fifthText;
 						_upBean.Title = sixthText;
 						_dbObj.Push(_upBean);
-						ProgressBar.Value = i;
+						FolderView.Invoke(new MethodInvoker(delegate { ProgressBar.Value = i; }));
 					}
 				}
 			}
@@ -491,7 +493,7 @@ namespace NSFtoPSTConverter
 					List<AttachmentList> attachments = new List<AttachmentList>();
 					if (allEntries.Count > 100)
 					{
-						ProgressBar.Maximum = allEntries.Count;
+						FolderView.Invoke(new MethodInvoker(delegate { ProgressBar.Maximum = allEntries.Count; }));
 					}
 					// 1-based, as in LoadEntriesFromItems.
 					for (int i = 1; i <= allEntries.Count; i++)
@@ -558,7 +560,7 @@ namespace NSFtoPSTConverter
 						_upBean.Sensitivity = fifthText;
 						_upBean.Title = sixthText;
 						_dbObj.Push(_upBean);
-						ProgressBar.Value = i;
+						FolderView.Invoke(new MethodInvoker(delegate { ProgressBar.Value = i; }));
 					}
 				}
 			}
