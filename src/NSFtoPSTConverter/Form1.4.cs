@@ -79,8 +79,8 @@ namespace NSFtoPSTConverter
 				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "<ps_rendition STYLE=\"text-decoration:underline\">", "</span>", RegexOptions.IgnoreCase);
 				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "<ps_rendition style=\"text-decoration: underline\" editable=\"false\">", "<font color=\"blue\">", RegexOptions.IgnoreCase);
 
-				// On each pass the search string grows by one more "<tr>". The
-				// loop bound is the current length, which changes as replacements are made.
+				// On each pass the search string grows by one more "<tr>". The loop bound is the
+				// current length, which changes as replacements are made.
 				string from = "CallRecipientToSelect";
 				string ch = "&";
 				for (int i = 0; i < Plaintex.Length; i++)
