@@ -1,320 +1,94 @@
 using System;
-using System.Reflection.Emit;
+using System.IO;
+using System.Net;
+using System.Text.RegularExpressions;
+using System.Threading;
 using System.Windows.Forms;
 using CollectionModel;
-using MailModel;
-using System.Reflection;
 using Domino;
-using System.Runtime.CompilerServices;
-using Hsw37Pfxi8skIDwl7o;
+using MailModel;
 
 namespace NSFtoPSTConverter
 {
     public partial class Form1 : Form
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private void LoadViewEntries(string viewName)
-        {           
-            try
+        private NotesDatabase _db;
+        private NodeStack _dbObj = new NodeStack();
+        private MailItem _upBean;
+        /// <summary>Prefix of the per-entry attachment folders, under the temp folder.</summary>
+        private string _fileName;
+        private string ActivationStatus;
+        private NotesSessionClass xVEUaZ7XOW;
+        private string geLUj3Ske0 = "";
+        private Thread CcoUhrEAX8;
+        private ListOfFolder tCeUeoa8iD;
+        private ListOfFolder otUU6UIsP0;
+        private ListOfFolder SfCUXRRqxT;
+        private FolderList maVUmGCLvA;
+        private string ePXU4gZqMZ;
+        /// <summary>Product name.</summary>
+        private string p2OUrten0B;
+        /// <summary>This machine's id.</summary>
+        private string KyHUNqUTic;
+        private string fPath;
+        private Lisense lc;
+        /// <summary>The attachment list's images, one per file type.</summary>
+        private System.Windows.Forms.ImageList ImageList;
+
+        public Form1()
+        {
+            InitializeComponent();
+            BindImageList();
+            _fileName = Path.Combine(Path.GetTempPath(), "NSFtoPST");
+            foreach (string column in new[] { "No.", "Type", "Date", "Category", "Title", "Code", "Attachments" })
             {
-                // This call is made only when the count check is positive, and always before any
-                // entry of the new view is queued.
-                if (_dbObj.GetCount() > 0)
-                {
-                    _dbObj.RemoveTop();
-                }
-                // This runs before the database check, so it happens even when _db is null
-                // and nothing is loaded.
-                updateStatus(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10678));
-                // With no database set the method does nothing more, and no entries are read.
-                if (_db != null)
-                {
-                    // An unknown view name leaves nothing to enumerate. The resulting exception on
-                    // AllEntries is caught by the outer handler, which ends the whole load with a
-                    // message.
-                    var view = _db.GetView(viewName);
-                    var entries = view.AllEntries;
-
-                    // The progress bar keeps its default Maximum of 100 unless there are more
-                    // entries. Value is set to entryIndex further down, and entryIndex never
-                    // exceeds Count, so Value stays within range. For example, 40 entries end at
-                    // 40 of 100, while 250 entries give a Maximum of 250 and end at 250.
-                    if (entries.Count > 100)
-                    {
-                        FolderView.Invoke(new MethodInvoker(delegate { ProgressBar.Maximum = entries.Count; }));
-                    }
-
-                    // Domino view entry collections are 1-based, so the loop runs from 1 up to and
-                    // including Count. Count is re-read on each pass, and the same index goes into
-                    // the list row, the record and the progress bar.
-                    for (int entryIndex = 1; entryIndex <= entries.Count; entryIndex++) //AllEntries index begins with 1
-                    {
-                        // This is never assigned below, so the record always gets "" for it.
-                        string secondaryItemValue = "";
-                        string primaryItemValue = "";
-
-                        // A failure while building or queueing this entry shows a message and
-                        // moves on to the next index. If it happens after the row callback has
-                        // run, the row is on screen but no record is queued for it and the
-                        // progress bar does not advance.
-                        try
-                        {
-                            var row = new ListItemAppender();
-                            row.owner = this;
-                            var entry = entries.GetNthEntry(entryIndex);
-                            string itemValue01 = "";
-                            string itemValue02 = "";
-                            string itemValue03 = "";
-                            string itemValue04 = "";
-                            string itemValue05 = "";
-                            string itemValue06 = "";
-                            string itemValue07 = "";
-                            string itemValue08 = "";
-                            string itemValue09 = "";
-                            string itemValue10 = "";
-                            string itemValue11 = "";
-                            string itemValue12 = "";
-                            string itemValue13 = "";
-                            string itemValue14 = "";
-                            string itemValue15 = "";
-                            string itemValue16 = "";
-                            string itemValue17 = "";
-                            string itemValue18 = "";
-                            string itemValue19 = "";
-                            string itemValue20 = "";
-                            string itemValue21 = "";
-                            string itemValue22 = "";
-                            string itemValue23 = "";
-                            string itemValue24 = "";
-                            string itemValue25 = "";
-                            string itemValue26 = "";
-                            string itemValue27 = "";
-                            string itemValue28 = "";
-                            string itemValue29 = "";
-                            string itemValue30 = "";
-                            string itemValue31 = "";
-                            string itemValue32 = "";
-                            string itemValue33 = "";
-                            string itemValue34 = "";
-                            string itemValue35 = "";
-                            string itemValue36 = "";
-                            string itemValue37 = "";
-                            string itemValue38 = "";
-                            string itemValue39 = "";
-                            string itemValue40 = "";
-                            string itemValue41 = "";
-                            string itemValue42 = "";
-                            string itemValue43 = "";
-                            string itemValue44 = "";
-                            string itemValue45 = "";
-                            string itemValue46 = "";
-                            string itemValue47 = "";
-                            string itemValue48 = "";
-                            string itemValue49 = "";
-                            string itemValue50 = "";
-                            string itemValue51 = "";
-                            string itemValue52 = "";
-                            string itemValue53 = "";
-                            string embeddedValues = "";
-
-                            // A null entry skips all reads, so it still produces a row and a
-                            // queued record with every field empty.
-                            if (entry != null)
-                            {
-                                // Any failure while reading the document is swallowed here. Fields
-                                // read before the failure keep their values and the rest stay "",
-                                // and the entry is still listed and queued.
-                                try
-                                {
-                                    var document = entry.Document;
-                                    primaryItemValue = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11438)));
-                                    itemValue01 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11450)));
-                                    itemValue02 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11472)));
-                                    itemValue03 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11498)));
-                                    itemValue04 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11518)));
-                                    itemValue05 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10646)));
-                                    itemValue06 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11542)));
-                                    itemValue07 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11560)));
-                                    itemValue08 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11582)));
-                                    itemValue09 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11600)));
-                                    itemValue10 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11616)));
-                                    itemValue11 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11636)));
-                                    itemValue12 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11674)));
-                                    itemValue13 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11718)));
-                                    itemValue14 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11752)));
-                                    itemValue15 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11782)));
-                                    itemValue16 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11808)));
-                                    itemValue17 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11848)));
-                                    itemValue18 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11866)));
-                                    itemValue19 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11888)));
-                                    itemValue20 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11918)));
-                                    itemValue21 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11928)));
-                                    itemValue22 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11946)));
-                                    itemValue23 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11966)));
-                                    itemValue24 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11978)));
-                                    itemValue25 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12004)));
-                                    itemValue26 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12024)));
-                                    itemValue27 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12058)));
-                                    itemValue28 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12082)));
-                                    itemValue29 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12106)));
-                                    itemValue30 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12130)));
-                                    itemValue31 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12152)));
-                                    itemValue32 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12178)));
-                                    itemValue33 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12212)));
-                                    itemValue34 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12236)));
-                                    itemValue35 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12260)));
-                                    itemValue36 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12294)));
-                                    itemValue37 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12308)));
-                                    itemValue38 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12324)));
-                                    itemValue39 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12348)));
-                                    itemValue40 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12390)));
-                                    itemValue41 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12414)));
-                                    itemValue42 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12440)));
-                                    itemValue43 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12470)));
-                                    itemValue44 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12482)));
-                                    itemValue45 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12496)));
-                                    itemValue46 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12518)));
-                                    itemValue47 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12548)));
-                                    itemValue48 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12568)));
-                                    itemValue49 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12594)));
-                                    itemValue50 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12620)));
-                                    itemValue51 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12662)));
-                                    itemValue52 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12696)));
-                                    itemValue53 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12730)));
-                                    embeddedValues = "";
-                                    // Only the first value of each matching item is taken, and
-                                    // every value is followed by the separator. The result
-                                    // therefore ends with a trailing separator, or is "" when
-                                    // nothing matches or the document has no embedded objects.
-                                    if (document.HasEmbedded == true)
-                                    {
-                                        // Items comes back from COM as an untyped array and must
-                                        // be cast before enumerating as NotesItem.
-                                        var items = (object[])document.Items;
-                                        foreach (NotesItem item in items)
-                                        {
-                                            if (item.Name.Equals(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11392)))
-                                            {
-                                                var values = (object[])item.Values;
-                                                embeddedValues += (values[0].ToString()) + eESAOUZPq7wkSQeyYb.J9oaEFTGhk(7908);
-                                            }
-                                        }
-                                    }
-                                }
-                                catch (Exception)
-                                {
-                                }
-
-                            }
-
-                            // The entry reference is dropped once its fields have been copied into
-                            // locals. Nothing after this point touches the Domino entry.
-                            entry = null;
-
-                            row.listItem = new ListViewItem(entryIndex.ToString());
-                            row.listItem.SubItems.Add(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12760));
-                            // The third column falls back to itemValue45 when itemValue25 is
-                            // empty. If both are empty the column is blank.
-                            if (itemValue25 == "")
-                            {
-                                row.listItem.SubItems.Add(itemValue45);
-                            } else
-                            {
-                                row.listItem.SubItems.Add(itemValue25);
-                            }
-                            row.listItem.SubItems.Add(itemValue11);
-                            row.listItem.SubItems.Add(itemValue02);
-                            row.listItem.SubItems.Add(itemValue51);
-                            row.listItem.SubItems.Add(itemValue53);
-                            // Both callbacks go through Invoke, and this happens before the record
-                            // is built and queued. The row must be filled in completely before
-                            // this call.
-                            MessageList.Invoke(new MethodInvoker(row.AppendListItem));
-                            MessageList.Invoke(new MethodInvoker(RefreshListItems));
-                            // A new instance is created for each entry, so a record that is
-                            // already queued is never changed by later passes through this field.
-                            _upBean = new MailItem();
-                            _upBean.Index = entryIndex;
-                            _upBean.CreatedDate = itemValue01;
-                            _upBean.ModifiedDate = itemValue02;
-                            _upBean.Subject = itemValue03;
-                            _upBean.Keywords = itemValue04;
-                            _upBean.Account = itemValue05;
-                            _upBean.Location = itemValue06;
-                            _upBean.Kind = itemValue07;
-                            _upBean.Target = itemValue08;
-                            _upBean.Mode = itemValue09;
-                            _upBean.Label = itemValue10;
-                            _upBean.Extension = itemValue11;
-                            _upBean.Domain = itemValue12;
-                            _upBean.Root = itemValue13;
-                            _upBean.Key = itemValue14;
-                            _upBean.Secret = itemValue15;
-                            _upBean.Note = itemValue16;
-                            _upBean.Uid = itemValue17;
-                            _upBean.UserName = itemValue18;
-                            _upBean.Parent = itemValue19;
-                            _upBean.MimeType = itemValue20;
-                            _upBean.Timezone = itemValue21;
-                            _upBean.Format = itemValue22;
-                            _upBean.ReplyTo = itemValue23;
-                            _upBean.Protocol = itemValue24;
-                            // Fields are matched to properties by name, not by position.
-                            // itemValue51 to itemValue53 are assigned here, before itemValue25, so
-                            // keep each pairing intact when reordering.
-                            _upBean.Password = itemValue51;
-                            _upBean.Port = itemValue52;
-                            _upBean.Code = itemValue53;
-                            _upBean.Priority = itemValue25;
-                            _upBean.Revision = itemValue26;
-                            _upBean.Organizer = itemValue27;
-                            _upBean.Server = itemValue28;
-                            _upBean.Owner = itemValue29;
-                            _upBean.Importance = itemValue30;
-                            _upBean.Checksum = itemValue31;
-                            _upBean.Encoding = itemValue32;
-                            _upBean.ConversationTopic = itemValue33;
-                            _upBean.Author = itemValue34;
-                            _upBean.Comments = itemValue35;
-                            _upBean.Recipient = itemValue36;
-                            _upBean.Notes = itemValue37;
-                            _upBean.Reason = itemValue38;
-                            _upBean.Flags = itemValue39;
-                            _upBean.Version = itemValue40;
-                            _upBean.Status = itemValue41;
-                            _upBean.Sender = itemValue42;
-                            _upBean.Size = itemValue43;
-                            _upBean.Token = itemValue44;
-                            _upBean.Hash = itemValue45;
-                            _upBean.MessageId = itemValue46;
-                            _upBean.Prefix = itemValue47;
-                            _upBean.Suffix = itemValue48;
-                            _upBean.Guid = itemValue49;
-                            _upBean.Salt = itemValue50;
-                            // primaryItemValue is read separately from the numbered fields and is
-                            // not shown in the list row.
-                            _upBean.Body = primaryItemValue;
-                            _upBean.Source = secondaryItemValue;
-                            _upBean.Tags = embeddedValues;
-                            _dbObj.Push(_upBean);
-                            // The progress bar advances only after the record is queued. A failed
-                            // entry leaves it at the previous successful index until the next
-                            // success jumps past it.
-                            FolderView.Invoke(new MethodInvoker(delegate { ProgressBar.Value = entryIndex; }));
-                        }
-                        catch (Exception ex)
-                        {
-                            MessageBox.Show(ex.Message.ToString());
-                        }
-                    }
-                }
+                MessageList.Columns.Add(column, 90);
             }
-            catch (Exception ex)
+            ImageList = new System.Windows.Forms.ImageList();
+            ItemList.LargeImageList = ImageList;
+            ItemList.SmallImageList = ImageList;
+            p2OUrten0B = Application.ProductName;
+            KyHUNqUTic = CalculateMD5Hash(Environment.MachineName);
+            lc = new Lisense();
+            lc.Product = p2OUrten0B;
+            lc.machine_id = KyHUNqUTic;
+            ApplyActivationState();
+        }
+
+        private void updateStatus(string text)
+        {
+            FolderView.Invoke(new MethodInvoker(delegate { StatusMessage.Text = text; }));
+        }
+
+        /// <summary>
+        /// True only when lc holds a serial whose signature or offline key is the MD5 of serial and
+        /// machine id, and an expiry date, where one is set, that has not passed.
+        /// </summary>
+        private bool software_activation()
+        {
+            if (lc == null || string.IsNullOrEmpty(lc.serial_no))
             {
-                // Failures outside the per-entry handler, such as opening the view or reading the
-                // collection, stop the load for every remaining entry.
-                MessageBox.Show(ex.Message.ToString());
+                return false;
             }
+            string expected = CalculateMD5Hash(lc.serial_no + lc.machine_id);
+            if (lc.signature != expected && lc.OffLineKey != expected)
+            {
+                return false;
+            }
+            DateTime expiry;
+            if (!string.IsNullOrEmpty(lc.expire_date) && (!DateTime.TryParse(lc.expire_date, out expiry) || expiry.Date < DateTime.Today))
+            {
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>The text of an HTML body: line breaks kept, tags dropped, entities decoded.</summary>
+        private string strip_final_html(string html)
+        {
+            string text = Regex.Replace(html, @"<br\s*/?>|</p>", Environment.NewLine, RegexOptions.IgnoreCase);
+            text = Regex.Replace(text, "<[^>]*>", "");
+            return WebUtility.HtmlDecode(text).Trim();
         }
     }
 }
