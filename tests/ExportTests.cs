@@ -90,9 +90,9 @@ namespace NSFtoPSTConverter.Tests
                 Ui.OpenSample(form);
                 ExportLoutusNotesData export = new ExportLoutusNotesData
                 {
-                    defolderlist = Ui.Get<ListOfFolder>(form, "tCeUeoa8iD"),
-                    sysdefolderlist = Ui.Get<ListOfFolder>(form, "otUU6UIsP0"),
-                    userdefolderlist = Ui.Get<ListOfFolder>(form, "SfCUXRRqxT"),
+                    defolderlist = Ui.Get<ListOfFolder>(form, "_defaultFolders"),
+                    sysdefolderlist = Ui.Get<ListOfFolder>(form, "_systemFolders"),
+                    userdefolderlist = Ui.Get<ListOfFolder>(form, "_userFolders"),
                 };
 
                 Assert.Equal("Mail\\($Inbox)", export.FindViewName("Inbox)"));

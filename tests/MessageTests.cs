@@ -37,9 +37,9 @@ namespace NSFtoPSTConverter.Tests
                     Ui.OpenSample(form);
                     // The hidden strings keep a selection from matching its view, so the loader is
                     // started here the way FolderTree_AfterSelect starts it.
-                    typeof(Form1).GetField("geLUj3Ske0", Ui.Any).SetValue(form, "Mail\\($Inbox)");
+                    typeof(Form1).GetField("_selectedViewName", Ui.Any).SetValue(form, "Mail\\($Inbox)");
                     Thread loader = new Thread(() => typeof(Form1).GetMethod("LoadSelectedFolder", Ui.Any).Invoke(form, null));
-                    typeof(Form1).GetField("CcoUhrEAX8", Ui.Any).SetValue(form, loader);
+                    typeof(Form1).GetField("_loaderThread", Ui.Any).SetValue(form, loader);
                     using (Dialogs dialogs = new Dialogs())
                     {
                         loader.Start();

@@ -153,7 +153,7 @@ namespace NSFtoPSTConverter
 			theDialog.ShowHelp = true;
 			if (theDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 			{
-				ePXU4gZqMZ = theDialog.FileName;
+				_nsfPath = theDialog.FileName;
 
 				FolderView.Invoke(new MethodInvoker(delegate { FolderView.Nodes.Clear(); }));
 
@@ -169,14 +169,14 @@ namespace NSFtoPSTConverter
 					// failed open leaves no database and the loops after the catch add nothing to
 					// the tree.
 					_db = null;
-					tCeUeoa8iD = new ListOfFolder();
-					otUU6UIsP0 = new ListOfFolder();
-					SfCUXRRqxT = new ListOfFolder();
+					_defaultFolders = new ListOfFolder();
+					_systemFolders = new ListOfFolder();
+					_userFolders = new ListOfFolder();
 					try
 					{
 						// A folder loader still at work on the previous database, running or waiting
 						// on the window, is let finish first; the window keeps handling its calls.
-						while (CcoUhrEAX8 != null && !CcoUhrEAX8.Join(10))
+						while (_loaderThread != null && !_loaderThread.Join(10))
 						{
 							Application.DoEvents();
 						}
@@ -188,19 +188,19 @@ namespace NSFtoPSTConverter
 					}
 
 
-					xVEUaZ7XOW = new NotesSessionClass();
+					_session = new NotesSessionClass();
 					// An empty string initialises the session with the current Notes user ID and
 					// password prompt.
-					xVEUaZ7XOW.Initialize("");
+					_session.Initialize("");
 					// With MIME conversion off, MIME bodies stay as MIME and are not converted to
 					// rich text.
-					xVEUaZ7XOW.ConvertMime = false;
+					_session.ConvertMime = false;
 					// An empty server name opens the file from the local file system.
-					_db = xVEUaZ7XOW.GetDatabase("", ePXU4gZqMZ, false);
+					_db = _session.GetDatabase("", _nsfPath, false);
 
-					tCeUeoa8iD = new ListOfFolder();
-					otUU6UIsP0 = new ListOfFolder();
-					SfCUXRRqxT = new ListOfFolder();
+					_defaultFolders = new ListOfFolder();
+					_systemFolders = new ListOfFolder();
+					_userFolders = new ListOfFolder();
 
 					StatusMessage.Text = "Loading folders,please wait...";
 					SummaryLabel.Visible = true;
@@ -231,9 +231,9 @@ namespace NSFtoPSTConverter
 						{
 							NotesView note = view as NotesView;
 							string viewName = note.Name;
-							maVUmGCLvA = new FolderList();
-							maVUmGCLvA.foldername = note.Name;
-							maVUmGCLvA.record = note.EntryCount;
+							_folder = new FolderList();
+							_folder.foldername = note.Name;
+							_folder.record = note.EntryCount;
 							// These named views are skipped entirely and never reach any list.
 							if (viewName != "MoveToFolder" && viewName != "$SocialActivityViewForProfile" && viewName != "$RoamProfilesForGateway" && viewName != "$GatewayForPeopleSearch" && viewName != "Mail\\($journal)" && viewName != "Mail\\($Sent)" && viewName != "Mail\\($Drafts)" && viewName != "Mail\\($Outbox)" && viewName != "Mail\\($Junk)" && viewName != "$PSUserOptions")
 							{
@@ -242,25 +242,25 @@ namespace NSFtoPSTConverter
 								// built.
 								if (viewName.IndexOf("Mail\\") == -1)
 								{
-									maVUmGCLvA.type = "user";
+									_folder.type = "user";
 									viewName = " Inbox\\" + viewName;
-									maVUmGCLvA.folderpath = viewName;
-									SfCUXRRqxT.Add(maVUmGCLvA);
+									_folder.folderpath = viewName;
+									_userFolders.Add(_folder);
 								}
 								else if (viewName == "Mail\\(New)" || viewName == "Mail\\($All)" || viewName == "Mail\\($Conflict)" || viewName == "Mail\\($Done)" || viewName == "Mail\\($FollowUp)" || viewName == "Mail\\($Reminders)" || viewName == "Mail\\($Sentbox)" || viewName == "Mail\\($Snoozed)" || viewName == "Mail\\($Calendar)" || viewName == "Mail\\($Unread)" || viewName == "Mail\\($Inbox)")
 								{
 									viewName = " Inbox\\" + viewName;
-									maVUmGCLvA.folderpath = viewName;
-									maVUmGCLvA.type = "default";
-									tCeUeoa8iD.Add(maVUmGCLvA);
+									_folder.folderpath = viewName;
+									_folder.type = "default";
+									_defaultFolders.Add(_folder);
 
 								}
 								else
 								{
-									maVUmGCLvA.type = "system";
+									_folder.type = "system";
 									viewName = " Inbox\\" + viewName;
-									maVUmGCLvA.folderpath = viewName;
-									otUU6UIsP0.Add(maVUmGCLvA);
+									_folder.folderpath = viewName;
+									_systemFolders.Add(_folder);
 
 								}
 
@@ -281,10 +281,10 @@ namespace NSFtoPSTConverter
 				}
 				// Default folders are added first, then user folders, then system ones. The order
 				// of the tree follows this order.
-				for (int k = 0; k < tCeUeoa8iD.Count; k++)
+				for (int k = 0; k < _defaultFolders.Count; k++)
 				{
 
-					FolderList d1 = tCeUeoa8iD.Retrieve(k);
+					FolderList d1 = _defaultFolders.Retrieve(k);
 					string foldername1 = d1.folderpath;
 					foldername1 = foldername1.Replace(" Inbox\\", "");
 					foldername1 = foldername1.Replace("Mail\\", "");
@@ -294,20 +294,20 @@ namespace NSFtoPSTConverter
 
 					AddPathToTree(FolderView, foldername1, '\\');
 				}
-				for (int k = 0; k < SfCUXRRqxT.Count; k++)
+				for (int k = 0; k < _userFolders.Count; k++)
 				{
 
-					FolderList d1 = SfCUXRRqxT.Retrieve(k);
+					FolderList d1 = _userFolders.Retrieve(k);
 					string foldername1 = d1.folderpath;
 					foldername1 = foldername1.Replace(" Inbox\\", "");
 					foldername1 = foldername1.Replace("Mail\\", "");
 					foldername1 = foldername1.Replace("($", "");
 					AddPathToTree(FolderView, foldername1, '\\');
 				}
-				for (int k = 0; k < otUU6UIsP0.Count; k++)
+				for (int k = 0; k < _systemFolders.Count; k++)
 				{
 
-					FolderList d1 = otUU6UIsP0.Retrieve(k);
+					FolderList d1 = _systemFolders.Retrieve(k);
 					string foldername1 = d1.folderpath;
 					foldername1 = foldername1.Replace(" Inbox\\", "");
 					foldername1 = foldername1.Replace("Mail\\", "");
@@ -344,9 +344,9 @@ namespace NSFtoPSTConverter
 			SABForm.database = _db;
 			SABForm.tempPath = _fileName;
 			SABForm.treeView = FolderView;
-			SABForm.defolderlist = tCeUeoa8iD;
-			SABForm.sysdefolderlist = otUU6UIsP0;
-			SABForm.userdefolderlist = SfCUXRRqxT;
+			SABForm.defolderlist = _defaultFolders;
+			SABForm.sysdefolderlist = _systemFolders;
+			SABForm.userdefolderlist = _userFolders;
 			SABForm.SoftwareAs = ActivationStatus;
 
 

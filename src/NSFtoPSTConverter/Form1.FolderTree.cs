@@ -168,7 +168,7 @@ namespace NSFtoPSTConverter
 		{
 			try
 			{
-				while (CcoUhrEAX8 != null && !CcoUhrEAX8.Join(10))
+				while (_loaderThread != null && !_loaderThread.Join(10))
 				{
 					Application.DoEvents();
 				}
@@ -180,7 +180,7 @@ namespace NSFtoPSTConverter
 			{
 				TreeNode selectedNode = FolderView.SelectedNode;
 				string selectedPath = "";
-				geLUj3Ske0 = "";
+				_selectedViewName = "";
 				selectedPath = selectedNode.FullPath;
 				MessageList.Items.Clear();
 				if (selectedPath != "")
@@ -188,9 +188,9 @@ namespace NSFtoPSTConverter
 					// The three lists are searched in order. A later list is searched only if the
 					// earlier ones gave no match. Inside one list there is no break, so the last
 					// matching folder wins.
-					for (int i = 0; i < tCeUeoa8iD.Count; i++)
+					for (int i = 0; i < _defaultFolders.Count; i++)
 					{
-						FolderList folder = tCeUeoa8iD.Retrieve(i);
+						FolderList folder = _defaultFolders.Retrieve(i);
 						string folderPath = folder.folderpath;
 						// These removals put the stored folder path into the same form as
 						// TreeView.FullPath so the two can be compared.
@@ -199,14 +199,14 @@ namespace NSFtoPSTConverter
 						folderPath = folderPath.Replace(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11148), "");
 						if (selectedPath == folderPath)
 						{
-							geLUj3Ske0 = folder.foldername;
+							_selectedViewName = folder.foldername;
 						}
 					}
-					if (geLUj3Ske0 == "")
+					if (_selectedViewName == "")
 					{
-						for (int j = 0; j < otUU6UIsP0.Count; j++)
+						for (int j = 0; j < _systemFolders.Count; j++)
 						{
-							FolderList folder = otUU6UIsP0.Retrieve(j);
+							FolderList folder = _systemFolders.Retrieve(j);
 							string folderPath = folder.folderpath;
 							folderPath = folderPath.Replace(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11136), "");
 							folderPath = folderPath.Replace(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11142), "");
@@ -219,31 +219,31 @@ namespace NSFtoPSTConverter
 							}
 							if (selectedPath == folderPath)
 							{
-								geLUj3Ske0 = folder.foldername;
+								_selectedViewName = folder.foldername;
 							}
 						}
 					}
-					if (geLUj3Ske0 == "")
+					if (_selectedViewName == "")
 					{
-						for (int k = 0; k < SfCUXRRqxT.Count; k++)
+						for (int k = 0; k < _userFolders.Count; k++)
 						{
-							FolderList folder = SfCUXRRqxT.Retrieve(k);
+							FolderList folder = _userFolders.Retrieve(k);
 							string folderPath = folder.folderpath;
 							folderPath = folderPath.Replace(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11136), "");
 							folderPath = folderPath.Replace(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11142), "");
 							folderPath = folderPath.Replace(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11148), "");
 							if (selectedPath == folderPath)
 							{
-								geLUj3Ske0 = folder.foldername;
+								_selectedViewName = folder.foldername;
 							}
 						}
 					}
 				}
 				// A loader thread starts only when the selection matched a stored folder.
-				if (geLUj3Ske0 != "")
+				if (_selectedViewName != "")
 				{
-					CcoUhrEAX8 = new Thread(LoadSelectedFolder);
-					CcoUhrEAX8.Start();
+					_loaderThread = new Thread(LoadSelectedFolder);
+					_loaderThread.Start();
 				}
 			}
 			catch (Exception ex)
@@ -254,7 +254,7 @@ namespace NSFtoPSTConverter
 
 		/// <summary>
 		/// Runs on the worker thread started from FolderTree_AfterSelect and works on the folder
-		/// name held in geLUj3Ske0. The first matching test below picks the loader, so their order
+		/// name held in _selectedViewName. The first matching test below picks the loader, so their order
 		/// matters: a name that matches two of them goes to the earlier branch.
 		/// </summary>
 		private void LoadSelectedFolder()
@@ -279,29 +279,29 @@ namespace NSFtoPSTConverter
 				// A fresh collection replaces the old one, so entries from the previously selected
 				// folder are never mixed with the new ones.
 				_dbObj = new NodeStack();
-				if (geLUj3Ske0.IndexOf(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11212)) != -1)
+				if (_selectedViewName.IndexOf(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11212)) != -1)
 				{
-					LoadViewEntries(geLUj3Ske0);
+					LoadViewEntries(_selectedViewName);
 				}
-				else if (geLUj3Ske0.IndexOf(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11006)) != -1)
+				else if (_selectedViewName.IndexOf(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11006)) != -1)
 				{
-					LoadEntriesFromItemValues(geLUj3Ske0);
+					LoadEntriesFromItemValues(_selectedViewName);
 				}
-				else if (geLUj3Ske0 == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11230))
+				else if (_selectedViewName == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11230))
 				{
-					LoadEntriesFromItemValues(geLUj3Ske0);
+					LoadEntriesFromItemValues(_selectedViewName);
 				}
-				else if (geLUj3Ske0.IndexOf(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11036)) != -1)
+				else if (_selectedViewName.IndexOf(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11036)) != -1)
 				{
-					LoadEntriesFromItems(geLUj3Ske0);
+					LoadEntriesFromItems(_selectedViewName);
 				}
-				else if (geLUj3Ske0.IndexOf(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11052)) != -1)
+				else if (_selectedViewName.IndexOf(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11052)) != -1)
 				{
-					LoadEntriesFromItems(geLUj3Ske0);
+					LoadEntriesFromItems(_selectedViewName);
 				}
 				else
 				{
-					openNotesConnection(geLUj3Ske0);
+					openNotesConnection(_selectedViewName);
 				}
 				updateStatus(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11114));
 				FolderView.Invoke(new MethodInvoker(delegate { ProgressBar.Value = 0; }));

@@ -18,14 +18,14 @@ namespace NSFtoPSTConverter
         /// <summary>Prefix of the per-entry attachment folders, under the temp folder.</summary>
         private string _fileName;
         private string ActivationStatus;
-        private NotesSessionClass xVEUaZ7XOW;
-        private string geLUj3Ske0 = "";
-        private Thread CcoUhrEAX8;
-        private ListOfFolder tCeUeoa8iD;
-        private ListOfFolder otUU6UIsP0;
-        private ListOfFolder SfCUXRRqxT;
-        private FolderList maVUmGCLvA;
-        private string ePXU4gZqMZ;
+        private NotesSessionClass _session;
+        private string _selectedViewName = "";
+        private Thread _loaderThread;
+        private ListOfFolder _defaultFolders;
+        private ListOfFolder _systemFolders;
+        private ListOfFolder _userFolders;
+        private FolderList _folder;
+        private string _nsfPath;
         /// <summary>Product name.</summary>
         private string p2OUrten0B;
         /// <summary>This machine's id.</summary>
