@@ -48,7 +48,7 @@ namespace NSFtoPSTConverter.Tests
                         Assert.False(loader.IsAlive);
                         Assert.Empty(dialogs.Done());
                     }
-                    Assert.Equal(3, Ui.Get<NodeStack>(form, "_dbObj").GetCount());
+                    Assert.Equal(3, Ui.Get<NodeStack>(form, "_mailItems").GetCount());
                     Assert.True(Ui.Get<TreeView>(form, "FolderView").Enabled);
                 }
             }
@@ -63,7 +63,7 @@ namespace NSFtoPSTConverter.Tests
         {
             using (Form1 form = Ui.ShowMainWindow())
             {
-                Ui.Get<NodeStack>(form, "_dbObj").Push(new MailItem { Index = 1, Title = "Call Bob", Body = "Call Bob back", Tags = "" });
+                Ui.Get<NodeStack>(form, "_mailItems").Push(new MailItem { Index = 1, Title = "Call Bob", Body = "Call Bob back", Tags = "" });
                 ListView list = Ui.Get<ListView>(form, "MessageList");
                 list.Items.Add(new ListViewItem(new[] { "1", "Stickynotes" }));
 

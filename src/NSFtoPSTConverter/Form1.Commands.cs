@@ -342,7 +342,7 @@ namespace NSFtoPSTConverter
 			ExportLoutusNotesData SABForm = new ExportLoutusNotesData();
 			SABForm.Owner = (System.Windows.Forms.Form)this;
 			SABForm.database = _db;
-			SABForm.tempPath = _fileName;
+			SABForm.tempPath = _attachmentFolderPrefix;
 			SABForm.treeView = FolderView;
 			SABForm.defolderlist = _defaultFolders;
 			SABForm.sysdefolderlist = _systemFolders;

@@ -190,7 +190,7 @@ namespace NSFtoPSTConverter
             this.MessageList.TabIndex = 0;
             this.MessageList.UseCompatibleStateImageBehavior = false;
             this.MessageList.View = System.Windows.Forms.View.Details;
-            this.MessageList.SelectedIndexChanged += new System.EventHandler(this.Form1_Load);
+            this.MessageList.SelectedIndexChanged += new System.EventHandler(this.ShowSelectedMessage);
             // 
             // ListSplitter
             // 
@@ -577,7 +577,7 @@ namespace NSFtoPSTConverter
             this.Name = "Form1";
             this.Text = "Lotus Notes PST Convertor";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.ShowSelectedMessage);
             this.MainSplitter.Panel1.ResumeLayout(false);
             this.MainSplitter.Panel2.ResumeLayout(false);
             this.MainSplitter.ResumeLayout(false);

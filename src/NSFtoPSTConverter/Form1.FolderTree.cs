@@ -265,11 +265,11 @@ namespace NSFtoPSTConverter
 				updateStatus(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11186));
 				try
 				{
-					if (_dbObj.GetCount() > 0)
+					if (_mailItems.GetCount() > 0)
 					{
-						for (int i = 0; i < _dbObj.GetCount(); i++)
+						for (int i = 0; i < _mailItems.GetCount(); i++)
 						{
-							_dbObj.RemoveTop();
+							_mailItems.RemoveTop();
 						}
 					}
 				}
@@ -278,7 +278,7 @@ namespace NSFtoPSTConverter
 				}
 				// A fresh collection replaces the old one, so entries from the previously selected
 				// folder are never mixed with the new ones.
-				_dbObj = new NodeStack();
+				_mailItems = new NodeStack();
 				if (_selectedViewName.IndexOf(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11212)) != -1)
 				{
 					LoadViewEntries(_selectedViewName);
@@ -301,7 +301,7 @@ namespace NSFtoPSTConverter
 				}
 				else
 				{
-					openNotesConnection(_selectedViewName);
+					LoadMailEntries(_selectedViewName);
 				}
 				updateStatus(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11114));
 				FolderView.Invoke(new MethodInvoker(delegate { ProgressBar.Value = 0; }));
@@ -322,9 +322,9 @@ namespace NSFtoPSTConverter
 		{
 			try
 			{
-				if (_dbObj.GetCount() > 0)
+				if (_mailItems.GetCount() > 0)
 				{
-					_dbObj.RemoveTop();
+					_mailItems.RemoveTop();
 				}
 				updateStatus(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10666));
 				if ((object)_db != null)
@@ -401,10 +401,10 @@ namespace NSFtoPSTConverter
 									attachmentNames = attachmentNames + values[0].ToString() + eESAOUZPq7wkSQeyYb.J9oaEFTGhk(7908);
 									string fileName = values[0].ToString();
 									// Each entry gets its own subfolder named after its position.
-									// For example, entry 3 goes to _fileName + "3", so same-named
-									// attachments in different documents do not overwrite each
-									// other.
-									string folder = _fileName + i.ToString();
+									// For example, entry 3 goes to _attachmentFolderPrefix + "3", so
+									// same-named attachments in different documents do not
+									// overwrite each other.
+									string folder = _attachmentFolderPrefix + i.ToString();
 									Directory.CreateDirectory(folder);
 									// Path.GetFileName drops any directory part stored with the
 									// attachment name.
@@ -431,25 +431,25 @@ namespace NSFtoPSTConverter
 						MessageList.Invoke(new MethodInvoker(listUpdater.AddViewItem));
 						MessageList.Invoke(new MethodInvoker(RepaintListItems));
 						// A new record is made for each entry, so records already handed to
-						// _dbObj are not changed later.
-						_upBean = new MailItem();
-						_upBean.Index = entryNumber;
-						_upBean.SentDate = firstText;
-						_upBean.Category = secondText;
-						_upBean.Body = emptyText;
-						_upBean.Code = thirdText;
-						_upBean.Url = thirdTextCopy;
-						_upBean.FolderPath = fourthText;
-						_upBean.Tags = attachmentNames;
+						// _mailItems are not changed later.
+						_mailItem = new MailItem();
+						_mailItem.Index = entryNumber;
+						_mailItem.SentDate = firstText;
+						_mailItem.Category = secondText;
+						_mailItem.Body = emptyText;
+						_mailItem.Code = thirdText;
+						_mailItem.Url = thirdTextCopy;
+						_mailItem.FolderPath = fourthText;
+						_mailItem.Tags = attachmentNames;
 						// The attachment list is added only when the document yielded at least one
 						// file.
 						if (attachments.Count > 0)
 						{
-							_upBean.AttachmentGroups.Add(attachments);
+							_mailItem.AttachmentGroups.Add(attachments);
 						}
-						_upBean.Sensitivity = fifthText;
-						_upBean.Title = sixthText;
-						_dbObj.Push(_upBean);
+						_mailItem.Sensitivity = fifthText;
+						_mailItem.Title = sixthText;
+						_mailItems.Push(_mailItem);
 						FolderView.Invoke(new MethodInvoker(delegate { ProgressBar.Value = i; }));
 					}
 				}
@@ -462,15 +462,15 @@ namespace NSFtoPSTConverter
 
 		/// <summary>
 		/// Same flow as LoadEntriesFromItems, but fields are read directly by name through
-		/// GetItemValue and FormCN, so every field is overwritten for each document.
+		/// GetItemValue and FirstValue, so every field is overwritten for each document.
 		/// </summary>
 		private void LoadEntriesFromItemValues(string viewName)
 		{
 			try
 			{
-				if (_dbObj.GetCount() > 0)
+				if (_mailItems.GetCount() > 0)
 				{
-					_dbObj.RemoveTop();
+					_mailItems.RemoveTop();
 				}
 				updateStatus(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10636));
 				if ((object)_db != null)
@@ -501,13 +501,13 @@ namespace NSFtoPSTConverter
 						attachmentNames = "";
 						NotesViewEntry entry = allEntries.GetNthEntry(i);
 						NotesDocument document = entry.Document;
-						firstText = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10556)));
-						alternateText = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10646)));
-						secondText = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10576)));
-						thirdText = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11280)));
-						additionalText = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11412)));
-						fifthText = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11336)));
-						sixthText = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11366)));
+						firstText = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10556)));
+						alternateText = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10646)));
+						secondText = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10576)));
+						thirdText = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11280)));
+						additionalText = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11412)));
+						fifthText = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11336)));
+						sixthText = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11366)));
 						attachments = new List<AttachmentList>();
 						if (document.HasEmbedded)
 						{
@@ -520,7 +520,7 @@ namespace NSFtoPSTConverter
 									attachmentNames = attachmentNames + values[0].ToString() + eESAOUZPq7wkSQeyYb.J9oaEFTGhk(7908);
 									string fileName = values[0].ToString();
 									// Per-entry subfolder, as in LoadEntriesFromItems.
-									string folder = _fileName + i.ToString();
+									string folder = _attachmentFolderPrefix + i.ToString();
 									Directory.CreateDirectory(folder);
 									string filePath = folder + eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11406) + Path.GetFileName(fileName);
 									AttachmentList attachment = new AttachmentList();
@@ -543,23 +543,23 @@ namespace NSFtoPSTConverter
 						listUpdater.listItem.SubItems.Add(attachmentNames);
 						MessageList.Invoke(new MethodInvoker(listUpdater.AddListItem));
 						MessageList.Invoke(new MethodInvoker(RedrawListItems));
-						_upBean = new MailItem();
-						_upBean.Index = entryNumber;
-						_upBean.SentDate = firstText;
-						_upBean.Cc = alternateText;
-						_upBean.Category = secondText;
-						_upBean.Body = emptyText;
-						_upBean.Code = emptyColumnText;
-						_upBean.Url = thirdText;
-						_upBean.FolderPath = additionalText;
-						_upBean.Tags = attachmentNames;
+						_mailItem = new MailItem();
+						_mailItem.Index = entryNumber;
+						_mailItem.SentDate = firstText;
+						_mailItem.Cc = alternateText;
+						_mailItem.Category = secondText;
+						_mailItem.Body = emptyText;
+						_mailItem.Code = emptyColumnText;
+						_mailItem.Url = thirdText;
+						_mailItem.FolderPath = additionalText;
+						_mailItem.Tags = attachmentNames;
 						if (attachments.Count > 0)
 						{
-							_upBean.AttachmentGroups.Add(attachments);
+							_mailItem.AttachmentGroups.Add(attachments);
 						}
-						_upBean.Sensitivity = fifthText;
-						_upBean.Title = sixthText;
-						_dbObj.Push(_upBean);
+						_mailItem.Sensitivity = fifthText;
+						_mailItem.Title = sixthText;
+						_mailItems.Push(_mailItem);
 						FolderView.Invoke(new MethodInvoker(delegate { ProgressBar.Value = i; }));
 					}
 				}

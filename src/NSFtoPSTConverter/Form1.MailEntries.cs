@@ -18,20 +18,20 @@ namespace NSFtoPSTConverter
         /// than appends. Any failure outside the per-entry handlers ends the whole run with a
         /// message box.
         /// </summary>
-        private void openNotesConnection(string key)
+        private void LoadMailEntries(string viewName)
         {
             NotesView view;
             List<AttachmentList> attachmentLists;
             try
             {
-                if (_dbObj.GetCount() > 0)
+                if (_mailItems.GetCount() > 0)
                 {
-                    _dbObj.RemoveTop();
+                    _mailItems.RemoveTop();
                 }
                 updateStatus(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10532));
                 if (_db != null)
                 {
-                    view = _db.GetView(key);
+                    view = _db.GetView(viewName);
 
                     attachmentLists = new List<AttachmentList>();
                     var allEntries = view.AllEntries;
@@ -216,12 +216,12 @@ namespace NSFtoPSTConverter
                             try
                             {
                                 var doc = entry.Document;
-                                sendercn = FormCN(doc.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12854)));
-                                orgunit = FormCN(doc.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12872)));
-                                orgunit2 = FormCN(doc.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12888)));
-                                area = FormCN(doc.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12904)));
-                                noteId = FormCN(doc.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12930)));
-                                unitNo = FormCN(doc.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12730)));
+                                sendercn = FirstValue(doc.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12854)));
+                                orgunit = FirstValue(doc.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12872)));
+                                orgunit2 = FirstValue(doc.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12888)));
+                                area = FirstValue(doc.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12904)));
+                                noteId = FirstValue(doc.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12930)));
+                                unitNo = FirstValue(doc.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12730)));
                                 // classNo defaults to one configured value and switches to another
                                 // once the document has embedded objects, even if no attachment is
                                 // extracted.
@@ -242,9 +242,9 @@ namespace NSFtoPSTConverter
                                         // by a configured separator.
                                         formType = formType + values[0] + eESAOUZPq7wkSQeyYb.J9oaEFTGhk(7908);
                                         var oldName = values[0].ToString();
-                                        // The folder is _fileName plus the index, with no
-                                        // separator. Entry 1 with _fileName "out" gives "out1".
-                                        var attchDirectory = _fileName + curEntryIdx;
+                                        // The folder is _attachmentFolderPrefix plus the index, with
+                                        // no separator. Entry 1 with prefix "out" gives "out1".
+                                        var attchDirectory = _attachmentFolderPrefix + curEntryIdx;
 
                                         Directory.CreateDirectory(attchDirectory);
 
@@ -281,24 +281,24 @@ namespace NSFtoPSTConverter
                         MessageList.Invoke(new MethodInvoker(() => MessageList.Items.Add(lvi)));
                         MessageList.Invoke(new MethodInvoker(() => MessageList.LastAutoAdjustColmn()));
 
-                        _upBean = new MailItem();
-                        _upBean.Index = curEntryIdx;
-                        _upBean.SentDate = noteId;
-                        _upBean.Category = orgunit;
-                        _upBean.Url = orgunit2;
-                        _upBean.Title = sendercn;
-                        _upBean.Cc = area;
-                        _upBean.Code = unitNo;
-                        _upBean.Body = messageBody;
-                        _upBean.Source = messageBodyHtml;
-                        _upBean.Tags = formType;
+                        _mailItem = new MailItem();
+                        _mailItem.Index = curEntryIdx;
+                        _mailItem.SentDate = noteId;
+                        _mailItem.Category = orgunit;
+                        _mailItem.Url = orgunit2;
+                        _mailItem.Title = sendercn;
+                        _mailItem.Cc = area;
+                        _mailItem.Code = unitNo;
+                        _mailItem.Body = messageBody;
+                        _mailItem.Source = messageBodyHtml;
+                        _mailItem.Tags = formType;
                         if (attachmentLists.Count > 0)
                         {
                             // The whole per-entry list goes in as one element of _fileBeans, and
                             // only when it is non-empty.
-                            _upBean.AttachmentGroups.Add(attachmentLists);
+                            _mailItem.AttachmentGroups.Add(attachmentLists);
                         }
-                        _dbObj.Push(_upBean);
+                        _mailItems.Push(_mailItem);
 
                         FolderView.Invoke(new MethodInvoker(delegate { ProgressBar.Value = curEntryIdx; }));
                     }
@@ -332,7 +332,7 @@ namespace NSFtoPSTConverter
         }
 
         /// <summary>
-        /// Uses the same one-level-climb walk as openNotesConnection. HTML parts are always
+        /// Uses the same one-level-climb walk as LoadMailEntries. HTML parts are always
         /// appended. A text part is taken only while nothing has been collected yet, so a text part
         /// that comes before any HTML part also ends up in the result.
         /// </summary>
@@ -379,7 +379,7 @@ namespace NSFtoPSTConverter
         /// default. An empty array throws IndexOutOfRangeException, which the caller's catch turns
         /// into skipping the remaining fields.
         /// </summary>
-        private static string FormCN(object cn)
+        private static string FirstValue(object cn)
         {
             return cn == null ? eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12968) :
                 ((object[])cn)[0].ToString();

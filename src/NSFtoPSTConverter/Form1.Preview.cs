@@ -17,12 +17,12 @@ namespace NSFtoPSTConverter
     public partial class Form1 : Form
         {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void Form1_Load(object o, EventArgs e)
+        private void ShowSelectedMessage(object o, EventArgs e)
             {
             int DocID = 0;
             string dxl = "";
             string dxl1 = "";
-            fPath = System.IO.Path.GetTempPath();
+            _tempFolder = System.IO.Path.GetTempPath();
             SizeLabel.Text = "";
             MailItem doc = null;
             string filename;
@@ -37,9 +37,9 @@ namespace NSFtoPSTConverter
                 Content2 = first.SubItems[1].Text;
                 if (DocID > 0)
                     {
-                    for (int i = 0; i < _dbObj.GetCount(); i++)
+                    for (int i = 0; i < _mailItems.GetCount(); i++)
                         {
-                        doc = _dbObj.GetAt(i);
+                        doc = _mailItems.GetAt(i);
                         if (doc.Index == DocID)
                             {
                             if (doc.Tags != null)
@@ -89,7 +89,7 @@ namespace NSFtoPSTConverter
                                 dxl1 = doc.Body;
                                 MainTabs.SelectedTab = PreviewPage;
                                 LogBox.Text += dxl1;
-                                String file = fPath + "\\Core.html";
+                                String file = _tempFolder + "\\Core.html";
                                 StreamWriter S_Core = new StreamWriter(file);
                                 if (dxl != null)
                                     {
@@ -175,7 +175,7 @@ namespace NSFtoPSTConverter
                                 dxl = doc.Source;
                                 dxl1 = doc.Body;
                                 MainTabs.SelectedTab = PreviewPage;
-                                String file2 = fPath + "\\Core.html";
+                                String file2 = _tempFolder + "\\Core.html";
                                 StreamWriter S_Email = new StreamWriter(file2);
                                 S_Email.Write(Content);
                                 S_Email.Close();
@@ -231,7 +231,7 @@ namespace NSFtoPSTConverter
                                 dxl = doc.Source;
                                 dxl1 = doc.Body;
                                 MainTabs.SelectedTab = LogPage;
-                                String file3 = fPath + "\\Core.html";
+                                String file3 = _tempFolder + "\\Core.html";
                                 StreamWriter S_Document = new StreamWriter(file3);
                                 S_Document.Write(Content);
                                 S_Document.Close();
@@ -872,7 +872,7 @@ namespace NSFtoPSTConverter
                                     Content = Content + "<p> Extra6: " + WebUtility.HtmlEncode(doc.Port) + "</p>";
                                     }
                                 LogBox.Text = filename;
-                                String file4 = fPath + "\\Core.html";
+                                String file4 = _tempFolder + "\\Core.html";
                                 StreamWriter S_Advise = new StreamWriter(file4);
                                 S_Advise.Write(Content);
                                 S_Advise.Close();

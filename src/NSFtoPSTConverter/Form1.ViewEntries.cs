@@ -19,9 +19,9 @@ namespace NSFtoPSTConverter
             {
                 // This call is made only when the count check is positive, and always before any
                 // entry of the new view is queued.
-                if (_dbObj.GetCount() > 0)
+                if (_mailItems.GetCount() > 0)
                 {
-                    _dbObj.RemoveTop();
+                    _mailItems.RemoveTop();
                 }
                 // This runs before the database check, so it happens even when _db is null
                 // and nothing is loaded.
@@ -127,60 +127,60 @@ namespace NSFtoPSTConverter
                                 try
                                 {
                                     var document = entry.Document;
-                                    primaryItemValue = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11438)));
-                                    itemValue01 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11450)));
-                                    itemValue02 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11472)));
-                                    itemValue03 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11498)));
-                                    itemValue04 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11518)));
-                                    itemValue05 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10646)));
-                                    itemValue06 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11542)));
-                                    itemValue07 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11560)));
-                                    itemValue08 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11582)));
-                                    itemValue09 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11600)));
-                                    itemValue10 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11616)));
-                                    itemValue11 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11636)));
-                                    itemValue12 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11674)));
-                                    itemValue13 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11718)));
-                                    itemValue14 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11752)));
-                                    itemValue15 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11782)));
-                                    itemValue16 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11808)));
-                                    itemValue17 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11848)));
-                                    itemValue18 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11866)));
-                                    itemValue19 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11888)));
-                                    itemValue20 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11918)));
-                                    itemValue21 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11928)));
-                                    itemValue22 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11946)));
-                                    itemValue23 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11966)));
-                                    itemValue24 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11978)));
-                                    itemValue25 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12004)));
-                                    itemValue26 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12024)));
-                                    itemValue27 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12058)));
-                                    itemValue28 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12082)));
-                                    itemValue29 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12106)));
-                                    itemValue30 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12130)));
-                                    itemValue31 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12152)));
-                                    itemValue32 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12178)));
-                                    itemValue33 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12212)));
-                                    itemValue34 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12236)));
-                                    itemValue35 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12260)));
-                                    itemValue36 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12294)));
-                                    itemValue37 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12308)));
-                                    itemValue38 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12324)));
-                                    itemValue39 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12348)));
-                                    itemValue40 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12390)));
-                                    itemValue41 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12414)));
-                                    itemValue42 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12440)));
-                                    itemValue43 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12470)));
-                                    itemValue44 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12482)));
-                                    itemValue45 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12496)));
-                                    itemValue46 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12518)));
-                                    itemValue47 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12548)));
-                                    itemValue48 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12568)));
-                                    itemValue49 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12594)));
-                                    itemValue50 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12620)));
-                                    itemValue51 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12662)));
-                                    itemValue52 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12696)));
-                                    itemValue53 = FormCN(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12730)));
+                                    primaryItemValue = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11438)));
+                                    itemValue01 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11450)));
+                                    itemValue02 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11472)));
+                                    itemValue03 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11498)));
+                                    itemValue04 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11518)));
+                                    itemValue05 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10646)));
+                                    itemValue06 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11542)));
+                                    itemValue07 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11560)));
+                                    itemValue08 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11582)));
+                                    itemValue09 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11600)));
+                                    itemValue10 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11616)));
+                                    itemValue11 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11636)));
+                                    itemValue12 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11674)));
+                                    itemValue13 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11718)));
+                                    itemValue14 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11752)));
+                                    itemValue15 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11782)));
+                                    itemValue16 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11808)));
+                                    itemValue17 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11848)));
+                                    itemValue18 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11866)));
+                                    itemValue19 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11888)));
+                                    itemValue20 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11918)));
+                                    itemValue21 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11928)));
+                                    itemValue22 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11946)));
+                                    itemValue23 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11966)));
+                                    itemValue24 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11978)));
+                                    itemValue25 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12004)));
+                                    itemValue26 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12024)));
+                                    itemValue27 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12058)));
+                                    itemValue28 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12082)));
+                                    itemValue29 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12106)));
+                                    itemValue30 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12130)));
+                                    itemValue31 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12152)));
+                                    itemValue32 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12178)));
+                                    itemValue33 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12212)));
+                                    itemValue34 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12236)));
+                                    itemValue35 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12260)));
+                                    itemValue36 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12294)));
+                                    itemValue37 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12308)));
+                                    itemValue38 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12324)));
+                                    itemValue39 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12348)));
+                                    itemValue40 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12390)));
+                                    itemValue41 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12414)));
+                                    itemValue42 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12440)));
+                                    itemValue43 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12470)));
+                                    itemValue44 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12482)));
+                                    itemValue45 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12496)));
+                                    itemValue46 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12518)));
+                                    itemValue47 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12548)));
+                                    itemValue48 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12568)));
+                                    itemValue49 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12594)));
+                                    itemValue50 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12620)));
+                                    itemValue51 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12662)));
+                                    itemValue52 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12696)));
+                                    itemValue53 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12730)));
                                     embeddedValues = "";
                                     // Only the first value of each matching item is taken, and
                                     // every value is followed by the separator. The result
@@ -233,70 +233,70 @@ namespace NSFtoPSTConverter
                             MessageList.Invoke(new MethodInvoker(RefreshListItems));
                             // A new instance is created for each entry, so a record that is
                             // already queued is never changed by later passes through this field.
-                            _upBean = new MailItem();
-                            _upBean.Index = entryIndex;
-                            _upBean.CreatedDate = itemValue01;
-                            _upBean.ModifiedDate = itemValue02;
-                            _upBean.Subject = itemValue03;
-                            _upBean.Keywords = itemValue04;
-                            _upBean.Account = itemValue05;
-                            _upBean.Location = itemValue06;
-                            _upBean.Kind = itemValue07;
-                            _upBean.Target = itemValue08;
-                            _upBean.Mode = itemValue09;
-                            _upBean.Label = itemValue10;
-                            _upBean.Extension = itemValue11;
-                            _upBean.Domain = itemValue12;
-                            _upBean.Root = itemValue13;
-                            _upBean.Key = itemValue14;
-                            _upBean.Secret = itemValue15;
-                            _upBean.Note = itemValue16;
-                            _upBean.Uid = itemValue17;
-                            _upBean.UserName = itemValue18;
-                            _upBean.Parent = itemValue19;
-                            _upBean.MimeType = itemValue20;
-                            _upBean.Timezone = itemValue21;
-                            _upBean.Format = itemValue22;
-                            _upBean.ReplyTo = itemValue23;
-                            _upBean.Protocol = itemValue24;
+                            _mailItem = new MailItem();
+                            _mailItem.Index = entryIndex;
+                            _mailItem.CreatedDate = itemValue01;
+                            _mailItem.ModifiedDate = itemValue02;
+                            _mailItem.Subject = itemValue03;
+                            _mailItem.Keywords = itemValue04;
+                            _mailItem.Account = itemValue05;
+                            _mailItem.Location = itemValue06;
+                            _mailItem.Kind = itemValue07;
+                            _mailItem.Target = itemValue08;
+                            _mailItem.Mode = itemValue09;
+                            _mailItem.Label = itemValue10;
+                            _mailItem.Extension = itemValue11;
+                            _mailItem.Domain = itemValue12;
+                            _mailItem.Root = itemValue13;
+                            _mailItem.Key = itemValue14;
+                            _mailItem.Secret = itemValue15;
+                            _mailItem.Note = itemValue16;
+                            _mailItem.Uid = itemValue17;
+                            _mailItem.UserName = itemValue18;
+                            _mailItem.Parent = itemValue19;
+                            _mailItem.MimeType = itemValue20;
+                            _mailItem.Timezone = itemValue21;
+                            _mailItem.Format = itemValue22;
+                            _mailItem.ReplyTo = itemValue23;
+                            _mailItem.Protocol = itemValue24;
                             // Fields are matched to properties by name, not by position.
                             // itemValue51 to itemValue53 are assigned here, before itemValue25, so
                             // keep each pairing intact when reordering.
-                            _upBean.Password = itemValue51;
-                            _upBean.Port = itemValue52;
-                            _upBean.Code = itemValue53;
-                            _upBean.Priority = itemValue25;
-                            _upBean.Revision = itemValue26;
-                            _upBean.Organizer = itemValue27;
-                            _upBean.Server = itemValue28;
-                            _upBean.Owner = itemValue29;
-                            _upBean.Importance = itemValue30;
-                            _upBean.Checksum = itemValue31;
-                            _upBean.Encoding = itemValue32;
-                            _upBean.ConversationTopic = itemValue33;
-                            _upBean.Author = itemValue34;
-                            _upBean.Comments = itemValue35;
-                            _upBean.Recipient = itemValue36;
-                            _upBean.Notes = itemValue37;
-                            _upBean.Reason = itemValue38;
-                            _upBean.Flags = itemValue39;
-                            _upBean.Version = itemValue40;
-                            _upBean.Status = itemValue41;
-                            _upBean.Sender = itemValue42;
-                            _upBean.Size = itemValue43;
-                            _upBean.Token = itemValue44;
-                            _upBean.Hash = itemValue45;
-                            _upBean.MessageId = itemValue46;
-                            _upBean.Prefix = itemValue47;
-                            _upBean.Suffix = itemValue48;
-                            _upBean.Guid = itemValue49;
-                            _upBean.Salt = itemValue50;
+                            _mailItem.Password = itemValue51;
+                            _mailItem.Port = itemValue52;
+                            _mailItem.Code = itemValue53;
+                            _mailItem.Priority = itemValue25;
+                            _mailItem.Revision = itemValue26;
+                            _mailItem.Organizer = itemValue27;
+                            _mailItem.Server = itemValue28;
+                            _mailItem.Owner = itemValue29;
+                            _mailItem.Importance = itemValue30;
+                            _mailItem.Checksum = itemValue31;
+                            _mailItem.Encoding = itemValue32;
+                            _mailItem.ConversationTopic = itemValue33;
+                            _mailItem.Author = itemValue34;
+                            _mailItem.Comments = itemValue35;
+                            _mailItem.Recipient = itemValue36;
+                            _mailItem.Notes = itemValue37;
+                            _mailItem.Reason = itemValue38;
+                            _mailItem.Flags = itemValue39;
+                            _mailItem.Version = itemValue40;
+                            _mailItem.Status = itemValue41;
+                            _mailItem.Sender = itemValue42;
+                            _mailItem.Size = itemValue43;
+                            _mailItem.Token = itemValue44;
+                            _mailItem.Hash = itemValue45;
+                            _mailItem.MessageId = itemValue46;
+                            _mailItem.Prefix = itemValue47;
+                            _mailItem.Suffix = itemValue48;
+                            _mailItem.Guid = itemValue49;
+                            _mailItem.Salt = itemValue50;
                             // primaryItemValue is read separately from the numbered fields and is
                             // not shown in the list row.
-                            _upBean.Body = primaryItemValue;
-                            _upBean.Source = secondaryItemValue;
-                            _upBean.Tags = embeddedValues;
-                            _dbObj.Push(_upBean);
+                            _mailItem.Body = primaryItemValue;
+                            _mailItem.Source = secondaryItemValue;
+                            _mailItem.Tags = embeddedValues;
+                            _mailItems.Push(_mailItem);
                             // The progress bar advances only after the record is queued. A failed
                             // entry leaves it at the previous successful index until the next
                             // success jumps past it.

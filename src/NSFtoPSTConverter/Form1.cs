@@ -13,10 +13,10 @@ namespace NSFtoPSTConverter
     public partial class Form1 : Form
     {
         private NotesDatabase _db;
-        private NodeStack _dbObj = new NodeStack();
-        private MailItem _upBean;
+        private NodeStack _mailItems = new NodeStack();
+        private MailItem _mailItem;
         /// <summary>Prefix of the per-entry attachment folders, under the temp folder.</summary>
-        private string _fileName;
+        private string _attachmentFolderPrefix;
         private string ActivationStatus;
         private NotesSessionClass _session;
         private string _selectedViewName = "";
@@ -30,7 +30,7 @@ namespace NSFtoPSTConverter
         private string p2OUrten0B;
         /// <summary>This machine's id.</summary>
         private string KyHUNqUTic;
-        private string fPath;
+        private string _tempFolder;
         private Lisense lc;
         /// <summary>The attachment list's images, one per file type.</summary>
         private System.Windows.Forms.ImageList ImageList;
@@ -39,7 +39,7 @@ namespace NSFtoPSTConverter
         {
             InitializeComponent();
             BindImageList();
-            _fileName = Path.Combine(Path.GetTempPath(), "NSFtoPST");
+            _attachmentFolderPrefix = Path.Combine(Path.GetTempPath(), "NSFtoPST");
             foreach (string column in new[] { "No.", "Type", "Date", "Category", "Title", "Code", "Attachments" })
             {
                 MessageList.Columns.Add(column, 90);
