@@ -50,8 +50,8 @@ namespace NSFtoPSTConverter
                     for (int entryIndex = 1; entryIndex <= entries.Count; entryIndex++) //AllEntries index begins with 1
                     {
                         // This is never assigned below, so the record always gets "" for it.
-                        string secondaryItemValue = "";
-                        string primaryItemValue = "";
+                        string source = "";
+                        string body = "";
 
                         // A failure while building or queueing this entry shows a message and
                         // moves on to the next index. If it happens after the row callback has
@@ -62,60 +62,60 @@ namespace NSFtoPSTConverter
                             var row = new ListItemAppender();
                             row.owner = this;
                             var entry = entries.GetNthEntry(entryIndex);
-                            string itemValue01 = "";
-                            string itemValue02 = "";
-                            string itemValue03 = "";
-                            string itemValue04 = "";
-                            string itemValue05 = "";
-                            string itemValue06 = "";
-                            string itemValue07 = "";
-                            string itemValue08 = "";
-                            string itemValue09 = "";
-                            string itemValue10 = "";
-                            string itemValue11 = "";
-                            string itemValue12 = "";
-                            string itemValue13 = "";
-                            string itemValue14 = "";
-                            string itemValue15 = "";
-                            string itemValue16 = "";
-                            string itemValue17 = "";
-                            string itemValue18 = "";
-                            string itemValue19 = "";
-                            string itemValue20 = "";
-                            string itemValue21 = "";
-                            string itemValue22 = "";
-                            string itemValue23 = "";
-                            string itemValue24 = "";
-                            string itemValue25 = "";
-                            string itemValue26 = "";
-                            string itemValue27 = "";
-                            string itemValue28 = "";
-                            string itemValue29 = "";
-                            string itemValue30 = "";
-                            string itemValue31 = "";
-                            string itemValue32 = "";
-                            string itemValue33 = "";
-                            string itemValue34 = "";
-                            string itemValue35 = "";
-                            string itemValue36 = "";
-                            string itemValue37 = "";
-                            string itemValue38 = "";
-                            string itemValue39 = "";
-                            string itemValue40 = "";
-                            string itemValue41 = "";
-                            string itemValue42 = "";
-                            string itemValue43 = "";
-                            string itemValue44 = "";
-                            string itemValue45 = "";
-                            string itemValue46 = "";
-                            string itemValue47 = "";
-                            string itemValue48 = "";
-                            string itemValue49 = "";
-                            string itemValue50 = "";
-                            string itemValue51 = "";
-                            string itemValue52 = "";
-                            string itemValue53 = "";
-                            string embeddedValues = "";
+                            string createdDate = "";
+                            string modifiedDate = "";
+                            string subject = "";
+                            string keywords = "";
+                            string account = "";
+                            string location = "";
+                            string kind = "";
+                            string target = "";
+                            string mode = "";
+                            string label = "";
+                            string extension = "";
+                            string domain = "";
+                            string root = "";
+                            string key = "";
+                            string secret = "";
+                            string note = "";
+                            string uid = "";
+                            string userName = "";
+                            string parent = "";
+                            string mimeType = "";
+                            string timezone = "";
+                            string format = "";
+                            string replyTo = "";
+                            string protocol = "";
+                            string priority = "";
+                            string revision = "";
+                            string organizer = "";
+                            string server = "";
+                            string owner = "";
+                            string importance = "";
+                            string checksum = "";
+                            string encoding = "";
+                            string conversationTopic = "";
+                            string author = "";
+                            string comments = "";
+                            string recipient = "";
+                            string notes = "";
+                            string reason = "";
+                            string flags = "";
+                            string version = "";
+                            string status = "";
+                            string sender = "";
+                            string size = "";
+                            string token = "";
+                            string hash = "";
+                            string messageId = "";
+                            string prefix = "";
+                            string suffix = "";
+                            string guid = "";
+                            string salt = "";
+                            string password = "";
+                            string port = "";
+                            string code = "";
+                            string attachmentNames = "";
 
                             // A null entry skips all reads, so it still produces a row and a
                             // queued record with every field empty.
@@ -127,66 +127,66 @@ namespace NSFtoPSTConverter
                                 try
                                 {
                                     var document = entry.Document;
-                                    primaryItemValue = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11438)));
-                                    itemValue01 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11450)));
-                                    itemValue02 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11472)));
-                                    itemValue03 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11498)));
-                                    itemValue04 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11518)));
-                                    itemValue05 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10646)));
-                                    itemValue06 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11542)));
-                                    itemValue07 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11560)));
-                                    itemValue08 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11582)));
-                                    itemValue09 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11600)));
-                                    itemValue10 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11616)));
-                                    itemValue11 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11636)));
-                                    itemValue12 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11674)));
-                                    itemValue13 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11718)));
-                                    itemValue14 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11752)));
-                                    itemValue15 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11782)));
-                                    itemValue16 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11808)));
-                                    itemValue17 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11848)));
-                                    itemValue18 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11866)));
-                                    itemValue19 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11888)));
-                                    itemValue20 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11918)));
-                                    itemValue21 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11928)));
-                                    itemValue22 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11946)));
-                                    itemValue23 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11966)));
-                                    itemValue24 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11978)));
-                                    itemValue25 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12004)));
-                                    itemValue26 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12024)));
-                                    itemValue27 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12058)));
-                                    itemValue28 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12082)));
-                                    itemValue29 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12106)));
-                                    itemValue30 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12130)));
-                                    itemValue31 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12152)));
-                                    itemValue32 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12178)));
-                                    itemValue33 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12212)));
-                                    itemValue34 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12236)));
-                                    itemValue35 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12260)));
-                                    itemValue36 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12294)));
-                                    itemValue37 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12308)));
-                                    itemValue38 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12324)));
-                                    itemValue39 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12348)));
-                                    itemValue40 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12390)));
-                                    itemValue41 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12414)));
-                                    itemValue42 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12440)));
-                                    itemValue43 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12470)));
-                                    itemValue44 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12482)));
-                                    itemValue45 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12496)));
-                                    itemValue46 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12518)));
-                                    itemValue47 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12548)));
-                                    itemValue48 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12568)));
-                                    itemValue49 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12594)));
-                                    itemValue50 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12620)));
-                                    itemValue51 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12662)));
-                                    itemValue52 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12696)));
-                                    itemValue53 = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12730)));
-                                    embeddedValues = "";
+                                    body = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11438)));
+                                    createdDate = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11450)));
+                                    modifiedDate = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11472)));
+                                    subject = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11498)));
+                                    keywords = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11518)));
+                                    account = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10646)));
+                                    location = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11542)));
+                                    kind = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11560)));
+                                    target = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11582)));
+                                    mode = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11600)));
+                                    label = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11616)));
+                                    extension = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11636)));
+                                    domain = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11674)));
+                                    root = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11718)));
+                                    key = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11752)));
+                                    secret = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11782)));
+                                    note = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11808)));
+                                    uid = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11848)));
+                                    userName = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11866)));
+                                    parent = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11888)));
+                                    mimeType = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11918)));
+                                    timezone = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11928)));
+                                    format = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11946)));
+                                    replyTo = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11966)));
+                                    protocol = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11978)));
+                                    priority = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12004)));
+                                    revision = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12024)));
+                                    organizer = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12058)));
+                                    server = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12082)));
+                                    owner = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12106)));
+                                    importance = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12130)));
+                                    checksum = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12152)));
+                                    encoding = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12178)));
+                                    conversationTopic = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12212)));
+                                    author = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12236)));
+                                    comments = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12260)));
+                                    recipient = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12294)));
+                                    notes = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12308)));
+                                    reason = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12324)));
+                                    flags = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12348)));
+                                    version = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12390)));
+                                    status = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12414)));
+                                    sender = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12440)));
+                                    size = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12470)));
+                                    token = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12482)));
+                                    hash = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12496)));
+                                    messageId = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12518)));
+                                    prefix = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12548)));
+                                    suffix = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12568)));
+                                    guid = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12594)));
+                                    salt = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12620)));
+                                    password = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12662)));
+                                    port = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12696)));
+                                    code = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12730)));
+                                    attachmentNames = "";
                                     // Only the first value of each matching item is taken, and
                                     // every value is followed by the separator. The result
                                     // therefore ends with a trailing separator, or is "" when
                                     // nothing matches or the document has no embedded objects.
-                                    if (document.HasEmbedded == true)
+                                    if (document.HasEmbedded)
                                     {
                                         // Items comes back from COM as an untyped array and must
                                         // be cast before enumerating as NotesItem.
@@ -196,7 +196,7 @@ namespace NSFtoPSTConverter
                                             if (item.Name.Equals(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11392)))
                                             {
                                                 var values = (object[])item.Values;
-                                                embeddedValues += (values[0].ToString()) + eESAOUZPq7wkSQeyYb.J9oaEFTGhk(7908);
+                                                attachmentNames += values[0].ToString() + eESAOUZPq7wkSQeyYb.J9oaEFTGhk(7908);
                                             }
                                         }
                                     }
@@ -213,19 +213,19 @@ namespace NSFtoPSTConverter
 
                             row.listItem = new ListViewItem(entryIndex.ToString());
                             row.listItem.SubItems.Add(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12760));
-                            // The third column falls back to itemValue45 when itemValue25 is
+                            // The third column falls back to hash when priority is
                             // empty. If both are empty the column is blank.
-                            if (itemValue25 == "")
+                            if (priority == "")
                             {
-                                row.listItem.SubItems.Add(itemValue45);
+                                row.listItem.SubItems.Add(hash);
                             } else
                             {
-                                row.listItem.SubItems.Add(itemValue25);
+                                row.listItem.SubItems.Add(priority);
                             }
-                            row.listItem.SubItems.Add(itemValue11);
-                            row.listItem.SubItems.Add(itemValue02);
-                            row.listItem.SubItems.Add(itemValue51);
-                            row.listItem.SubItems.Add(itemValue53);
+                            row.listItem.SubItems.Add(extension);
+                            row.listItem.SubItems.Add(modifiedDate);
+                            row.listItem.SubItems.Add(password);
+                            row.listItem.SubItems.Add(code);
                             // Both callbacks go through Invoke, and this happens before the record
                             // is built and queued. The row must be filled in completely before
                             // this call.
@@ -235,67 +235,63 @@ namespace NSFtoPSTConverter
                             // already queued is never changed by later passes through this field.
                             _mailItem = new MailItem();
                             _mailItem.Index = entryIndex;
-                            _mailItem.CreatedDate = itemValue01;
-                            _mailItem.ModifiedDate = itemValue02;
-                            _mailItem.Subject = itemValue03;
-                            _mailItem.Keywords = itemValue04;
-                            _mailItem.Account = itemValue05;
-                            _mailItem.Location = itemValue06;
-                            _mailItem.Kind = itemValue07;
-                            _mailItem.Target = itemValue08;
-                            _mailItem.Mode = itemValue09;
-                            _mailItem.Label = itemValue10;
-                            _mailItem.Extension = itemValue11;
-                            _mailItem.Domain = itemValue12;
-                            _mailItem.Root = itemValue13;
-                            _mailItem.Key = itemValue14;
-                            _mailItem.Secret = itemValue15;
-                            _mailItem.Note = itemValue16;
-                            _mailItem.Uid = itemValue17;
-                            _mailItem.UserName = itemValue18;
-                            _mailItem.Parent = itemValue19;
-                            _mailItem.MimeType = itemValue20;
-                            _mailItem.Timezone = itemValue21;
-                            _mailItem.Format = itemValue22;
-                            _mailItem.ReplyTo = itemValue23;
-                            _mailItem.Protocol = itemValue24;
-                            // Fields are matched to properties by name, not by position.
-                            // itemValue51 to itemValue53 are assigned here, before itemValue25, so
-                            // keep each pairing intact when reordering.
-                            _mailItem.Password = itemValue51;
-                            _mailItem.Port = itemValue52;
-                            _mailItem.Code = itemValue53;
-                            _mailItem.Priority = itemValue25;
-                            _mailItem.Revision = itemValue26;
-                            _mailItem.Organizer = itemValue27;
-                            _mailItem.Server = itemValue28;
-                            _mailItem.Owner = itemValue29;
-                            _mailItem.Importance = itemValue30;
-                            _mailItem.Checksum = itemValue31;
-                            _mailItem.Encoding = itemValue32;
-                            _mailItem.ConversationTopic = itemValue33;
-                            _mailItem.Author = itemValue34;
-                            _mailItem.Comments = itemValue35;
-                            _mailItem.Recipient = itemValue36;
-                            _mailItem.Notes = itemValue37;
-                            _mailItem.Reason = itemValue38;
-                            _mailItem.Flags = itemValue39;
-                            _mailItem.Version = itemValue40;
-                            _mailItem.Status = itemValue41;
-                            _mailItem.Sender = itemValue42;
-                            _mailItem.Size = itemValue43;
-                            _mailItem.Token = itemValue44;
-                            _mailItem.Hash = itemValue45;
-                            _mailItem.MessageId = itemValue46;
-                            _mailItem.Prefix = itemValue47;
-                            _mailItem.Suffix = itemValue48;
-                            _mailItem.Guid = itemValue49;
-                            _mailItem.Salt = itemValue50;
-                            // primaryItemValue is read separately from the numbered fields and is
-                            // not shown in the list row.
-                            _mailItem.Body = primaryItemValue;
-                            _mailItem.Source = secondaryItemValue;
-                            _mailItem.Tags = embeddedValues;
+                            _mailItem.CreatedDate = createdDate;
+                            _mailItem.ModifiedDate = modifiedDate;
+                            _mailItem.Subject = subject;
+                            _mailItem.Keywords = keywords;
+                            _mailItem.Account = account;
+                            _mailItem.Location = location;
+                            _mailItem.Kind = kind;
+                            _mailItem.Target = target;
+                            _mailItem.Mode = mode;
+                            _mailItem.Label = label;
+                            _mailItem.Extension = extension;
+                            _mailItem.Domain = domain;
+                            _mailItem.Root = root;
+                            _mailItem.Key = key;
+                            _mailItem.Secret = secret;
+                            _mailItem.Note = note;
+                            _mailItem.Uid = uid;
+                            _mailItem.UserName = userName;
+                            _mailItem.Parent = parent;
+                            _mailItem.MimeType = mimeType;
+                            _mailItem.Timezone = timezone;
+                            _mailItem.Format = format;
+                            _mailItem.ReplyTo = replyTo;
+                            _mailItem.Protocol = protocol;
+                            _mailItem.Password = password;
+                            _mailItem.Port = port;
+                            _mailItem.Code = code;
+                            _mailItem.Priority = priority;
+                            _mailItem.Revision = revision;
+                            _mailItem.Organizer = organizer;
+                            _mailItem.Server = server;
+                            _mailItem.Owner = owner;
+                            _mailItem.Importance = importance;
+                            _mailItem.Checksum = checksum;
+                            _mailItem.Encoding = encoding;
+                            _mailItem.ConversationTopic = conversationTopic;
+                            _mailItem.Author = author;
+                            _mailItem.Comments = comments;
+                            _mailItem.Recipient = recipient;
+                            _mailItem.Notes = notes;
+                            _mailItem.Reason = reason;
+                            _mailItem.Flags = flags;
+                            _mailItem.Version = version;
+                            _mailItem.Status = status;
+                            _mailItem.Sender = sender;
+                            _mailItem.Size = size;
+                            _mailItem.Token = token;
+                            _mailItem.Hash = hash;
+                            _mailItem.MessageId = messageId;
+                            _mailItem.Prefix = prefix;
+                            _mailItem.Suffix = suffix;
+                            _mailItem.Guid = guid;
+                            _mailItem.Salt = salt;
+                            // The body is not shown in the list row.
+                            _mailItem.Body = body;
+                            _mailItem.Source = source;
+                            _mailItem.Tags = attachmentNames;
                             _mailItems.Push(_mailItem);
                             // The progress bar advances only after the record is queued. A failed
                             // entry leaves it at the previous successful index until the next
@@ -304,7 +300,7 @@ namespace NSFtoPSTConverter
                         }
                         catch (Exception ex)
                         {
-                            MessageBox.Show(ex.Message.ToString());
+                            MessageBox.Show(ex.Message);
                         }
                     }
                 }
@@ -313,7 +309,7 @@ namespace NSFtoPSTConverter
             {
                 // Failures outside the per-entry handler, such as opening the view or reading the
                 // collection, stop the load for every remaining entry.
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
         }
     }
