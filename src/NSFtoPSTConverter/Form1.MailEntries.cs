@@ -43,88 +43,88 @@ namespace NSFtoPSTConverter
 
                     // Domino collections are 1-based, so the index runs from 1 to Count inclusive.
                     // The same index names the attachment folder, fills the first list column and
-                    // sets the record's sno.
+                    // sets the record's Index.
                     for (var curEntryIdx = 1; curEntryIdx <= allEntries.Count; curEntryIdx++)
                     {
-                        string unNoText;
+                        string textBody;
                         var messageBody = "";
                         var htmlBody = "";
                         var messageBodyHtml = "";
-                        var unNoHtml = string.Concat("");
+                        var partText = "";
                         // Failures while reading the body are swallowed, so the entry is still
                         // listed and saved, with empty bodies.
                         try
                         {
-                            NotesViewEntry v2Entry = allEntries.GetNthEntry(curEntryIdx);
-                            if (v2Entry != null)
+                            NotesViewEntry bodyEntry = allEntries.GetNthEntry(curEntryIdx);
+                            if (bodyEntry != null)
                             {
-                                var v2Doc = v2Entry.Document;
-                                var notesItem = v2Doc.GetFirstItem(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11438));
-                                unNoText = string.Concat("");
-                                if (notesItem != null)
+                                var bodyDocument = bodyEntry.Document;
+                                var bodyItem = bodyDocument.GetFirstItem(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11438));
+                                textBody = "";
+                                if (bodyItem != null)
                                 {
-                                    var notesMimeEntity = notesItem.GetMIMEEntity();
-                                    if (notesMimeEntity != null)
+                                    var mimeEntity = bodyItem.GetMIMEEntity();
+                                    if (mimeEntity != null)
                                     {
-                                        if (notesMimeEntity.ContentType.ToString() == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(2598))
+                                        if (mimeEntity.ContentType.ToString() == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(2598))
                                         {
-                                            NotesMIMEEntity nextSib;
+                                            NotesMIMEEntity next;
                                             // Walks the MIME tree depth-first: first child, else
                                             // next sibling, else the parent's next sibling. It
                                             // climbs only one level, so a subtree nested two or
                                             // more levels deep ends the walk early.
-                                            for (var child = notesMimeEntity.GetFirstChildEntity(); child != null; child = nextSib)
+                                            for (var child = mimeEntity.GetFirstChildEntity(); child != null; child = next)
                                             {
                                                 // Base64-encoded parts are decoded before use, and
                                                 // parts in other encodings are taken as text. Text
-                                                // parts are appended to unNoText and HTML parts to
+                                                // parts are appended to textBody and HTML parts to
                                                 // htmlBody, so a multipart body with several parts
                                                 // of one kind is joined in tree order.
                                                 if (child.Encoding.ToString() == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12780))
                                                 {
                                                     if (child.ContentSubType.ToString() == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12804))
                                                     {
-                                                        unNoHtml = child.ContentAsText;
-                                                        unNoHtml = Base64Decode(unNoHtml);
-                                                        unNoHtml = unNoHtml.Replace(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12816), eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12826));
+                                                        partText = child.ContentAsText;
+                                                        partText = Base64Decode(partText);
+                                                        partText = partText.Replace(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12816), eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12826));
                                                         // The first replace must run before this one,
                                                         // because this removes the replacement value when a
                                                         // newline follows it.
-                                                        unNoHtml = unNoHtml.Replace(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12826) + Environment.NewLine, "");
+                                                        partText = partText.Replace(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12826) + Environment.NewLine, "");
 
-                                                        unNoText += unNoHtml;
+                                                        textBody += partText;
                                                     }
                                                     else
                                                     {
                                                         if (child.ContentSubType.ToString() == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12832))
                                                         {
-                                                            unNoHtml = child.ContentAsText;
-                                                            htmlBody += Base64Decode(unNoHtml);
+                                                            partText = child.ContentAsText;
+                                                            htmlBody += Base64Decode(partText);
                                                         }
                                                     }
                                                 }
                                                 else if (child.ContentSubType.ToString() == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12804))
                                                 {
-                                                    unNoHtml = child.ContentAsText;
-                                                    unNoHtml = unNoHtml.Replace(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12816), eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12826));
-                                                    unNoHtml = unNoHtml.Replace(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12826) + Environment.NewLine, "");
+                                                    partText = child.ContentAsText;
+                                                    partText = partText.Replace(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12816), eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12826));
+                                                    partText = partText.Replace(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12826) + Environment.NewLine, "");
 
-                                                    unNoText += unNoHtml;
+                                                    textBody += partText;
                                                 }
                                                 else if (child.ContentSubType.ToString() == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12832))
                                                 {
                                                     htmlBody += child.ContentAsText;
                                                 }
-                                                nextSib = child.GetFirstChildEntity();
-                                                if (nextSib == null)
+                                                next = child.GetFirstChildEntity();
+                                                if (next == null)
                                                 {
-                                                    nextSib = child.GetNextSibling();
-                                                    if (nextSib == null)
+                                                    next = child.GetNextSibling();
+                                                    if (next == null)
                                                     {
-                                                        nextSib = child.GetParentEntity();
-                                                        if (nextSib != null)
+                                                        next = child.GetParentEntity();
+                                                        if (next != null)
                                                         {
-                                                            nextSib = nextSib.GetNextSibling();
+                                                            next = next.GetNextSibling();
                                                         }
                                                     }
                                                 }
@@ -132,30 +132,30 @@ namespace NSFtoPSTConverter
                                         }
                                         else
                                         {
-                                            if (notesMimeEntity.Encoding.ToString() == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12780))
+                                            if (mimeEntity.Encoding.ToString() == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12780))
                                             {
                                                 // A part that is not valid base64 makes
                                                 // Convert.FromBase64String throw. The empty catch
                                                 // then leaves the body as it was before this part.
                                                 try
                                                 {
-                                                    if (notesMimeEntity.ContentSubType.ToString() == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12804))
+                                                    if (mimeEntity.ContentSubType.ToString() == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12804))
                                                     {
-                                                        unNoHtml = notesMimeEntity.ContentAsText;
-                                                        unNoHtml = Base64Decode(unNoHtml);
-                                                        unNoHtml = unNoHtml.Replace(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12816), eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12826));
+                                                        partText = mimeEntity.ContentAsText;
+                                                        partText = Base64Decode(partText);
+                                                        partText = partText.Replace(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12816), eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12826));
                                                         // This path strips a different configured string
                                                         // from the text than the multipart path does.
-                                                        unNoHtml = unNoHtml.Replace(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12846), "");
+                                                        partText = partText.Replace(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12846), "");
 
-                                                        unNoText += unNoHtml;
+                                                        textBody += partText;
                                                     }
                                                     else
                                                     {
-                                                        if (notesMimeEntity.ContentSubType.ToString() == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12832))
+                                                        if (mimeEntity.ContentSubType.ToString() == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12832))
                                                         {
-                                                            unNoHtml = notesMimeEntity.ContentAsText;
-                                                            htmlBody += Base64Decode(unNoHtml);
+                                                            partText = mimeEntity.ContentAsText;
+                                                            htmlBody += Base64Decode(partText);
                                                         }
                                                     }
                                                 }
@@ -168,13 +168,13 @@ namespace NSFtoPSTConverter
                                                 try
                                                 {
                                                     // In the non-multipart, non-base64 case the text
-                                                    // part replaces unNoText instead of being appended.
-                                                    if (notesMimeEntity.ContentSubType.ToString() == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12804))
-                                                        unNoText = notesMimeEntity.ContentAsText;
+                                                    // part replaces textBody instead of being appended.
+                                                    if (mimeEntity.ContentSubType.ToString() == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12804))
+                                                        textBody = mimeEntity.ContentAsText;
                                                     else
                                                     {
-                                                        if (notesMimeEntity.ContentSubType.ToString() == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12832))
-                                                            htmlBody += notesMimeEntity.ContentAsText;
+                                                        if (mimeEntity.ContentSubType.ToString() == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12832))
+                                                            htmlBody += mimeEntity.ContentAsText;
                                                     }
                                                 }
                                                 catch (Exception)
@@ -183,17 +183,17 @@ namespace NSFtoPSTConverter
                                                 // Falls back to the item's plain text only when
                                                 // ContentAsText gave null. An empty string is kept
                                                 // as it is.
-                                                if (unNoText == null)
-                                                    unNoText = notesItem.Text;
+                                                if (textBody == null)
+                                                    textBody = bodyItem.Text;
                                             }
                                         }
                                     }
                                     // The bodies are copied only when the body item exists.
                                     // Otherwise they stay "".
-                                    messageBody = unNoText;
+                                    messageBody = textBody;
                                     messageBodyHtml = htmlBody;
                                 }
-                                v2Entry = null;
+                                bodyEntry = null;
                             }
                         }
                         catch (Exception)
@@ -203,64 +203,64 @@ namespace NSFtoPSTConverter
                         // The entry is fetched again by index, so the field and attachment step
                         // does not depend on the body step above having succeeded.
                         var entry = allEntries.GetNthEntry(curEntryIdx);
-                        var sendercn = string.Concat("");
-                        var noteId = string.Concat("");
-                        var orgunit = string.Concat("");
-                        var orgunit2 = string.Concat("");
-                        var area = string.Concat("");
-                        var unitNo = "";
-                        var classNo = "";
-                        var formType = "";
+                        var title = "";
+                        var sentDate = "";
+                        var category = "";
+                        var url = "";
+                        var cc = "";
+                        var code = "";
+                        var attachmentFlag = "";
+                        var attachmentNames = "";
                         if (entry != null)
                         {
                             try
                             {
                                 var doc = entry.Document;
-                                sendercn = FirstValue(doc.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12854)));
-                                orgunit = FirstValue(doc.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12872)));
-                                orgunit2 = FirstValue(doc.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12888)));
-                                area = FirstValue(doc.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12904)));
-                                noteId = FirstValue(doc.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12930)));
-                                unitNo = FirstValue(doc.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12730)));
-                                // classNo defaults to one configured value and switches to another
-                                // once the document has embedded objects, even if no attachment is
-                                // extracted.
-                                classNo = eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12942);
-                                formType = "";
+                                title = FirstValue(doc.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12854)));
+                                category = FirstValue(doc.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12872)));
+                                url = FirstValue(doc.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12888)));
+                                cc = FirstValue(doc.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12904)));
+                                sentDate = FirstValue(doc.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12930)));
+                                code = FirstValue(doc.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12730)));
+                                // attachmentFlag defaults to one configured value and switches to
+                                // another once the document has embedded objects, even if no
+                                // attachment is extracted.
+                                attachmentFlag = eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12942);
+                                attachmentNames = "";
                                 // Resetting the list per entry keeps one entry's attachments out
                                 // of the next entry's record.
                                 attachmentLists = new List<AttachmentList>();
                                 if (doc.HasEmbedded)
                                 {
-                                    classNo = eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12956);
+                                    attachmentFlag = eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12956);
                                     var items = (object[])doc.Items;
                                     foreach (NotesItem item in items)
                                     {
                                         if (!item.Name.Equals(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11392))) continue;
                                         var values = (object[])item.Values;
-                                        // formType collects every attachment name, each followed
-                                        // by a configured separator.
-                                        formType = formType + values[0] + eESAOUZPq7wkSQeyYb.J9oaEFTGhk(7908);
-                                        var oldName = values[0].ToString();
+                                        // attachmentNames collects every attachment name, each
+                                        // followed by a configured separator.
+                                        attachmentNames = attachmentNames + values[0] + eESAOUZPq7wkSQeyYb.J9oaEFTGhk(7908);
+                                        var fileName = values[0].ToString();
                                         // The folder is _attachmentFolderPrefix plus the index, with
                                         // no separator. Entry 1 with prefix "out" gives "out1".
-                                        var attchDirectory = _attachmentFolderPrefix + curEntryIdx;
+                                        var attachmentFolder = _attachmentFolderPrefix + curEntryIdx;
 
-                                        Directory.CreateDirectory(attchDirectory);
+                                        Directory.CreateDirectory(attachmentFolder);
 
-                                        var Filepath = attchDirectory + eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11406) + values[0];
+                                        var filePath = attachmentFolder + eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11406) + values[0];
                                         // Skips names such as "..\x" whose full path leaves the
                                         // entry folder, before anything is recorded or written.
-                                        if (!IsInsideFolder(attchDirectory, Filepath)) continue;
+                                        if (!IsInsideFolder(attachmentFolder, filePath)) continue;
                                         var attachmentList = new AttachmentList();
-                                        attachmentList.fileName = oldName;
-                                        attachmentList.filepath = Filepath;
+                                        attachmentList.fileName = fileName;
+                                        attachmentList.filepath = filePath;
                                         attachmentLists.Add(attachmentList);
                                         // Extraction comes after the record is added. If it
                                         // throws, the record already lists the file, and the catch
                                         // below stops processing this entry's remaining
                                         // attachments.
-                                        doc.GetAttachment(values[0].ToString()).ExtractFile(Filepath);
+                                        doc.GetAttachment(values[0].ToString()).ExtractFile(filePath);
                                     }
                                 }
                             }
@@ -271,11 +271,11 @@ namespace NSFtoPSTConverter
                         entry = null;
                         var lvi = new ListViewItem(curEntryIdx.ToString());
                         lvi.SubItems.Add(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10532));
-                        lvi.SubItems.Add(noteId);
-                        lvi.SubItems.Add(orgunit);
-                        lvi.SubItems.Add(sendercn);
-                        lvi.SubItems.Add(unitNo);
-                        lvi.SubItems.Add(classNo);
+                        lvi.SubItems.Add(sentDate);
+                        lvi.SubItems.Add(category);
+                        lvi.SubItems.Add(title);
+                        lvi.SubItems.Add(code);
+                        lvi.SubItems.Add(attachmentFlag);
                         // The list view and the progress bar are updated through Invoke because this
                         // method may run off the UI thread.
                         MessageList.Invoke(new MethodInvoker(() => MessageList.Items.Add(lvi)));
@@ -283,18 +283,18 @@ namespace NSFtoPSTConverter
 
                         _mailItem = new MailItem();
                         _mailItem.Index = curEntryIdx;
-                        _mailItem.SentDate = noteId;
-                        _mailItem.Category = orgunit;
-                        _mailItem.Url = orgunit2;
-                        _mailItem.Title = sendercn;
-                        _mailItem.Cc = area;
-                        _mailItem.Code = unitNo;
+                        _mailItem.SentDate = sentDate;
+                        _mailItem.Category = category;
+                        _mailItem.Url = url;
+                        _mailItem.Title = title;
+                        _mailItem.Cc = cc;
+                        _mailItem.Code = code;
                         _mailItem.Body = messageBody;
                         _mailItem.Source = messageBodyHtml;
-                        _mailItem.Tags = formType;
+                        _mailItem.Tags = attachmentNames;
                         if (attachmentLists.Count > 0)
                         {
-                            // The whole per-entry list goes in as one element of _fileBeans, and
+                            // The whole per-entry list goes in as one element of AttachmentGroups, and
                             // only when it is non-empty.
                             _mailItem.AttachmentGroups.Add(attachmentLists);
                         }
@@ -306,7 +306,7 @@ namespace NSFtoPSTConverter
             }
             catch (Exception e)
             {
-                MessageBox.Show(e.Message.ToString());
+                MessageBox.Show(e.Message);
             }
         }
 
@@ -370,8 +370,7 @@ namespace NSFtoPSTConverter
 
         private string GetAddressFromUserName(string usrName)
         {
-            var str = "";
-            return str;
+            return "";
         }
 
         /// <summary>
