@@ -333,15 +333,15 @@ namespace NSFtoPSTConverter
 					listUpdater.owner = this;
 					NotesView view = _db.GetView(viewName);
 					NotesViewEntryCollection allEntries = view.AllEntries;
-					string thirdTextCopy = "";
-					string fourthText = "";
-					string secondText = "";
-					string emptyText = "";
+					string url = "";
+					string folderPath = "";
+					string category = "";
+					string body = "";
 					string attachmentNames = "";
-					string thirdText = "";
-					string firstText = "";
-					string fifthText = "";
-					string sixthText = "";
+					string code = "";
+					string sentDate = "";
+					string sensitivity = "";
+					string title = "";
 					int entryNumber = 0;
 					List<AttachmentList> attachments = new List<AttachmentList>();
 					// The progress bar maximum is raised only for views with more than 100
@@ -356,7 +356,7 @@ namespace NSFtoPSTConverter
 						// The attachment names and text fields are reset for each entry, so a
 						// document that lacks an item gets "" for it.
 						attachmentNames = "";
-						firstText = secondText = thirdText = thirdTextCopy = fourthText = fifthText = sixthText = "";
+						sentDate = category = code = url = folderPath = sensitivity = title = "";
 						NotesViewEntry entry = allEntries.GetNthEntry(i);
 						NotesDocument document = entry.Document;
 						Array items = (Array)document.Items;
@@ -365,28 +365,28 @@ namespace NSFtoPSTConverter
 							NotesItem item = (NotesItem)items.GetValue(j);
 							if (item.Name == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10556))
 							{
-								firstText = item.Text;
+								sentDate = item.Text;
 							}
 							if (item.Name == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10576))
 							{
-								secondText = item.Text;
+								category = item.Text;
 							}
 							if (item.Name == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11280))
 							{
-								thirdText = item.Text;
-								thirdTextCopy = thirdText;
+								code = item.Text;
+								url = code;
 							}
 							if (item.Name == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11310))
 							{
-								fourthText = item.Text;
+								folderPath = item.Text;
 							}
 							if (item.Name == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11336))
 							{
-								fifthText = item.Text;
+								sensitivity = item.Text;
 							}
 							if (item.Name == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11366))
 							{
-								sixthText = item.Text;
+								title = item.Text;
 							}
 						}
 						attachments = new List<AttachmentList>();
@@ -424,9 +424,9 @@ namespace NSFtoPSTConverter
 						// replaced.
 						listUpdater.listItem = new ListViewItem(entryNumber.ToString());
 						listUpdater.listItem.SubItems.Add(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10666));
-						listUpdater.listItem.SubItems.Add(firstText);
-						listUpdater.listItem.SubItems.Add(secondText);
-						listUpdater.listItem.SubItems.Add(thirdText);
+						listUpdater.listItem.SubItems.Add(sentDate);
+						listUpdater.listItem.SubItems.Add(category);
+						listUpdater.listItem.SubItems.Add(code);
 						listUpdater.listItem.SubItems.Add(attachmentNames);
 						MessageList.Invoke(new MethodInvoker(listUpdater.AddViewItem));
 						MessageList.Invoke(new MethodInvoker(RepaintListItems));
@@ -434,12 +434,12 @@ namespace NSFtoPSTConverter
 						// _mailItems are not changed later.
 						_mailItem = new MailItem();
 						_mailItem.Index = entryNumber;
-						_mailItem.SentDate = firstText;
-						_mailItem.Category = secondText;
-						_mailItem.Body = emptyText;
-						_mailItem.Code = thirdText;
-						_mailItem.Url = thirdTextCopy;
-						_mailItem.FolderPath = fourthText;
+						_mailItem.SentDate = sentDate;
+						_mailItem.Category = category;
+						_mailItem.Body = body;
+						_mailItem.Code = code;
+						_mailItem.Url = url;
+						_mailItem.FolderPath = folderPath;
 						_mailItem.Tags = attachmentNames;
 						// The attachment list is added only when the document yielded at least one
 						// file.
@@ -447,8 +447,8 @@ namespace NSFtoPSTConverter
 						{
 							_mailItem.AttachmentGroups.Add(attachments);
 						}
-						_mailItem.Sensitivity = fifthText;
-						_mailItem.Title = sixthText;
+						_mailItem.Sensitivity = sensitivity;
+						_mailItem.Title = title;
 						_mailItems.Push(_mailItem);
 						FolderView.Invoke(new MethodInvoker(delegate { ProgressBar.Value = i; }));
 					}
@@ -479,16 +479,16 @@ namespace NSFtoPSTConverter
 					listUpdater.owner = this;
 					NotesView view = _db.GetView(viewName);
 					NotesViewEntryCollection allEntries = view.AllEntries;
-					string emptyText = "";
-					string thirdText = "";
-					string additionalText = "";
-					string secondText = "";
-					string alternateText = "";
+					string body = "";
+					string url = "";
+					string folderPath = "";
+					string category = "";
+					string cc = "";
 					string attachmentNames = "";
-					string emptyColumnText = "";
-					string firstText = "";
-					string fifthText = "";
-					string sixthText = "";
+					string code = "";
+					string sentDate = "";
+					string sensitivity = "";
+					string title = "";
 					int entryNumber = 0;
 					List<AttachmentList> attachments = new List<AttachmentList>();
 					if (allEntries.Count > 100)
@@ -501,13 +501,13 @@ namespace NSFtoPSTConverter
 						attachmentNames = "";
 						NotesViewEntry entry = allEntries.GetNthEntry(i);
 						NotesDocument document = entry.Document;
-						firstText = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10556)));
-						alternateText = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10646)));
-						secondText = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10576)));
-						thirdText = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11280)));
-						additionalText = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11412)));
-						fifthText = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11336)));
-						sixthText = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11366)));
+						sentDate = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10556)));
+						cc = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10646)));
+						category = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10576)));
+						url = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11280)));
+						folderPath = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11412)));
+						sensitivity = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11336)));
+						title = FirstValue(document.GetItemValue(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(11366)));
 						attachments = new List<AttachmentList>();
 						if (document.HasEmbedded)
 						{
@@ -534,31 +534,31 @@ namespace NSFtoPSTConverter
 						entryNumber++;
 						listUpdater.listItem = new ListViewItem(entryNumber.ToString());
 						listUpdater.listItem.SubItems.Add(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10636));
-						listUpdater.listItem.SubItems.Add(firstText);
-						listUpdater.listItem.SubItems.Add(alternateText);
-						listUpdater.listItem.SubItems.Add(secondText);
-						// emptyColumnText is never assigned here, so this column and Code
+						listUpdater.listItem.SubItems.Add(sentDate);
+						listUpdater.listItem.SubItems.Add(cc);
+						listUpdater.listItem.SubItems.Add(category);
+						// code is never assigned here, so this column and the record's Code
 						// stay empty.
-						listUpdater.listItem.SubItems.Add(emptyColumnText);
+						listUpdater.listItem.SubItems.Add(code);
 						listUpdater.listItem.SubItems.Add(attachmentNames);
 						MessageList.Invoke(new MethodInvoker(listUpdater.AddListItem));
 						MessageList.Invoke(new MethodInvoker(RedrawListItems));
 						_mailItem = new MailItem();
 						_mailItem.Index = entryNumber;
-						_mailItem.SentDate = firstText;
-						_mailItem.Cc = alternateText;
-						_mailItem.Category = secondText;
-						_mailItem.Body = emptyText;
-						_mailItem.Code = emptyColumnText;
-						_mailItem.Url = thirdText;
-						_mailItem.FolderPath = additionalText;
+						_mailItem.SentDate = sentDate;
+						_mailItem.Cc = cc;
+						_mailItem.Category = category;
+						_mailItem.Body = body;
+						_mailItem.Code = code;
+						_mailItem.Url = url;
+						_mailItem.FolderPath = folderPath;
 						_mailItem.Tags = attachmentNames;
 						if (attachments.Count > 0)
 						{
 							_mailItem.AttachmentGroups.Add(attachments);
 						}
-						_mailItem.Sensitivity = fifthText;
-						_mailItem.Title = sixthText;
+						_mailItem.Sensitivity = sensitivity;
+						_mailItem.Title = title;
 						_mailItems.Push(_mailItem);
 						FolderView.Invoke(new MethodInvoker(delegate { ProgressBar.Value = i; }));
 					}
