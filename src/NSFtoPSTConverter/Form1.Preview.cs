@@ -19,56 +19,55 @@ namespace NSFtoPSTConverter
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowSelectedMessage(object o, EventArgs e)
             {
-            int DocID = 0;
-            string dxl = "";
-            string dxl1 = "";
+            int selectedIndex = 0;
+            string html = "";
+            string text = "";
             _tempFolder = System.IO.Path.GetTempPath();
             SizeLabel.Text = "";
-            MailItem doc = null;
-            string filename;
-            string Content = "";
-            string Content1 = "";
-            string Content2 = "";
+            MailItem mail = null;
+            string details;
+            string page = "";
+            string attachedFiles = "";
+            string entryType = "";
             ItemList.Items.Clear();
             if (MessageList.SelectedItems.Count > 0)
                 {
-                ListViewItem first = MessageList.SelectedItems[0];
-                DocID = Convert.ToInt32(first.SubItems[0].Text);
-                Content2 = first.SubItems[1].Text;
-                if (DocID > 0)
+                ListViewItem selectedRow = MessageList.SelectedItems[0];
+                selectedIndex = Convert.ToInt32(selectedRow.SubItems[0].Text);
+                entryType = selectedRow.SubItems[1].Text;
+                if (selectedIndex > 0)
                     {
                     for (int i = 0; i < _mailItems.GetCount(); i++)
                         {
-                        doc = _mailItems.GetAt(i);
-                        if (doc.Index == DocID)
+                        mail = _mailItems.GetAt(i);
+                        if (mail.Index == selectedIndex)
                             {
-                            if (doc.Tags != null)
+                            if (mail.Tags != null)
                                 {
-                                SizeLabel.Text = doc.Tags;
-                                Content1 = doc.Tags;
+                                SizeLabel.Text = mail.Tags;
+                                attachedFiles = mail.Tags;
                                 }
                             else
                                 {
                                 SizeLabel.Text = "";
-                                Content1 = "";
+                                attachedFiles = "";
                                 }
-                            if (Content2 == "Stickynotes")
+                            if (entryType == "Stickynotes")
                                 {
-                                filename = "";
-                                filename = filename + "Date: " + doc.SentDate + System.Environment.NewLine;
-                                filename = filename + "Title: " + doc.Title + System.Environment.NewLine;
-                                filename = filename + "Category: " + doc.Category + System.Environment.NewLine;
-                                if (Content1 != "")
+                                details = "";
+                                details = details + "Date: " + mail.SentDate + System.Environment.NewLine;
+                                details = details + "Title: " + mail.Title + System.Environment.NewLine;
+                                details = details + "Category: " + mail.Category + System.Environment.NewLine;
+                                if (attachedFiles != "")
                                     {
-                                    filename = filename + "Attached Files: " + Content1 + System.Environment.NewLine;
+                                    details = details + "Attached Files: " + attachedFiles + System.Environment.NewLine;
                                     }
-                                filename = filename + System.Environment.NewLine;
+                                details = details + System.Environment.NewLine;
                                 try
                                     {
-                                    if (doc.AttachmentGroups.Count > 0)
+                                    if (mail.AttachmentGroups.Count > 0)
                                         {
-                                        List<List<AttachmentList>> attachLists = new List<List<AttachmentList>>();
-                                        attachLists = doc.AttachmentGroups;
+                                        List<List<AttachmentList>> attachLists = mail.AttachmentGroups;
                                         foreach (List<AttachmentList> list in attachLists)
                                             {
                                             foreach (AttachmentList item in list)
@@ -81,81 +80,80 @@ namespace NSFtoPSTConverter
                                 catch (Exception ex)
                                     {
                                     }
-                                DateLabel.Text = doc.SentDate;
-                                StatusLabel.Text = doc.Category;
-                                FolderLabel.Text = doc.Cc;
-                                LogBox.Text = filename;
-                                dxl = doc.Source;
-                                dxl1 = doc.Body;
+                                DateLabel.Text = mail.SentDate;
+                                StatusLabel.Text = mail.Category;
+                                FolderLabel.Text = mail.Cc;
+                                LogBox.Text = details;
+                                html = mail.Source;
+                                text = mail.Body;
                                 MainTabs.SelectedTab = PreviewPage;
-                                LogBox.Text += dxl1;
-                                String file = _tempFolder + "\\Core.html";
-                                StreamWriter S_Core = new StreamWriter(file);
-                                if (dxl != null)
+                                LogBox.Text += text;
+                                String previewFile = _tempFolder + "\\Core.html";
+                                StreamWriter writer = new StreamWriter(previewFile);
+                                if (html != null)
                                     {
-                                    dxl = dxl.Replace("\r\n", "<br />");
-                                    dxl = dxl.Replace("<html>", "");
-                                    dxl = dxl.Replace("</html>", "");
-                                    dxl = dxl.Replace("<HTML>", "");
-                                    dxl = dxl.Replace("</HTML>", "");
-                                    dxl = dxl.Replace("<body>", "");
-                                    dxl = dxl.Replace("&nbsp;", " ");
-                                    dxl = dxl.Replace("</body>", "");
-                                    dxl = dxl.Replace("<BODY>", "");
-                                    dxl = dxl.Replace("</BODY>", "");
-                                    dxl = dxl.Replace("<HEAD>", "");
-                                    dxl = dxl.Replace("</HEAD>", "");
-                                    dxl = dxl.Replace("<head>", "");
-                                    dxl = dxl.Replace("</head>", "");
-                                    dxl = dxl.Replace("<font>", "");
-                                    dxl = dxl.Replace("<FONT color=\"#000000\">" + System.Environment.NewLine, "");
-                                    if (dxl1 == "")
+                                    html = html.Replace("\r\n", "<br />");
+                                    html = html.Replace("<html>", "");
+                                    html = html.Replace("</html>", "");
+                                    html = html.Replace("<HTML>", "");
+                                    html = html.Replace("</HTML>", "");
+                                    html = html.Replace("<body>", "");
+                                    html = html.Replace("&nbsp;", " ");
+                                    html = html.Replace("</body>", "");
+                                    html = html.Replace("<BODY>", "");
+                                    html = html.Replace("</BODY>", "");
+                                    html = html.Replace("<HEAD>", "");
+                                    html = html.Replace("</HEAD>", "");
+                                    html = html.Replace("<head>", "");
+                                    html = html.Replace("</head>", "");
+                                    html = html.Replace("<font>", "");
+                                    html = html.Replace("<FONT color=\"#000000\">" + System.Environment.NewLine, "");
+                                    if (text == "")
                                         {
-                                        dxl1 = strip_final_html(dxl);
-                                        LogBox.Text += dxl1;
+                                        text = strip_final_html(html);
+                                        LogBox.Text += text;
                                         }
-                                    S_Core.Write(dxl);
+                                    writer.Write(html);
                                     }
-                                S_Core.Close();
-                                if (dxl == "")
+                                writer.Close();
+                                if (html == "")
                                     {
                                     MainTabs.SelectedTab = LogPage;
                                     }
-                                if (System.IO.File.Exists(file))
+                                if (System.IO.File.Exists(previewFile))
                                     {
-                                    PreviewBrowser.Url = new System.Uri(file);
+                                    PreviewBrowser.Url = new System.Uri(previewFile);
                                     }
                                 }
-                            else if (Content2 == "Mail")
+                            else if (entryType == "Mail")
                                 {
-                                filename = "";
-                                filename = filename + "Date: " + doc.SentDate + System.Environment.NewLine;
-                                filename = filename + "Category: " + doc.Category + System.Environment.NewLine;
-                                filename = filename + "Shared: " + doc.Sensitivity + System.Environment.NewLine;
-                                filename = filename + "File Link: " + doc.Url + System.Environment.NewLine;
-                                filename = filename + "File Path: " + doc.FolderPath + System.Environment.NewLine;
-                                if (Content1 != "")
+                                details = "";
+                                details = details + "Date: " + mail.SentDate + System.Environment.NewLine;
+                                details = details + "Category: " + mail.Category + System.Environment.NewLine;
+                                details = details + "Shared: " + mail.Sensitivity + System.Environment.NewLine;
+                                details = details + "File Link: " + mail.Url + System.Environment.NewLine;
+                                details = details + "File Path: " + mail.FolderPath + System.Environment.NewLine;
+                                if (attachedFiles != "")
                                     {
-                                    filename = filename + "Attached Files: " + Content1 + System.Environment.NewLine;
+                                    details = details + "Attached Files: " + attachedFiles + System.Environment.NewLine;
                                     }
-                                filename += System.Environment.NewLine;
-                                Content += "<html><head><meta charset=\"utf-8\"></head><body>";
-                                Content += "<h3>Mail Details</h3>";
-                                Content = Content + "<p> Date: " + WebUtility.HtmlEncode(doc.SentDate) + "</p>";
-                                Content = Content + "<p> Category: " + WebUtility.HtmlEncode(doc.Category) + "</p>";
-                                Content = Content + "<p> Shared: " + WebUtility.HtmlEncode(doc.Sensitivity) + "</p>";
-                                Content = Content + "<p> File Link: " + WebUtility.HtmlEncode(doc.Url) + "</p>";
-                                Content = Content + "<p> File Path: " + WebUtility.HtmlEncode(doc.FolderPath) + "</p>";
-                                if (Content1 != "")
+                                details += System.Environment.NewLine;
+                                page += "<html><head><meta charset=\"utf-8\"></head><body>";
+                                page += "<h3>Mail Details</h3>";
+                                page = page + "<p> Date: " + WebUtility.HtmlEncode(mail.SentDate) + "</p>";
+                                page = page + "<p> Category: " + WebUtility.HtmlEncode(mail.Category) + "</p>";
+                                page = page + "<p> Shared: " + WebUtility.HtmlEncode(mail.Sensitivity) + "</p>";
+                                page = page + "<p> File Link: " + WebUtility.HtmlEncode(mail.Url) + "</p>";
+                                page = page + "<p> File Path: " + WebUtility.HtmlEncode(mail.FolderPath) + "</p>";
+                                if (attachedFiles != "")
                                     {
-                                    Content = Content + "<p> Attached Files: " + WebUtility.HtmlEncode(Content1) + "</p>";
+                                    page = page + "<p> Attached Files: " + WebUtility.HtmlEncode(attachedFiles) + "</p>";
                                     }
                                 try
                                     {
-                                    if (doc.AttachmentGroups.Count > 0)
+                                    if (mail.AttachmentGroups.Count > 0)
                                         {
-                                        List<List<AttachmentList>> attachLists = new List<List<AttachmentList>>();
-                                        attachLists = doc.AttachmentGroups;
+                                        List<List<AttachmentList>> attachLists = mail.AttachmentGroups;
                                         foreach (List<AttachmentList> list in attachLists)
                                             {
                                             foreach (AttachmentList item in list)
@@ -168,49 +166,48 @@ namespace NSFtoPSTConverter
                                 catch (Exception ex)
                                     {
                                     }
-                                DateLabel.Text = doc.SentDate;
-                                StatusLabel.Text = doc.Category;
-                                FolderLabel.Text = doc.Url;
-                                LogBox.Text = filename;
-                                dxl = doc.Source;
-                                dxl1 = doc.Body;
+                                DateLabel.Text = mail.SentDate;
+                                StatusLabel.Text = mail.Category;
+                                FolderLabel.Text = mail.Url;
+                                LogBox.Text = details;
+                                html = mail.Source;
+                                text = mail.Body;
                                 MainTabs.SelectedTab = PreviewPage;
-                                String file2 = _tempFolder + "\\Core.html";
-                                StreamWriter S_Email = new StreamWriter(file2);
-                                S_Email.Write(Content);
-                                S_Email.Close();
-                                if (System.IO.File.Exists(file2))
+                                String previewFile = _tempFolder + "\\Core.html";
+                                StreamWriter writer = new StreamWriter(previewFile);
+                                writer.Write(page);
+                                writer.Close();
+                                if (System.IO.File.Exists(previewFile))
                                     {
-                                    PreviewBrowser.Url = new System.Uri(file2);
+                                    PreviewBrowser.Url = new System.Uri(previewFile);
                                     }
                                 }
-                            else if (Content2 == "Document")
+                            else if (entryType == "Document")
                                 {
-                                filename = "";
-                                filename = filename + "Date: " + doc.SentDate + System.Environment.NewLine;
-                                filename = filename + "Category: " + doc.Category + System.Environment.NewLine;
-                                filename = filename + "File Link: " + doc.Url + System.Environment.NewLine;
-                                filename = filename + "Path: " + doc.FolderPath + System.Environment.NewLine;
-                                if (Content1 != "")
+                                details = "";
+                                details = details + "Date: " + mail.SentDate + System.Environment.NewLine;
+                                details = details + "Category: " + mail.Category + System.Environment.NewLine;
+                                details = details + "File Link: " + mail.Url + System.Environment.NewLine;
+                                details = details + "Path: " + mail.FolderPath + System.Environment.NewLine;
+                                if (attachedFiles != "")
                                     {
-                                    filename = filename + "Attached Files: " + Content1 + System.Environment.NewLine;
+                                    details = details + "Attached Files: " + attachedFiles + System.Environment.NewLine;
                                     }
-                                Content += "<html><head><meta charset=\"utf-8\"></head><body>";
-                                Content += "<h3>Document Details</h3>";
-                                Content = Content + "<p> Document Date: " + WebUtility.HtmlEncode(doc.SentDate) + "</p>";
-                                Content = Content + "<p> Category: " + WebUtility.HtmlEncode(doc.Category) + "</p>";
-                                Content = Content + "<p> File Link: " + WebUtility.HtmlEncode(doc.Url) + "</p>";
-                                Content = Content + "<p> Path: " + WebUtility.HtmlEncode(doc.FolderPath) + "</p>";
-                                if (Content1 != "")
+                                page += "<html><head><meta charset=\"utf-8\"></head><body>";
+                                page += "<h3>Document Details</h3>";
+                                page = page + "<p> Document Date: " + WebUtility.HtmlEncode(mail.SentDate) + "</p>";
+                                page = page + "<p> Category: " + WebUtility.HtmlEncode(mail.Category) + "</p>";
+                                page = page + "<p> File Link: " + WebUtility.HtmlEncode(mail.Url) + "</p>";
+                                page = page + "<p> Path: " + WebUtility.HtmlEncode(mail.FolderPath) + "</p>";
+                                if (attachedFiles != "")
                                     {
-                                    Content = Content + "<p> Attached Files: " + WebUtility.HtmlEncode(Content1) + "</p>";
+                                    page = page + "<p> Attached Files: " + WebUtility.HtmlEncode(attachedFiles) + "</p>";
                                     }
                                 try
                                     {
-                                    if (doc.AttachmentGroups.Count > 0)
+                                    if (mail.AttachmentGroups.Count > 0)
                                         {
-                                        List<List<AttachmentList>> attachLists = new List<List<AttachmentList>>();
-                                        attachLists = doc.AttachmentGroups;
+                                        List<List<AttachmentList>> attachLists = mail.AttachmentGroups;
                                         foreach (List<AttachmentList> list in attachLists)
                                             {
                                             foreach (AttachmentList item in list)
@@ -223,662 +220,662 @@ namespace NSFtoPSTConverter
                                 catch (Exception ex)
                                     {
                                     }
-                                filename += System.Environment.NewLine;
-                                DateLabel.Text = doc.SentDate;
-                                StatusLabel.Text = doc.Category;
-                                FolderLabel.Text = doc.Url;
-                                LogBox.Text = filename;
-                                dxl = doc.Source;
-                                dxl1 = doc.Body;
+                                details += System.Environment.NewLine;
+                                DateLabel.Text = mail.SentDate;
+                                StatusLabel.Text = mail.Category;
+                                FolderLabel.Text = mail.Url;
+                                LogBox.Text = details;
+                                html = mail.Source;
+                                text = mail.Body;
                                 MainTabs.SelectedTab = LogPage;
-                                String file3 = _tempFolder + "\\Core.html";
-                                StreamWriter S_Document = new StreamWriter(file3);
-                                S_Document.Write(Content);
-                                S_Document.Close();
-                                if (System.IO.File.Exists(file3))
+                                String previewFile = _tempFolder + "\\Core.html";
+                                StreamWriter writer = new StreamWriter(previewFile);
+                                writer.Write(page);
+                                writer.Close();
+                                if (System.IO.File.Exists(previewFile))
                                     {
-                                    PreviewBrowser.Url = new System.Uri(file3);
+                                    PreviewBrowser.Url = new System.Uri(previewFile);
                                     }
                                 }
-                            else if (Content2 == "MainDocument")
+                            else if (entryType == "MainDocument")
                                 {
-                                filename = "";
-                                if (doc.CreatedDate != "")
+                                details = "";
+                                if (mail.CreatedDate != "")
                                     {
-                                    filename = filename + "Date: " + doc.CreatedDate + System.Environment.NewLine;
+                                    details = details + "Date: " + mail.CreatedDate + System.Environment.NewLine;
                                     }
-                                if (doc.ModifiedDate != "")
+                                if (mail.ModifiedDate != "")
                                     {
-                                    filename = filename + "FTDDate: " + doc.ModifiedDate + System.Environment.NewLine;
+                                    details = details + "FTDDate: " + mail.ModifiedDate + System.Environment.NewLine;
                                     }
-                                if (doc.Subject != "")
+                                if (mail.Subject != "")
                                     {
-                                    filename = filename + "Title: " + doc.Subject + System.Environment.NewLine;
+                                    details = details + "Title: " + mail.Subject + System.Environment.NewLine;
                                     }
-                                if (doc.Keywords != "")
+                                if (mail.Keywords != "")
                                     {
-                                    filename = filename + "Category: " + doc.Keywords + System.Environment.NewLine;
+                                    details = details + "Category: " + mail.Keywords + System.Environment.NewLine;
                                     }
-                                if (doc.Account != "")
+                                if (mail.Account != "")
                                     {
-                                    filename = filename + "Shared: " + doc.Account + System.Environment.NewLine;
+                                    details = details + "Shared: " + mail.Account + System.Environment.NewLine;
                                     }
-                                if (doc.Location != "")
+                                if (mail.Location != "")
                                     {
-                                    filename = filename + "NotesURL: " + doc.Location + System.Environment.NewLine;
+                                    details = details + "NotesURL: " + mail.Location + System.Environment.NewLine;
                                     }
-                                if (doc.Kind != "")
+                                if (mail.Kind != "")
                                     {
-                                    filename = filename + "NimTyp: " + doc.Kind + System.Environment.NewLine;
+                                    details = details + "NimTyp: " + mail.Kind + System.Environment.NewLine;
                                     }
-                                if (doc.Target != "")
+                                if (mail.Target != "")
                                     {
-                                    filename = filename + "NimSpot: " + doc.Target + System.Environment.NewLine;
+                                    details = details + "NimSpot: " + mail.Target + System.Environment.NewLine;
                                     }
-                                if (doc.Mode != "")
+                                if (mail.Mode != "")
                                     {
-                                    filename = filename + "NimDrt: " + doc.Mode + System.Environment.NewLine;
+                                    details = details + "NimDrt: " + mail.Mode + System.Environment.NewLine;
                                     }
-                                if (doc.Label != "")
+                                if (mail.Label != "")
                                     {
-                                    filename = filename + "NimCat: " + doc.Label + System.Environment.NewLine;
+                                    details = details + "NimCat: " + mail.Label + System.Environment.NewLine;
                                     }
-                                if (doc.Extension != "")
+                                if (mail.Extension != "")
                                     {
-                                    filename = filename + "Property: " + doc.Extension + System.Environment.NewLine;
+                                    details = details + "Property: " + mail.Extension + System.Environment.NewLine;
                                     }
-                                if (doc.Domain != "")
+                                if (mail.Domain != "")
                                     {
-                                    filename = filename + "Deptment: " + doc.Domain + System.Environment.NewLine;
+                                    details = details + "Deptment: " + mail.Domain + System.Environment.NewLine;
                                     }
-                                if (doc.Root != "")
+                                if (mail.Root != "")
                                     {
-                                    filename = filename + "Div: " + doc.Root + System.Environment.NewLine;
+                                    details = details + "Div: " + mail.Root + System.Environment.NewLine;
                                     }
-                                if (doc.Key != "")
+                                if (mail.Key != "")
                                     {
-                                    filename = filename + "keys: " + doc.Key + System.Environment.NewLine;
+                                    details = details + "keys: " + mail.Key + System.Environment.NewLine;
                                     }
-                                if (doc.Secret != "")
+                                if (mail.Secret != "")
                                     {
-                                    filename = filename + "keyryp: " + doc.Secret + System.Environment.NewLine;
+                                    details = details + "keyryp: " + mail.Secret + System.Environment.NewLine;
                                     }
-                                if (doc.Note != "")
+                                if (mail.Note != "")
                                     {
-                                    filename = filename + "scriptur: " + doc.Note + System.Environment.NewLine;
+                                    details = details + "scriptur: " + mail.Note + System.Environment.NewLine;
                                     }
-                                if (doc.Uid != "")
+                                if (mail.Uid != "")
                                     {
-                                    filename = filename + "Uniqu: " + doc.Uid + System.Environment.NewLine;
+                                    details = details + "Uniqu: " + mail.Uid + System.Environment.NewLine;
                                     }
-                                if (doc.UserName != "")
+                                if (mail.UserName != "")
                                     {
-                                    filename = filename + "NameP: " + doc.UserName + System.Environment.NewLine;
+                                    details = details + "NameP: " + mail.UserName + System.Environment.NewLine;
                                     }
-                                if (doc.Parent != "")
+                                if (mail.Parent != "")
                                     {
-                                    filename = filename + "thatMy: " + doc.Parent + System.Environment.NewLine;
+                                    details = details + "thatMy: " + mail.Parent + System.Environment.NewLine;
                                     }
-                                if (doc.MimeType != "")
+                                if (mail.MimeType != "")
                                     {
-                                    filename = filename + "Medo: " + doc.MimeType + System.Environment.NewLine;
+                                    details = details + "Medo: " + mail.MimeType + System.Environment.NewLine;
                                     }
-                                if (doc.Timezone != "")
+                                if (mail.Timezone != "")
                                     {
-                                    filename = filename + "Seasontx: " + doc.Timezone + System.Environment.NewLine;
+                                    details = details + "Seasontx: " + mail.Timezone + System.Environment.NewLine;
                                     }
-                                if (doc.Format != "")
+                                if (mail.Format != "")
                                     {
-                                    filename = filename + "Formr: " + doc.Format + System.Environment.NewLine;
+                                    details = details + "Formr: " + mail.Format + System.Environment.NewLine;
                                     }
-                                if (doc.ReplyTo != "")
+                                if (mail.ReplyTo != "")
                                     {
-                                    filename = filename + "RefrOn: " + doc.ReplyTo + System.Environment.NewLine;
+                                    details = details + "RefrOn: " + mail.ReplyTo + System.Environment.NewLine;
                                     }
-                                if (doc.Protocol != "")
+                                if (mail.Protocol != "")
                                     {
-                                    filename = filename + "NimFTD: " + doc.Protocol + System.Environment.NewLine;
+                                    details = details + "NimFTD: " + mail.Protocol + System.Environment.NewLine;
                                     }
-                                if (doc.Priority != "")
+                                if (mail.Priority != "")
                                     {
-                                    filename = filename + "Priordel: " + doc.Priority + System.Environment.NewLine;
+                                    details = details + "Priordel: " + mail.Priority + System.Environment.NewLine;
                                     }
-                                if (doc.Revision != "")
+                                if (mail.Revision != "")
                                     {
-                                    filename = filename + "NimTime: " + doc.Revision + System.Environment.NewLine;
+                                    details = details + "NimTime: " + mail.Revision + System.Environment.NewLine;
                                     }
-                                if (doc.Organizer != "")
+                                if (mail.Organizer != "")
                                     {
-                                    filename = filename + "Compan: " + doc.Organizer + System.Environment.NewLine;
+                                    details = details + "Compan: " + mail.Organizer + System.Environment.NewLine;
                                     }
-                                if (doc.Server != "")
+                                if (mail.Server != "")
                                     {
-                                    filename = filename + "NimDept: " + doc.Server + System.Environment.NewLine;
+                                    details = details + "NimDept: " + mail.Server + System.Environment.NewLine;
                                     }
-                                if (doc.Owner != "")
+                                if (mail.Owner != "")
                                     {
-                                    filename = filename + "NimManager: " + doc.Owner + System.Environment.NewLine;
+                                    details = details + "NimManager: " + mail.Owner + System.Environment.NewLine;
                                     }
-                                if (doc.Importance != "")
+                                if (mail.Importance != "")
                                     {
-                                    filename = filename + "NimThreat: " + doc.Importance + System.Environment.NewLine;
+                                    details = details + "NimThreat: " + mail.Importance + System.Environment.NewLine;
                                     }
-                                if (doc.Checksum != "")
+                                if (mail.Checksum != "")
                                     {
-                                    filename = filename + "Redund: " + doc.Checksum + System.Environment.NewLine;
+                                    details = details + "Redund: " + mail.Checksum + System.Environment.NewLine;
                                     }
-                                if (doc.Encoding != "")
+                                if (mail.Encoding != "")
                                     {
-                                    filename = filename + "NimEmFtr: " + doc.Encoding + System.Environment.NewLine;
+                                    details = details + "NimEmFtr: " + mail.Encoding + System.Environment.NewLine;
                                     }
-                                if (doc.ConversationTopic != "")
+                                if (mail.ConversationTopic != "")
                                     {
-                                    filename = filename + "RefrIn: " + doc.ConversationTopic + System.Environment.NewLine;
+                                    details = details + "RefrIn: " + mail.ConversationTopic + System.Environment.NewLine;
                                     }
-                                if (doc.Author != "")
+                                if (mail.Author != "")
                                     {
-                                    filename = filename + "Signor: " + doc.Author + System.Environment.NewLine;
+                                    details = details + "Signor: " + mail.Author + System.Environment.NewLine;
                                     }
-                                if (doc.Comments != "")
+                                if (mail.Comments != "")
                                     {
-                                    filename = filename + "Desctr: " + doc.Comments + System.Environment.NewLine;
+                                    details = details + "Desctr: " + mail.Comments + System.Environment.NewLine;
                                     }
-                                if (doc.Recipient != "")
+                                if (mail.Recipient != "")
                                     {
-                                    filename = filename + "Represe: " + doc.Recipient + System.Environment.NewLine;
+                                    details = details + "Represe: " + mail.Recipient + System.Environment.NewLine;
                                     }
-                                if (doc.Notes != "")
+                                if (mail.Notes != "")
                                     {
-                                    filename = filename + "Reminde: " + doc.Notes + System.Environment.NewLine;
+                                    details = details + "Reminde: " + mail.Notes + System.Environment.NewLine;
                                     }
-                                if (doc.Reason != "")
+                                if (mail.Reason != "")
                                     {
-                                    filename = filename + "Reminder: " + doc.Reason + System.Environment.NewLine;
+                                    details = details + "Reminder: " + mail.Reason + System.Environment.NewLine;
                                     }
-                                if (doc.Flags != "")
+                                if (mail.Flags != "")
                                     {
-                                    filename = filename + "NimAlert: " + doc.Flags + System.Environment.NewLine;
+                                    details = details + "NimAlert: " + mail.Flags + System.Environment.NewLine;
                                     }
-                                if (doc.Version != "")
+                                if (mail.Version != "")
                                     {
-                                    filename = filename + "NimLife: " + doc.Version + System.Environment.NewLine;
+                                    details = details + "NimLife: " + mail.Version + System.Environment.NewLine;
                                     }
-                                if (doc.Status != "")
+                                if (mail.Status != "")
                                     {
-                                    filename = filename + "NimAlfrdk: " + doc.Status + System.Environment.NewLine;
+                                    details = details + "NimAlfrdk: " + mail.Status + System.Environment.NewLine;
                                     }
-                                if (doc.Sender != "")
+                                if (mail.Sender != "")
                                     {
-                                    filename = filename + "Orgnis: " + doc.Sender + System.Environment.NewLine;
+                                    details = details + "Orgnis: " + mail.Sender + System.Environment.NewLine;
                                     }
-                                if (doc.Size != "")
+                                if (mail.Size != "")
                                     {
-                                    filename = filename + "Disk_on: " + doc.Size + System.Environment.NewLine;
+                                    details = details + "Disk_on: " + mail.Size + System.Environment.NewLine;
                                     }
-                                if (doc.Token != "")
+                                if (mail.Token != "")
                                     {
-                                    filename = filename + "NimExp: " + doc.Token + System.Environment.NewLine;
+                                    details = details + "NimExp: " + mail.Token + System.Environment.NewLine;
                                     }
-                                if (doc.Hash != "")
+                                if (mail.Hash != "")
                                     {
-                                    filename = filename + "NimHis: " + doc.Hash + System.Environment.NewLine;
+                                    details = details + "NimHis: " + mail.Hash + System.Environment.NewLine;
                                     }
-                                if (doc.MessageId != "")
+                                if (mail.MessageId != "")
                                     {
-                                    filename = filename + "SendNumbr: " + doc.MessageId + System.Environment.NewLine;
+                                    details = details + "SendNumbr: " + mail.MessageId + System.Environment.NewLine;
                                     }
-                                if (doc.Prefix != "")
+                                if (mail.Prefix != "")
                                     {
-                                    filename = filename + "Extra1: " + doc.Prefix + System.Environment.NewLine;
+                                    details = details + "Extra1: " + mail.Prefix + System.Environment.NewLine;
                                     }
-                                if (doc.Suffix != "")
+                                if (mail.Suffix != "")
                                     {
-                                    filename = filename + "Extra2: " + doc.Suffix + System.Environment.NewLine;
+                                    details = details + "Extra2: " + mail.Suffix + System.Environment.NewLine;
                                     }
-                                if (doc.Guid != "")
+                                if (mail.Guid != "")
                                     {
-                                    filename = filename + "Extra3: " + doc.Guid + System.Environment.NewLine;
+                                    details = details + "Extra3: " + mail.Guid + System.Environment.NewLine;
                                     }
-                                if (doc.Salt != "")
+                                if (mail.Salt != "")
                                     {
-                                    filename = filename + "Extra4: " + doc.Salt + System.Environment.NewLine;
+                                    details = details + "Extra4: " + mail.Salt + System.Environment.NewLine;
                                     }
-                                if (doc.Password != "")
+                                if (mail.Password != "")
                                     {
-                                    filename = filename + "Extra5: " + doc.Password + System.Environment.NewLine;
+                                    details = details + "Extra5: " + mail.Password + System.Environment.NewLine;
                                     }
-                                if (doc.Port != "")
+                                if (mail.Port != "")
                                     {
-                                    filename = filename + "Extra6: " + doc.Port + System.Environment.NewLine;
+                                    details = details + "Extra6: " + mail.Port + System.Environment.NewLine;
                                     }
-                                LogBox.Text = filename;
-                                filename = "";
-                                if (doc.CreatedDate != "")
+                                LogBox.Text = details;
+                                details = "";
+                                if (mail.CreatedDate != "")
                                     {
-                                    filename = filename + "Date: " + doc.CreatedDate + System.Environment.NewLine;
+                                    details = details + "Date: " + mail.CreatedDate + System.Environment.NewLine;
                                     }
-                                if (doc.ModifiedDate != "")
+                                if (mail.ModifiedDate != "")
                                     {
-                                    filename = filename + "FTDDate: " + doc.ModifiedDate + System.Environment.NewLine;
+                                    details = details + "FTDDate: " + mail.ModifiedDate + System.Environment.NewLine;
                                     }
-                                if (doc.Subject != "")
+                                if (mail.Subject != "")
                                     {
-                                    filename = filename + "Title: " + doc.Subject + System.Environment.NewLine;
+                                    details = details + "Title: " + mail.Subject + System.Environment.NewLine;
                                     }
-                                if (doc.Keywords != "")
+                                if (mail.Keywords != "")
                                     {
-                                    filename = filename + "Category: " + doc.Keywords + System.Environment.NewLine;
+                                    details = details + "Category: " + mail.Keywords + System.Environment.NewLine;
                                     }
-                                if (doc.Account != "")
+                                if (mail.Account != "")
                                     {
-                                    filename = filename + "Shared: " + doc.Account + System.Environment.NewLine;
+                                    details = details + "Shared: " + mail.Account + System.Environment.NewLine;
                                     }
-                                if (doc.Location != "")
+                                if (mail.Location != "")
                                     {
-                                    filename = filename + "NotesURL: " + doc.Location + System.Environment.NewLine;
+                                    details = details + "NotesURL: " + mail.Location + System.Environment.NewLine;
                                     }
-                                if (doc.Kind != "")
+                                if (mail.Kind != "")
                                     {
-                                    filename = filename + "NimTyp: " + doc.Kind + System.Environment.NewLine;
+                                    details = details + "NimTyp: " + mail.Kind + System.Environment.NewLine;
                                     }
-                                if (doc.Target != "")
+                                if (mail.Target != "")
                                     {
-                                    filename = filename + "NimSpot: " + doc.Target + System.Environment.NewLine;
+                                    details = details + "NimSpot: " + mail.Target + System.Environment.NewLine;
                                     }
-                                if (doc.Mode != "")
+                                if (mail.Mode != "")
                                     {
-                                    filename = filename + "NimDrt: " + doc.Mode + System.Environment.NewLine;
+                                    details = details + "NimDrt: " + mail.Mode + System.Environment.NewLine;
                                     }
-                                if (doc.Label != "")
+                                if (mail.Label != "")
                                     {
-                                    filename = filename + "NimCat: " + doc.Label + System.Environment.NewLine;
+                                    details = details + "NimCat: " + mail.Label + System.Environment.NewLine;
                                     }
-                                if (doc.Extension != "")
+                                if (mail.Extension != "")
                                     {
-                                    filename = filename + "Property: " + doc.Extension + System.Environment.NewLine;
+                                    details = details + "Property: " + mail.Extension + System.Environment.NewLine;
                                     }
-                                if (doc.Domain != "")
+                                if (mail.Domain != "")
                                     {
-                                    filename = filename + "Deptment: " + doc.Domain + System.Environment.NewLine;
+                                    details = details + "Deptment: " + mail.Domain + System.Environment.NewLine;
                                     }
-                                if (doc.Root != "")
+                                if (mail.Root != "")
                                     {
-                                    filename = filename + "Div: " + doc.Root + System.Environment.NewLine;
+                                    details = details + "Div: " + mail.Root + System.Environment.NewLine;
                                     }
-                                if (doc.Key != "")
+                                if (mail.Key != "")
                                     {
-                                    filename = filename + "keys: " + doc.Key + System.Environment.NewLine;
+                                    details = details + "keys: " + mail.Key + System.Environment.NewLine;
                                     }
-                                if (doc.Secret != "")
+                                if (mail.Secret != "")
                                     {
-                                    filename = filename + "keyryp: " + doc.Secret + System.Environment.NewLine;
+                                    details = details + "keyryp: " + mail.Secret + System.Environment.NewLine;
                                     }
-                                if (doc.Note != "")
+                                if (mail.Note != "")
                                     {
-                                    filename = filename + "scriptur: " + doc.Note + System.Environment.NewLine;
+                                    details = details + "scriptur: " + mail.Note + System.Environment.NewLine;
                                     }
-                                if (doc.Uid != "")
+                                if (mail.Uid != "")
                                     {
-                                    filename = filename + "Uniqu: " + doc.Uid + System.Environment.NewLine;
+                                    details = details + "Uniqu: " + mail.Uid + System.Environment.NewLine;
                                     }
-                                if (doc.UserName != "")
+                                if (mail.UserName != "")
                                     {
-                                    filename = filename + "NameP: " + doc.UserName + System.Environment.NewLine;
+                                    details = details + "NameP: " + mail.UserName + System.Environment.NewLine;
                                     }
-                                if (doc.Parent != "")
+                                if (mail.Parent != "")
                                     {
-                                    filename = filename + "thatMy: " + doc.Parent + System.Environment.NewLine;
+                                    details = details + "thatMy: " + mail.Parent + System.Environment.NewLine;
                                     }
-                                if (doc.MimeType != "")
+                                if (mail.MimeType != "")
                                     {
-                                    filename = filename + "Medo: " + doc.MimeType + System.Environment.NewLine;
+                                    details = details + "Medo: " + mail.MimeType + System.Environment.NewLine;
                                     }
-                                if (doc.Timezone != "")
+                                if (mail.Timezone != "")
                                     {
-                                    filename = filename + "Seasontx: " + doc.Timezone + System.Environment.NewLine;
+                                    details = details + "Seasontx: " + mail.Timezone + System.Environment.NewLine;
                                     }
-                                if (doc.Format != "")
+                                if (mail.Format != "")
                                     {
-                                    filename = filename + "Formr: " + doc.Format + System.Environment.NewLine;
+                                    details = details + "Formr: " + mail.Format + System.Environment.NewLine;
                                     }
-                                if (doc.ReplyTo != "")
+                                if (mail.ReplyTo != "")
                                     {
-                                    filename = filename + "RefrOn: " + doc.ReplyTo + System.Environment.NewLine;
+                                    details = details + "RefrOn: " + mail.ReplyTo + System.Environment.NewLine;
                                     }
-                                if (doc.Protocol != "")
+                                if (mail.Protocol != "")
                                     {
-                                    filename = filename + "NimFTD: " + doc.Protocol + System.Environment.NewLine;
+                                    details = details + "NimFTD: " + mail.Protocol + System.Environment.NewLine;
                                     }
-                                if (doc.Priority != "")
+                                if (mail.Priority != "")
                                     {
-                                    filename = filename + "Priordel: " + doc.Priority + System.Environment.NewLine;
+                                    details = details + "Priordel: " + mail.Priority + System.Environment.NewLine;
                                     }
-                                if (doc.Revision != "")
+                                if (mail.Revision != "")
                                     {
-                                    filename = filename + "NimTime: " + doc.Revision + System.Environment.NewLine;
+                                    details = details + "NimTime: " + mail.Revision + System.Environment.NewLine;
                                     }
-                                if (doc.Organizer != "")
+                                if (mail.Organizer != "")
                                     {
-                                    filename = filename + "Compan: " + doc.Organizer + System.Environment.NewLine;
+                                    details = details + "Compan: " + mail.Organizer + System.Environment.NewLine;
                                     }
-                                if (doc.Server != "")
+                                if (mail.Server != "")
                                     {
-                                    filename = filename + "NimDept: " + doc.Server + System.Environment.NewLine;
+                                    details = details + "NimDept: " + mail.Server + System.Environment.NewLine;
                                     }
-                                if (doc.Owner != "")
+                                if (mail.Owner != "")
                                     {
-                                    filename = filename + "NimManager: " + doc.Owner + System.Environment.NewLine;
+                                    details = details + "NimManager: " + mail.Owner + System.Environment.NewLine;
                                     }
-                                if (doc.Importance != "")
+                                if (mail.Importance != "")
                                     {
-                                    filename = filename + "NimThreat: " + doc.Importance + System.Environment.NewLine;
+                                    details = details + "NimThreat: " + mail.Importance + System.Environment.NewLine;
                                     }
-                                if (doc.Checksum != "")
+                                if (mail.Checksum != "")
                                     {
-                                    filename = filename + "Redund: " + doc.Checksum + System.Environment.NewLine;
+                                    details = details + "Redund: " + mail.Checksum + System.Environment.NewLine;
                                     }
-                                if (doc.Encoding != "")
+                                if (mail.Encoding != "")
                                     {
-                                    filename = filename + "NimEmFtr: " + doc.Encoding + System.Environment.NewLine;
+                                    details = details + "NimEmFtr: " + mail.Encoding + System.Environment.NewLine;
                                     }
-                                if (doc.ConversationTopic != "")
+                                if (mail.ConversationTopic != "")
                                     {
-                                    filename = filename + "RefrIn: " + doc.ConversationTopic + System.Environment.NewLine;
+                                    details = details + "RefrIn: " + mail.ConversationTopic + System.Environment.NewLine;
                                     }
-                                if (doc.Author != "")
+                                if (mail.Author != "")
                                     {
-                                    filename = filename + "Signor: " + doc.Author + System.Environment.NewLine;
+                                    details = details + "Signor: " + mail.Author + System.Environment.NewLine;
                                     }
-                                if (doc.Comments != "")
+                                if (mail.Comments != "")
                                     {
-                                    filename = filename + "Desctr: " + doc.Comments + System.Environment.NewLine;
+                                    details = details + "Desctr: " + mail.Comments + System.Environment.NewLine;
                                     }
-                                if (doc.Recipient != "")
+                                if (mail.Recipient != "")
                                     {
-                                    filename = filename + "Represe: " + doc.Recipient + System.Environment.NewLine;
+                                    details = details + "Represe: " + mail.Recipient + System.Environment.NewLine;
                                     }
-                                if (doc.Notes != "")
+                                if (mail.Notes != "")
                                     {
-                                    filename = filename + "Reminde: " + doc.Notes + System.Environment.NewLine;
+                                    details = details + "Reminde: " + mail.Notes + System.Environment.NewLine;
                                     }
-                                if (doc.Reason != "")
+                                if (mail.Reason != "")
                                     {
-                                    filename = filename + "Reminder: " + doc.Reason + System.Environment.NewLine;
+                                    details = details + "Reminder: " + mail.Reason + System.Environment.NewLine;
                                     }
-                                if (doc.Flags != "")
+                                if (mail.Flags != "")
                                     {
-                                    filename = filename + "NimAlert: " + doc.Flags + System.Environment.NewLine;
+                                    details = details + "NimAlert: " + mail.Flags + System.Environment.NewLine;
                                     }
-                                if (doc.Version != "")
+                                if (mail.Version != "")
                                     {
-                                    filename = filename + "NimLife: " + doc.Version + System.Environment.NewLine;
+                                    details = details + "NimLife: " + mail.Version + System.Environment.NewLine;
                                     }
-                                if (doc.Status != "")
+                                if (mail.Status != "")
                                     {
-                                    filename = filename + "NimAlfrdk: " + doc.Status + System.Environment.NewLine;
+                                    details = details + "NimAlfrdk: " + mail.Status + System.Environment.NewLine;
                                     }
-                                if (doc.Sender != "")
+                                if (mail.Sender != "")
                                     {
-                                    filename = filename + "Orgnis: " + doc.Sender + System.Environment.NewLine;
+                                    details = details + "Orgnis: " + mail.Sender + System.Environment.NewLine;
                                     }
-                                if (doc.Size != "")
+                                if (mail.Size != "")
                                     {
-                                    filename = filename + "Disk_on: " + doc.Size + System.Environment.NewLine;
+                                    details = details + "Disk_on: " + mail.Size + System.Environment.NewLine;
                                     }
-                                if (doc.Token != "")
+                                if (mail.Token != "")
                                     {
-                                    filename = filename + "NimExp: " + doc.Token + System.Environment.NewLine;
+                                    details = details + "NimExp: " + mail.Token + System.Environment.NewLine;
                                     }
-                                if (doc.Hash != "")
+                                if (mail.Hash != "")
                                     {
-                                    filename = filename + "NimHis: " + doc.Hash + System.Environment.NewLine;
+                                    details = details + "NimHis: " + mail.Hash + System.Environment.NewLine;
                                     }
-                                if (doc.MessageId != "")
+                                if (mail.MessageId != "")
                                     {
-                                    filename = filename + "SendNumbr: " + doc.MessageId + System.Environment.NewLine;
+                                    details = details + "SendNumbr: " + mail.MessageId + System.Environment.NewLine;
                                     }
-                                if (doc.Prefix != "")
+                                if (mail.Prefix != "")
                                     {
-                                    filename = filename + "Extra1: " + doc.Prefix + System.Environment.NewLine;
+                                    details = details + "Extra1: " + mail.Prefix + System.Environment.NewLine;
                                     }
-                                if (doc.Suffix != "")
+                                if (mail.Suffix != "")
                                     {
-                                    filename = filename + "Extra2: " + doc.Suffix + System.Environment.NewLine;
+                                    details = details + "Extra2: " + mail.Suffix + System.Environment.NewLine;
                                     }
-                                if (doc.Guid != "")
+                                if (mail.Guid != "")
                                     {
-                                    filename = filename + "Extra3: " + doc.Guid + System.Environment.NewLine;
+                                    details = details + "Extra3: " + mail.Guid + System.Environment.NewLine;
                                     }
-                                if (doc.Salt != "")
+                                if (mail.Salt != "")
                                     {
-                                    filename = filename + "Extra4: " + doc.Salt + System.Environment.NewLine;
+                                    details = details + "Extra4: " + mail.Salt + System.Environment.NewLine;
                                     }
-                                if (doc.Password != "")
+                                if (mail.Password != "")
                                     {
-                                    filename = filename + "Extra5: " + doc.Password + System.Environment.NewLine;
+                                    details = details + "Extra5: " + mail.Password + System.Environment.NewLine;
                                     }
-                                if (doc.Port != "")
+                                if (mail.Port != "")
                                     {
-                                    filename = filename + "Extra6: " + doc.Port + System.Environment.NewLine;
+                                    details = details + "Extra6: " + mail.Port + System.Environment.NewLine;
                                     }
-                                Content = "<html><head><meta charset=\"utf-8\"></head><body>";
-                                Content += "<h3>Main Details</h3>";
-                                if (doc.CreatedDate != "")
+                                page = "<html><head><meta charset=\"utf-8\"></head><body>";
+                                page += "<h3>Main Details</h3>";
+                                if (mail.CreatedDate != "")
                                     {
-                                    Content = Content + "<p> Date: " + WebUtility.HtmlEncode(doc.CreatedDate) + "</p>";
+                                    page = page + "<p> Date: " + WebUtility.HtmlEncode(mail.CreatedDate) + "</p>";
                                     }
-                                if (doc.ModifiedDate != "")
+                                if (mail.ModifiedDate != "")
                                     {
-                                    Content = Content + "<p> FTDDate: " + WebUtility.HtmlEncode(doc.ModifiedDate) + "</p>";
+                                    page = page + "<p> FTDDate: " + WebUtility.HtmlEncode(mail.ModifiedDate) + "</p>";
                                     }
-                                if (doc.Subject != "")
+                                if (mail.Subject != "")
                                     {
-                                    Content = Content + "<p> Title: " + WebUtility.HtmlEncode(doc.Subject) + "</p>";
+                                    page = page + "<p> Title: " + WebUtility.HtmlEncode(mail.Subject) + "</p>";
                                     }
-                                if (doc.Keywords != "")
+                                if (mail.Keywords != "")
                                     {
-                                    Content = Content + "<p>Category: " + WebUtility.HtmlEncode(doc.Keywords) + "</p>";
+                                    page = page + "<p>Category: " + WebUtility.HtmlEncode(mail.Keywords) + "</p>";
                                     }
-                                if (doc.Account != "")
+                                if (mail.Account != "")
                                     {
-                                    Content = Content + "<p> Shared: " + WebUtility.HtmlEncode(doc.Account) + "</p>";
+                                    page = page + "<p> Shared: " + WebUtility.HtmlEncode(mail.Account) + "</p>";
                                     }
-                                if (doc.Location != "")
+                                if (mail.Location != "")
                                     {
-                                    Content = Content + "<p> NotesURL: " + WebUtility.HtmlEncode(doc.Location) + "</p>";
+                                    page = page + "<p> NotesURL: " + WebUtility.HtmlEncode(mail.Location) + "</p>";
                                     }
-                                if (doc.Kind != "")
+                                if (mail.Kind != "")
                                     {
-                                    Content = Content + "<p> NimTyp: " + WebUtility.HtmlEncode(doc.Kind) + "</p>";
+                                    page = page + "<p> NimTyp: " + WebUtility.HtmlEncode(mail.Kind) + "</p>";
                                     }
-                                if (doc.Target != "")
+                                if (mail.Target != "")
                                     {
-                                    Content = Content + "<p> NimSpot: " + WebUtility.HtmlEncode(doc.Target) + "</p>";
+                                    page = page + "<p> NimSpot: " + WebUtility.HtmlEncode(mail.Target) + "</p>";
                                     }
-                                if (doc.Mode != "")
+                                if (mail.Mode != "")
                                     {
-                                    Content = Content + "<p> NimDrt: " + WebUtility.HtmlEncode(doc.Mode) + "</p>";
+                                    page = page + "<p> NimDrt: " + WebUtility.HtmlEncode(mail.Mode) + "</p>";
                                     }
-                                if (doc.Label != "")
+                                if (mail.Label != "")
                                     {
-                                    Content = Content + "<p> NimCat: " + WebUtility.HtmlEncode(doc.Label) + "</p>";
+                                    page = page + "<p> NimCat: " + WebUtility.HtmlEncode(mail.Label) + "</p>";
                                     }
-                                if (doc.Extension != "")
+                                if (mail.Extension != "")
                                     {
-                                    Content = Content + "<p> Property: " + WebUtility.HtmlEncode(doc.Extension) + "</p>";
+                                    page = page + "<p> Property: " + WebUtility.HtmlEncode(mail.Extension) + "</p>";
                                     }
-                                if (doc.Domain != "")
+                                if (mail.Domain != "")
                                     {
-                                    Content = Content + "<p> Deptment: " + WebUtility.HtmlEncode(doc.Domain) + "</p>";
+                                    page = page + "<p> Deptment: " + WebUtility.HtmlEncode(mail.Domain) + "</p>";
                                     }
-                                if (doc.Root != "")
+                                if (mail.Root != "")
                                     {
-                                    Content = Content + "<p> Div: " + WebUtility.HtmlEncode(doc.Root) + "</p>";
+                                    page = page + "<p> Div: " + WebUtility.HtmlEncode(mail.Root) + "</p>";
                                     }
-                                if (doc.Key != "")
+                                if (mail.Key != "")
                                     {
-                                    Content = Content + "<p> keys: " + WebUtility.HtmlEncode(doc.Key) + "</p>";
+                                    page = page + "<p> keys: " + WebUtility.HtmlEncode(mail.Key) + "</p>";
                                     }
-                                if (doc.Secret != "")
+                                if (mail.Secret != "")
                                     {
-                                    Content = Content + "<p> keyryp: " + WebUtility.HtmlEncode(doc.Secret) + "</p>";
+                                    page = page + "<p> keyryp: " + WebUtility.HtmlEncode(mail.Secret) + "</p>";
                                     }
-                                if (doc.Note != "")
+                                if (mail.Note != "")
                                     {
-                                    Content = Content + "<p> scriptur: " + WebUtility.HtmlEncode(doc.Note) + "</p>";
+                                    page = page + "<p> scriptur: " + WebUtility.HtmlEncode(mail.Note) + "</p>";
                                     }
-                                if (doc.Uid != "")
+                                if (mail.Uid != "")
                                     {
-                                    Content = Content + "<p> Uniqu: " + WebUtility.HtmlEncode(doc.Uid) + "</p>";
+                                    page = page + "<p> Uniqu: " + WebUtility.HtmlEncode(mail.Uid) + "</p>";
                                     }
-                                if (doc.UserName != "")
+                                if (mail.UserName != "")
                                     {
-                                    Content = Content + "<p> NameP: " + WebUtility.HtmlEncode(doc.UserName) + "</p>";
+                                    page = page + "<p> NameP: " + WebUtility.HtmlEncode(mail.UserName) + "</p>";
                                     }
-                                if (doc.Parent != "")
+                                if (mail.Parent != "")
                                     {
-                                    Content = Content + "<p> thatMy: " + WebUtility.HtmlEncode(doc.Parent) + "</p>";
+                                    page = page + "<p> thatMy: " + WebUtility.HtmlEncode(mail.Parent) + "</p>";
                                     }
-                                if (doc.MimeType != "")
+                                if (mail.MimeType != "")
                                     {
-                                    Content = Content + "<p> Medo: " + WebUtility.HtmlEncode(doc.MimeType) + "</p>";
+                                    page = page + "<p> Medo: " + WebUtility.HtmlEncode(mail.MimeType) + "</p>";
                                     }
-                                if (doc.Timezone != "")
+                                if (mail.Timezone != "")
                                     {
-                                    Content = Content + "<p> Seasontx: " + WebUtility.HtmlEncode(doc.Timezone) + "</p>";
+                                    page = page + "<p> Seasontx: " + WebUtility.HtmlEncode(mail.Timezone) + "</p>";
                                     }
-                                if (doc.Format != "")
+                                if (mail.Format != "")
                                     {
-                                    Content = Content + "<p> Formr: " + WebUtility.HtmlEncode(doc.Format) + "</p>";
+                                    page = page + "<p> Formr: " + WebUtility.HtmlEncode(mail.Format) + "</p>";
                                     }
-                                if (doc.ReplyTo != "")
+                                if (mail.ReplyTo != "")
                                     {
-                                    Content = Content + "<p> RefrOn: " + WebUtility.HtmlEncode(doc.ReplyTo) + "</p>";
+                                    page = page + "<p> RefrOn: " + WebUtility.HtmlEncode(mail.ReplyTo) + "</p>";
                                     }
-                                if (doc.Protocol != "")
+                                if (mail.Protocol != "")
                                     {
-                                    Content = Content + "<p> NimFTD: " + WebUtility.HtmlEncode(doc.Protocol) + "</p>";
+                                    page = page + "<p> NimFTD: " + WebUtility.HtmlEncode(mail.Protocol) + "</p>";
                                     }
-                                if (doc.Priority != "")
+                                if (mail.Priority != "")
                                     {
-                                    Content = Content + "<p> Priordel: " + WebUtility.HtmlEncode(doc.Priority) + "</p>";
+                                    page = page + "<p> Priordel: " + WebUtility.HtmlEncode(mail.Priority) + "</p>";
                                     }
-                                if (doc.Revision != "")
+                                if (mail.Revision != "")
                                     {
-                                    Content = Content + "<p> NimTime: " + WebUtility.HtmlEncode(doc.Revision) + "</p>";
+                                    page = page + "<p> NimTime: " + WebUtility.HtmlEncode(mail.Revision) + "</p>";
                                     }
-                                if (doc.Organizer != "")
+                                if (mail.Organizer != "")
                                     {
-                                    Content = Content + "<p> Compan: " + WebUtility.HtmlEncode(doc.Organizer) + "</p>";
+                                    page = page + "<p> Compan: " + WebUtility.HtmlEncode(mail.Organizer) + "</p>";
                                     }
-                                if (doc.Server != "")
+                                if (mail.Server != "")
                                     {
-                                    Content = Content + "<p> NimDept: " + WebUtility.HtmlEncode(doc.Server) + "</p>";
+                                    page = page + "<p> NimDept: " + WebUtility.HtmlEncode(mail.Server) + "</p>";
                                     }
-                                if (doc.Owner != "")
+                                if (mail.Owner != "")
                                     {
-                                    Content = Content + "<p> NimManager: " + WebUtility.HtmlEncode(doc.Owner) + "</p>";
+                                    page = page + "<p> NimManager: " + WebUtility.HtmlEncode(mail.Owner) + "</p>";
                                     }
-                                if (doc.Importance != "")
+                                if (mail.Importance != "")
                                     {
-                                    Content = Content + "<p> NimThreat: " + WebUtility.HtmlEncode(doc.Importance) + "</p>";
+                                    page = page + "<p> NimThreat: " + WebUtility.HtmlEncode(mail.Importance) + "</p>";
                                     }
-                                if (doc.Checksum != "")
+                                if (mail.Checksum != "")
                                     {
-                                    Content = Content + "<p> Redund: " + WebUtility.HtmlEncode(doc.Checksum) + "</p>";
+                                    page = page + "<p> Redund: " + WebUtility.HtmlEncode(mail.Checksum) + "</p>";
                                     }
-                                if (doc.Encoding != "")
+                                if (mail.Encoding != "")
                                     {
-                                    Content = Content + "<p> NimEmFtr: " + WebUtility.HtmlEncode(doc.Encoding) + "</p>";
+                                    page = page + "<p> NimEmFtr: " + WebUtility.HtmlEncode(mail.Encoding) + "</p>";
                                     }
-                                if (doc.ConversationTopic != "")
+                                if (mail.ConversationTopic != "")
                                     {
-                                    Content = Content + "<p> RefrIn: " + WebUtility.HtmlEncode(doc.ConversationTopic) + "</p>";
+                                    page = page + "<p> RefrIn: " + WebUtility.HtmlEncode(mail.ConversationTopic) + "</p>";
                                     }
-                                if (doc.Author != "")
+                                if (mail.Author != "")
                                     {
-                                    Content = Content + "<p> Signor: " + WebUtility.HtmlEncode(doc.Author) + "</p>";
+                                    page = page + "<p> Signor: " + WebUtility.HtmlEncode(mail.Author) + "</p>";
                                     }
-                                if (doc.Comments != "")
+                                if (mail.Comments != "")
                                     {
-                                    Content = Content + "<p> Desctr: " + WebUtility.HtmlEncode(doc.Comments) + "</p>";
+                                    page = page + "<p> Desctr: " + WebUtility.HtmlEncode(mail.Comments) + "</p>";
                                     }
-                                if (doc.Recipient != "")
+                                if (mail.Recipient != "")
                                     {
-                                    Content = Content + "<p> Represe: " + WebUtility.HtmlEncode(doc.Recipient) + "</p>";
+                                    page = page + "<p> Represe: " + WebUtility.HtmlEncode(mail.Recipient) + "</p>";
                                     }
-                                if (doc.Notes != "")
+                                if (mail.Notes != "")
                                     {
-                                    Content = Content + "<p> Reminde: " + WebUtility.HtmlEncode(doc.Notes) + "</p>";
+                                    page = page + "<p> Reminde: " + WebUtility.HtmlEncode(mail.Notes) + "</p>";
                                     }
-                                if (doc.Reason != "")
+                                if (mail.Reason != "")
                                     {
-                                    Content = Content + "<p> Reminder: " + WebUtility.HtmlEncode(doc.Reason) + "</p>";
+                                    page = page + "<p> Reminder: " + WebUtility.HtmlEncode(mail.Reason) + "</p>";
                                     }
-                                if (doc.Flags != "")
+                                if (mail.Flags != "")
                                     {
-                                    Content = Content + "<p> NimAlert: " + WebUtility.HtmlEncode(doc.Flags) + "</p>";
+                                    page = page + "<p> NimAlert: " + WebUtility.HtmlEncode(mail.Flags) + "</p>";
                                     }
-                                if (doc.Version != "")
+                                if (mail.Version != "")
                                     {
-                                    Content = Content + "<p> NimLife: " + WebUtility.HtmlEncode(doc.Version) + "</p>";
+                                    page = page + "<p> NimLife: " + WebUtility.HtmlEncode(mail.Version) + "</p>";
                                     }
-                                if (doc.Status != "")
+                                if (mail.Status != "")
                                     {
-                                    Content = Content + "<p> NimAlfrdk: " + WebUtility.HtmlEncode(doc.Status) + "</p>";
+                                    page = page + "<p> NimAlfrdk: " + WebUtility.HtmlEncode(mail.Status) + "</p>";
                                     }
-                                if (doc.Sender != "")
+                                if (mail.Sender != "")
                                     {
-                                    Content = Content + "<p> Orgnis: " + WebUtility.HtmlEncode(doc.Sender) + "</p>";
+                                    page = page + "<p> Orgnis: " + WebUtility.HtmlEncode(mail.Sender) + "</p>";
                                     }
-                                if (doc.Size != "")
+                                if (mail.Size != "")
                                     {
-                                    Content = Content + "<p> Disk_on: " + WebUtility.HtmlEncode(doc.Size) + "</p>";
+                                    page = page + "<p> Disk_on: " + WebUtility.HtmlEncode(mail.Size) + "</p>";
                                     }
-                                if (doc.Token != "")
+                                if (mail.Token != "")
                                     {
-                                    Content = Content + "<p> NimExp: " + WebUtility.HtmlEncode(doc.Token) + "</p>";
+                                    page = page + "<p> NimExp: " + WebUtility.HtmlEncode(mail.Token) + "</p>";
                                     }
-                                if (doc.Hash != "")
+                                if (mail.Hash != "")
                                     {
-                                    Content = Content + "<p> NimHis: " + WebUtility.HtmlEncode(doc.Hash) + "</p>";
+                                    page = page + "<p> NimHis: " + WebUtility.HtmlEncode(mail.Hash) + "</p>";
                                     }
-                                if (doc.MessageId != "")
+                                if (mail.MessageId != "")
                                     {
-                                    Content = Content + "<p> SendNumbr: " + WebUtility.HtmlEncode(doc.MessageId) + "</p>";
+                                    page = page + "<p> SendNumbr: " + WebUtility.HtmlEncode(mail.MessageId) + "</p>";
                                     }
-                                if (doc.Prefix != "")
+                                if (mail.Prefix != "")
                                     {
-                                    Content = Content + "<p> Extra1: " + WebUtility.HtmlEncode(doc.Prefix) + "</p>";
+                                    page = page + "<p> Extra1: " + WebUtility.HtmlEncode(mail.Prefix) + "</p>";
                                     }
-                                if (doc.Suffix != "")
+                                if (mail.Suffix != "")
                                     {
-                                    Content = Content + "<p> Extra2: " + WebUtility.HtmlEncode(doc.Suffix) + "</p>";
+                                    page = page + "<p> Extra2: " + WebUtility.HtmlEncode(mail.Suffix) + "</p>";
                                     }
-                                if (doc.Guid != "")
+                                if (mail.Guid != "")
                                     {
-                                    Content = Content + "<p> Extra3: " + WebUtility.HtmlEncode(doc.Guid) + "</p>";
+                                    page = page + "<p> Extra3: " + WebUtility.HtmlEncode(mail.Guid) + "</p>";
                                     }
-                                if (doc.Salt != "")
+                                if (mail.Salt != "")
                                     {
-                                    Content = Content + "<p> Extra4: " + WebUtility.HtmlEncode(doc.Salt) + "</p>";
+                                    page = page + "<p> Extra4: " + WebUtility.HtmlEncode(mail.Salt) + "</p>";
                                     }
-                                if (doc.Password != "")
+                                if (mail.Password != "")
                                     {
-                                    Content = Content + "<p> Extra5: " + WebUtility.HtmlEncode(doc.Password) + "</p>";
+                                    page = page + "<p> Extra5: " + WebUtility.HtmlEncode(mail.Password) + "</p>";
                                     }
-                                if (doc.Port != "")
+                                if (mail.Port != "")
                                     {
-                                    Content = Content + "<p> Extra6: " + WebUtility.HtmlEncode(doc.Port) + "</p>";
+                                    page = page + "<p> Extra6: " + WebUtility.HtmlEncode(mail.Port) + "</p>";
                                     }
-                                LogBox.Text = filename;
-                                String file4 = _tempFolder + "\\Core.html";
-                                StreamWriter S_Advise = new StreamWriter(file4);
-                                S_Advise.Write(Content);
-                                S_Advise.Close();
-                                if (System.IO.File.Exists(file4))
+                                LogBox.Text = details;
+                                String previewFile = _tempFolder + "\\Core.html";
+                                StreamWriter writer = new StreamWriter(previewFile);
+                                writer.Write(page);
+                                writer.Close();
+                                if (System.IO.File.Exists(previewFile))
                                     {
-                                    PreviewBrowser.Url = new System.Uri(file4);
+                                    PreviewBrowser.Url = new System.Uri(previewFile);
                                     }
                                 MainTabs.SelectedTab = PreviewPage;
                                 }
