@@ -4,14 +4,12 @@ using System.Threading;
 using System.Management;
 namespace NSFtoPSTConverter
 {
-	using System;
 	using System.Windows.Forms;
 	using Domino;
 	using System.Text;
 	using System.Text.RegularExpressions;
 	using System.Security.Cryptography;
 	using System.Diagnostics;
-	using NSFtoPSTConverter;
 
 	public partial class Form1 : System.Windows.Forms.Form
 	{
@@ -20,85 +18,84 @@ namespace NSFtoPSTConverter
 		/// replacements in order. Later patterns match text produced by earlier ones, so reordering
 		/// changes the output. Any exception shows a message box and returns the input unchanged.
 		/// </summary>
-		private string FixLotusNoteFormat(string o)
+		private string FixLotusNoteFormat(string html)
 		{
 			try
 			{
 				// Every "<tr>" and "</tr>" becomes "<row>" first, so the regexes below see "<row>"
 				// rather than table-row tags.
-				string Plaintex = o.Replace("<tr>", "<row>");
-				Plaintex = Plaintex.Replace("</tr>", "<row>");
-				Plaintex = Plaintex.Replace("<br>", string.Empty);
-				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "<td>", "<row>");
+				string fixedHtml = html.Replace("<tr>", "<row>");
+				fixedHtml = fixedHtml.Replace("</tr>", "<row>");
+				fixedHtml = fixedHtml.Replace("<br>", string.Empty);
+				fixedHtml = System.Text.RegularExpressions.Regex.Replace(fixedHtml, "<td>", "<row>");
 				// The lazy ".*?" stops at the first quote followed by a space, so only the
 				// attribute up to that point is dropped.
-				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "onblur=.*?\" ", "\"", RegexOptions.IgnoreCase);
-				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, @"imgname=.*?\"" <a href=", "<a href=", RegexOptions.IgnoreCase);
+				fixedHtml = System.Text.RegularExpressions.Regex.Replace(fixedHtml, "onblur=.*?\" ", "\"", RegexOptions.IgnoreCase);
+				fixedHtml = System.Text.RegularExpressions.Regex.Replace(fixedHtml, @"imgname=.*?\"" <a href=", "<a href=", RegexOptions.IgnoreCase);
 				// Each match runs from the link's "<a href" to the closing "\">" of its tag, so the
 				// text around the link is kept.
-				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "(<a href=\"javascript:ldvwin).*?(\">)", string.Empty, RegexOptions.IgnoreCase);
-				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "<a href=.*?cache.gif\" ", "<a href=\"http://local-image.PST-tbd\" ", RegexOptions.IgnoreCase);
-				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "<a href=.*?p_orig_32x16\" ", "<a href=\"http://local-image.PST-tbd\" ", RegexOptions.IgnoreCase);
-				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "(<a href=\"CSXAttachment).*?(\">)", string.Empty, RegexOptions.IgnoreCase);
-				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "src.*?CallRecipientToSelect\\([0-9]{1,11},[0-9]{1,11}\\)", "<a href=\"http://local-image.PST-tbd", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "<a href=\"javascript:addRecipient\\(\".*?(\">)", "<a href=\"\">", RegexOptions.IgnoreCase);
+				fixedHtml = System.Text.RegularExpressions.Regex.Replace(fixedHtml, "(<a href=\"javascript:ldvwin).*?(\">)", string.Empty, RegexOptions.IgnoreCase);
+				fixedHtml = System.Text.RegularExpressions.Regex.Replace(fixedHtml, "<a href=.*?cache.gif\" ", "<a href=\"http://local-image.PST-tbd\" ", RegexOptions.IgnoreCase);
+				fixedHtml = System.Text.RegularExpressions.Regex.Replace(fixedHtml, "<a href=.*?p_orig_32x16\" ", "<a href=\"http://local-image.PST-tbd\" ", RegexOptions.IgnoreCase);
+				fixedHtml = System.Text.RegularExpressions.Regex.Replace(fixedHtml, "(<a href=\"CSXAttachment).*?(\">)", string.Empty, RegexOptions.IgnoreCase);
+				fixedHtml = System.Text.RegularExpressions.Regex.Replace(fixedHtml, "src.*?CallRecipientToSelect\\([0-9]{1,11},[0-9]{1,11}\\)", "<a href=\"http://local-image.PST-tbd", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+				fixedHtml = System.Text.RegularExpressions.Regex.Replace(fixedHtml, "<a href=\"javascript:addRecipient\\(\".*?(\">)", "<a href=\"\">", RegexOptions.IgnoreCase);
 				// This removes a link's opening tag that stands right before a "<h2>"; the heading
 				// and any text between them are kept.
-				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "<a href[^>]*>(<h2>)", "$1", RegexOptions.IgnoreCase);
-				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "<a href=\"javascript:addRecipient\\(\\);\".*?(\">)", "<br>", RegexOptions.IgnoreCase);
+				fixedHtml = System.Text.RegularExpressions.Regex.Replace(fixedHtml, "<a href[^>]*>(<h2>)", "$1", RegexOptions.IgnoreCase);
+				fixedHtml = System.Text.RegularExpressions.Regex.Replace(fixedHtml, "<a href=\"javascript:addRecipient\\(\\);\".*?(\">)", "<br>", RegexOptions.IgnoreCase);
 				// Without Singleline, ".*" stops at the end of the line, so the rest of that line
 				// after the image src becomes "<tr>".
-				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "src=\"/global/contentarea/images/mailbox.bmp\".*", "<tr>", RegexOptions.IgnoreCase);
-				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "<font onblur.*?(onfocus=\"javascript:default)", "<tr>", RegexOptions.IgnoreCase);
-				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "</ps_rendition>", "</span>", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "<ps_rendition \"font-size = '12px'; font-family = 'Verdana, Lucida, Sans, Arial'; color = #000000\" editable=\"false\">", "</span>", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "<ps_rendition \"font-size = '10pt'; color = '#666666'\" editable=\"false\">", "</span>", RegexOptions.IgnoreCase);
-				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "<a onclick=.*?>", string.Empty, RegexOptions.IgnoreCase);
-				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "<row>", "<row>", RegexOptions.IgnoreCase);
-				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "<ps_rendition \"font-size = '1pt'; color = '#FFFFFF'\" editable=\"false\">", "<span style=\"display:none\">", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "<ps_rendition style=\"color: #000000\" \"font-size = 'x-small';font-family = 'Helvetica'\" editable=\"false\">", "<p><span style=\"font-size: 14px\">", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "<ps_rendition \"font-size = '12px'; font-family = 'Lucida Console'; color = #000000\" editable=\"false\">", "<span style=\"font-size: 12px;\">", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "<ps_rendition \"font-size = '10px'; font-family = 'Lucida Console'; color = #000000\" editable=\"false\">", "<span style=\"font-size: 10px;\">", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "<ps_rendition \"font-size = '14px'; font-family = 'Lucida Console'; color = #000000\" editable=\"false\">", "<span style=\"font-size: 14px;\">", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "<ps_rendition \"font-size = '10pt'; font-family = 'Verdana'; color = '#000000'\" editable=\"false\">ps_rendition", "<p><span style=\"font-size: 14px\">", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "<ps_rendition \"font-size = '10pt'; font-family = 'Verdana'; color = '#000000'\" editable=\"false\">", "<span style=\"font-size: 12px;\">", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "<ps_rendition \"font-size = '12pt'; font-family = 'Verdana'; color = '#000000'\" editable=\"false\">", "<span style=\"font-size: 12pt; font-family: Verdana, sans-serif\">", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "<li><p class=\"ls_bullet\">", "<li>", RegexOptions.IgnoreCase);
+				fixedHtml = System.Text.RegularExpressions.Regex.Replace(fixedHtml, "src=\"/global/contentarea/images/mailbox.bmp\".*", "<tr>", RegexOptions.IgnoreCase);
+				fixedHtml = System.Text.RegularExpressions.Regex.Replace(fixedHtml, "<font onblur.*?(onfocus=\"javascript:default)", "<tr>", RegexOptions.IgnoreCase);
+				fixedHtml = System.Text.RegularExpressions.Regex.Replace(fixedHtml, "</ps_rendition>", "</span>", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+				fixedHtml = System.Text.RegularExpressions.Regex.Replace(fixedHtml, "<ps_rendition \"font-size = '12px'; font-family = 'Verdana, Lucida, Sans, Arial'; color = #000000\" editable=\"false\">", "</span>", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+				fixedHtml = System.Text.RegularExpressions.Regex.Replace(fixedHtml, "<ps_rendition \"font-size = '10pt'; color = '#666666'\" editable=\"false\">", "</span>", RegexOptions.IgnoreCase);
+				fixedHtml = System.Text.RegularExpressions.Regex.Replace(fixedHtml, "<a onclick=.*?>", string.Empty, RegexOptions.IgnoreCase);
+				fixedHtml = System.Text.RegularExpressions.Regex.Replace(fixedHtml, "<row>", "<row>", RegexOptions.IgnoreCase);
+				fixedHtml = System.Text.RegularExpressions.Regex.Replace(fixedHtml, "<ps_rendition \"font-size = '1pt'; color = '#FFFFFF'\" editable=\"false\">", "<span style=\"display:none\">", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+				fixedHtml = System.Text.RegularExpressions.Regex.Replace(fixedHtml, "<ps_rendition style=\"color: #000000\" \"font-size = 'x-small';font-family = 'Helvetica'\" editable=\"false\">", "<p><span style=\"font-size: 14px\">", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+				fixedHtml = System.Text.RegularExpressions.Regex.Replace(fixedHtml, "<ps_rendition \"font-size = '12px'; font-family = 'Lucida Console'; color = #000000\" editable=\"false\">", "<span style=\"font-size: 12px;\">", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+				fixedHtml = System.Text.RegularExpressions.Regex.Replace(fixedHtml, "<ps_rendition \"font-size = '10px'; font-family = 'Lucida Console'; color = #000000\" editable=\"false\">", "<span style=\"font-size: 10px;\">", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+				fixedHtml = System.Text.RegularExpressions.Regex.Replace(fixedHtml, "<ps_rendition \"font-size = '14px'; font-family = 'Lucida Console'; color = #000000\" editable=\"false\">", "<span style=\"font-size: 14px;\">", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+				fixedHtml = System.Text.RegularExpressions.Regex.Replace(fixedHtml, "<ps_rendition \"font-size = '10pt'; font-family = 'Verdana'; color = '#000000'\" editable=\"false\">ps_rendition", "<p><span style=\"font-size: 14px\">", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+				fixedHtml = System.Text.RegularExpressions.Regex.Replace(fixedHtml, "<ps_rendition \"font-size = '10pt'; font-family = 'Verdana'; color = '#000000'\" editable=\"false\">", "<span style=\"font-size: 12px;\">", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+				fixedHtml = System.Text.RegularExpressions.Regex.Replace(fixedHtml, "<ps_rendition \"font-size = '12pt'; font-family = 'Verdana'; color = '#000000'\" editable=\"false\">", "<span style=\"font-size: 12pt; font-family: Verdana, sans-serif\">", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+				fixedHtml = System.Text.RegularExpressions.Regex.Replace(fixedHtml, "<li><p class=\"ls_bullet\">", "<li>", RegexOptions.IgnoreCase);
 				// A lazy match that spans from any "class=" to the next onblur attribute removes
 				// both and everything between them.
-				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "class=.*?(onblur=\")", string.Empty, RegexOptions.IgnoreCase);
+				fixedHtml = System.Text.RegularExpressions.Regex.Replace(fixedHtml, "class=.*?(onblur=\")", string.Empty, RegexOptions.IgnoreCase);
 
 				// Any "</tr>" left at this point comes from earlier replacements, because the
 				// originals were already turned into "<row>".
-				Plaintex = Plaintex.Replace("</tr>", "<tr>");
+				fixedHtml = fixedHtml.Replace("</tr>", "<tr>");
 
-				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "<PS_RENDITION STYLE=\"background-color: yellow\">", "</span>", RegexOptions.IgnoreCase);
-				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "<ps_rendition style=\"color: blue this:fontSize=14  font:Lucida Console 14\" editable=\"false\">", "<font color=\"blue\"  font=\"size14\">", RegexOptions.IgnoreCase);
-				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "<ps_rendition style=\"font:Arial 11 Regular; color: darkgreen; total_pitch:260\" editable=\"false\">", "<font color=\"darkgreen\">", RegexOptions.IgnoreCase);
-				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "<ps_rendition style=\"color: blue\" editable=\"false\">", "<font color=\"blue\">", RegexOptions.IgnoreCase);
-				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "<ps_rendition STYLE=\"text-decoration:underline\">", "</span>", RegexOptions.IgnoreCase);
-				Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, "<ps_rendition style=\"text-decoration: underline\" editable=\"false\">", "<font color=\"blue\">", RegexOptions.IgnoreCase);
+				fixedHtml = System.Text.RegularExpressions.Regex.Replace(fixedHtml, "<PS_RENDITION STYLE=\"background-color: yellow\">", "</span>", RegexOptions.IgnoreCase);
+				fixedHtml = System.Text.RegularExpressions.Regex.Replace(fixedHtml, "<ps_rendition style=\"color: blue this:fontSize=14  font:Lucida Console 14\" editable=\"false\">", "<font color=\"blue\"  font=\"size14\">", RegexOptions.IgnoreCase);
+				fixedHtml = System.Text.RegularExpressions.Regex.Replace(fixedHtml, "<ps_rendition style=\"font:Arial 11 Regular; color: darkgreen; total_pitch:260\" editable=\"false\">", "<font color=\"darkgreen\">", RegexOptions.IgnoreCase);
+				fixedHtml = System.Text.RegularExpressions.Regex.Replace(fixedHtml, "<ps_rendition style=\"color: blue\" editable=\"false\">", "<font color=\"blue\">", RegexOptions.IgnoreCase);
+				fixedHtml = System.Text.RegularExpressions.Regex.Replace(fixedHtml, "<ps_rendition STYLE=\"text-decoration:underline\">", "</span>", RegexOptions.IgnoreCase);
+				fixedHtml = System.Text.RegularExpressions.Regex.Replace(fixedHtml, "<ps_rendition style=\"text-decoration: underline\" editable=\"false\">", "<font color=\"blue\">", RegexOptions.IgnoreCase);
 
 				// On each pass the search string grows by one more "<tr>". The loop bound is the
 				// current length, which changes as replacements are made.
 				string from = "CallRecipientToSelect";
-				string ch = "&";
-				for (int i = 0; i < Plaintex.Length; i++)
+				for (int i = 0; i < fixedHtml.Length; i++)
 				{
-					Plaintex = Plaintex.Replace(from, "</span>");
+					fixedHtml = fixedHtml.Replace(from, "</span>");
 					// The first pass escapes every "&" that does not already start an entity such
 					// as "&nbsp;" or "&#160;"; later passes find no bare "&" left.
-					Plaintex = System.Text.RegularExpressions.Regex.Replace(Plaintex, ch + "(?!#?[0-9A-Za-z]+;)", "&amp;");
+					fixedHtml = System.Text.RegularExpressions.Regex.Replace(fixedHtml, "&(?!#?[0-9A-Za-z]+;)", "&amp;");
 					from += "<tr>";
 				}
 
-				return Plaintex;
+				return fixedHtml;
 
 			}
 			catch
 			{
 				System.Windows.Forms.MessageBox.Show("Html body not correct");
-				return o;
+				return html;
 			}
 
 		}
@@ -144,7 +141,6 @@ namespace NSFtoPSTConverter
 		/// </summary>
 		void FromFile(object sender, System.EventArgs e)
 		{
-			// This function will browser to poke the Notes DOC file into fn.text
 			OpenFileDialog theDialog = new OpenFileDialog();
 			// The dialog starts in the user's profile folder.
 			theDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.UserProfile);
@@ -154,8 +150,6 @@ namespace NSFtoPSTConverter
 			if (theDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 			{
 				_nsfPath = theDialog.FileName;
-
-				FolderView.Invoke(new MethodInvoker(delegate { FolderView.Nodes.Clear(); }));
 
 				FolderView.Invoke(new MethodInvoker(delegate { FolderView.Nodes.Clear(); }));
 
@@ -198,10 +192,6 @@ namespace NSFtoPSTConverter
 					// An empty server name opens the file from the local file system.
 					_db = _session.GetDatabase("", _nsfPath, false);
 
-					_defaultFolders = new ListOfFolder();
-					_systemFolders = new ListOfFolder();
-					_userFolders = new ListOfFolder();
-
 					StatusMessage.Text = "Loading folders,please wait...";
 					SummaryLabel.Visible = true;
 					this.Enabled = false;
@@ -229,11 +219,11 @@ namespace NSFtoPSTConverter
 
 						try
 						{
-							NotesView note = view as NotesView;
-							string viewName = note.Name;
+							NotesView notesView = view as NotesView;
+							string viewName = notesView.Name;
 							_folder = new FolderList();
-							_folder.foldername = note.Name;
-							_folder.record = note.EntryCount;
+							_folder.foldername = notesView.Name;
+							_folder.record = notesView.EntryCount;
 							// These named views are skipped entirely and never reach any list.
 							if (viewName != "MoveToFolder" && viewName != "$SocialActivityViewForProfile" && viewName != "$RoamProfilesForGateway" && viewName != "$GatewayForPeopleSearch" && viewName != "Mail\\($journal)" && viewName != "Mail\\($Sent)" && viewName != "Mail\\($Drafts)" && viewName != "Mail\\($Outbox)" && viewName != "Mail\\($Junk)" && viewName != "$PSUserOptions")
 							{
@@ -284,40 +274,40 @@ namespace NSFtoPSTConverter
 				for (int k = 0; k < _defaultFolders.Count; k++)
 				{
 
-					FolderList d1 = _defaultFolders.Retrieve(k);
-					string foldername1 = d1.folderpath;
-					foldername1 = foldername1.Replace(" Inbox\\", "");
-					foldername1 = foldername1.Replace("Mail\\", "");
+					FolderList folder = _defaultFolders.Retrieve(k);
+					string folderName = folder.folderpath;
+					folderName = folderName.Replace(" Inbox\\", "");
+					folderName = folderName.Replace("Mail\\", "");
 					// Only "($" is removed and the closing ")" stays. For example, "
 					// Inbox\Mail\($Inbox)" becomes "Inbox)".
-					foldername1 = foldername1.Replace("($", "");
+					folderName = folderName.Replace("($", "");
 
-					AddPathToTree(FolderView, foldername1, '\\');
+					AddPathToTree(FolderView, folderName, '\\');
 				}
 				for (int k = 0; k < _userFolders.Count; k++)
 				{
 
-					FolderList d1 = _userFolders.Retrieve(k);
-					string foldername1 = d1.folderpath;
-					foldername1 = foldername1.Replace(" Inbox\\", "");
-					foldername1 = foldername1.Replace("Mail\\", "");
-					foldername1 = foldername1.Replace("($", "");
-					AddPathToTree(FolderView, foldername1, '\\');
+					FolderList folder = _userFolders.Retrieve(k);
+					string folderName = folder.folderpath;
+					folderName = folderName.Replace(" Inbox\\", "");
+					folderName = folderName.Replace("Mail\\", "");
+					folderName = folderName.Replace("($", "");
+					AddPathToTree(FolderView, folderName, '\\');
 				}
 				for (int k = 0; k < _systemFolders.Count; k++)
 				{
 
-					FolderList d1 = _systemFolders.Retrieve(k);
-					string foldername1 = d1.folderpath;
-					foldername1 = foldername1.Replace(" Inbox\\", "");
-					foldername1 = foldername1.Replace("Mail\\", "");
-					foldername1 = foldername1.Replace("($", "");
+					FolderList folder = _systemFolders.Retrieve(k);
+					string folderName = folder.folderpath;
+					folderName = folderName.Replace(" Inbox\\", "");
+					folderName = folderName.Replace("Mail\\", "");
+					folderName = folderName.Replace("($", "");
 					// The marker is looked for in the stored path, as "($" is already gone from
-					// foldername1.
-					if (d1.folderpath.IndexOf("($ACL") != -1)
+					// folderName.
+					if (folder.folderpath.IndexOf("($ACL") != -1)
 					{
-						foldername1 = foldername1.Replace("($ARCHIVE", "");
-						AddPathToTree(FolderView, foldername1, '\\');
+						folderName = folderName.Replace("($ARCHIVE", "");
+						AddPathToTree(FolderView, folderName, '\\');
 					}
 				}
 
@@ -339,20 +329,20 @@ namespace NSFtoPSTConverter
 
 			// The export dialog receives the open database, the tree and the three folder lists by
 			// reference, so a later file load replaces what a new export sees.
-			ExportLoutusNotesData SABForm = new ExportLoutusNotesData();
-			SABForm.Owner = (System.Windows.Forms.Form)this;
-			SABForm.database = _db;
-			SABForm.tempPath = _attachmentFolderPrefix;
-			SABForm.treeView = FolderView;
-			SABForm.defolderlist = _defaultFolders;
-			SABForm.sysdefolderlist = _systemFolders;
-			SABForm.userdefolderlist = _userFolders;
-			SABForm.SoftwareAs = ActivationStatus;
+			ExportLoutusNotesData exportDialog = new ExportLoutusNotesData();
+			exportDialog.Owner = this;
+			exportDialog.database = _db;
+			exportDialog.tempPath = _attachmentFolderPrefix;
+			exportDialog.treeView = FolderView;
+			exportDialog.defolderlist = _defaultFolders;
+			exportDialog.sysdefolderlist = _systemFolders;
+			exportDialog.userdefolderlist = _userFolders;
+			exportDialog.SoftwareAs = ActivationStatus;
 
 
-			SABForm.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-			SABForm.FormClosed += new System.Windows.Forms.FormClosedEventHandler(OnActivationFormClosed);
-			SABForm.ShowDialog();
+			exportDialog.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+			exportDialog.FormClosed += new System.Windows.Forms.FormClosedEventHandler(OnActivationFormClosed);
+			exportDialog.ShowDialog();
 
 		}
 
