@@ -29,14 +29,12 @@ namespace CollectionModel
 		/// <summary>
 		/// 加入節本
 		/// </summary>
-		/// <param name="o"></param>
+		/// <param name="item"></param>
 		/// <returns></returns>
-		public int Push(MailItem o)
+		public int Push(MailItem item)
 		{
-			MailItem ni = new MailItem(); 
-			ni = o;
-			ni.NextNode = this.top;
-			this.top = ni;
+			item.NextNode = this.top;
+			this.top = item;
 
 			// Returns the count before this push, so the first push returns 0.
 			return this.myCount++;
@@ -45,15 +43,15 @@ namespace CollectionModel
 		/// <summary>
 		/// 回傳指定索引值的節點
 		/// </summary>
-		/// <param name="o"></param>
+		/// <param name="index"></param>
 		/// <returns>節點</returns>
-		public MailItem GetAt(int o)
+		public MailItem GetAt(int index)
 		{
 			// Index 0 is the latest push; a negative index gives the top, and any index at or past
 			// the count gives null.
 			MailItem it = this.top;
 			int i=0;
-			while(i < o && it != null)
+			while(i < index && it != null)
 			{
 				it = it.NextNode;
 				i++;
@@ -78,9 +76,7 @@ namespace CollectionModel
 				{
 					try
 					{
-						MailItem ni;
-						ni = this.top.NextNode;
-						this.top = ni;
+						this.top = this.top.NextNode;
 						this.myCount--;
 					}
 					catch(Exception)

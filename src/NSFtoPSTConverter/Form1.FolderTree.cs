@@ -248,7 +248,7 @@ namespace NSFtoPSTConverter
 			}
 			catch (Exception ex)
 			{
-				MessageBox.Show(ex.Message.ToString());
+				MessageBox.Show(ex.Message);
 			}
 		}
 
@@ -310,7 +310,7 @@ namespace NSFtoPSTConverter
 			catch (Exception ex)
 			{
 				FolderView.Invoke(new MethodInvoker(EnableTreeAfterUpdate));
-				MessageBox.Show(ex.Message.ToString());
+				MessageBox.Show(ex.Message);
 			}
 		}
 
@@ -327,7 +327,7 @@ namespace NSFtoPSTConverter
 					_mailItems.RemoveTop();
 				}
 				updateStatus(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10666));
-				if ((object)_db != null)
+				if (_db != null)
 				{
 					ViewItemAdder listUpdater = new ViewItemAdder();
 					listUpdater.owner = this;
@@ -413,7 +413,7 @@ namespace NSFtoPSTConverter
 									attachment.fileName = fileName;
 									attachment.filepath = filePath;
 									attachments.Add(attachment);
-									((NotesEmbeddedObject)document.GetAttachment(values[0].ToString())).ExtractFile(filePath);
+									document.GetAttachment(values[0].ToString()).ExtractFile(filePath);
 								}
 							}
 						}
@@ -456,7 +456,7 @@ namespace NSFtoPSTConverter
 			}
 			catch (Exception ex)
 			{
-				MessageBox.Show(ex.Message.ToString());
+				MessageBox.Show(ex.Message);
 			}
 		}
 
@@ -473,7 +473,7 @@ namespace NSFtoPSTConverter
 					_mailItems.RemoveTop();
 				}
 				updateStatus(eESAOUZPq7wkSQeyYb.J9oaEFTGhk(10636));
-				if ((object)_db != null)
+				if (_db != null)
 				{
 					ListItemAdder listUpdater = new ListItemAdder();
 					listUpdater.owner = this;
@@ -527,7 +527,7 @@ namespace NSFtoPSTConverter
 									attachment.fileName = fileName;
 									attachment.filepath = filePath;
 									attachments.Add(attachment);
-									((NotesEmbeddedObject)document.GetAttachment(values[0].ToString())).ExtractFile(filePath);
+									document.GetAttachment(values[0].ToString()).ExtractFile(filePath);
 								}
 							}
 						}
@@ -566,7 +566,7 @@ namespace NSFtoPSTConverter
 			}
 			catch (Exception ex)
 			{
-				MessageBox.Show(ex.Message.ToString());
+				MessageBox.Show(ex.Message);
 			}
 		}
 	}
