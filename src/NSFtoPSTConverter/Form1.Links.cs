@@ -2,20 +2,17 @@ using Domino;
 using System;
 using System.Diagnostics;
 using System.Management;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace NSFtoPSTConverter
 {
     public partial class Form1 : Form
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void exitMenuItem_Click(object o, EventArgs e)
         {
             base.Close();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void visitWebsiteMenuItem_Click(object o, EventArgs e)
         {
             Process.Start(Hsw37Pfxi8skIDwl7o.eESAOUZPq7wkSQeyYb.J9oaEFTGhk(8072));
@@ -24,19 +21,16 @@ namespace NSFtoPSTConverter
         /// <summary>
         /// Does the same as the menu item, so both open one page.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void visitWebsiteButton_Click(object o, EventArgs e)
         {
             Process.Start(Hsw37Pfxi8skIDwl7o.eESAOUZPq7wkSQeyYb.J9oaEFTGhk(8072));
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void openSecondLink_Click(object o, EventArgs e)
         {
             Process.Start(Hsw37Pfxi8skIDwl7o.eESAOUZPq7wkSQeyYb.J9oaEFTGhk(19182));
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             // Disposing is true only on an explicit Dispose call, when managed components may

@@ -8,7 +8,6 @@ using Microsoft.Win32;
 using System.Security.Cryptography;
 using System.Management;
 using System.Security.Principal;
-using System.Runtime.CompilerServices;
 using System.Net;
 using MailModel;
 
@@ -16,7 +15,6 @@ namespace NSFtoPSTConverter
     {
     public partial class Form1 : Form
         {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowSelectedMessage(object o, EventArgs e)
             {
             int selectedIndex = 0;

@@ -6,7 +6,6 @@ namespace NSFtoPSTConverter
 {
     public partial class Form1 : Form
     {
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void BindImageList()
 		{
 			// Node ImageIndex values are positions in TreeIcons, so reordering that list changes
@@ -52,74 +51,62 @@ namespace NSFtoPSTConverter
 		/// <summary>
 		/// Each call needs a matching EndTreeUpdate; until then the tree does not repaint.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void BeginTreeUpdate()
 		{
 			this.FolderView.BeginUpdate();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void EndTreeUpdate()
 		{
 			this.FolderView.EndUpdate();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void EnableTreeAfterLoad()
 		{
 			this.FolderView.Enabled = true;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void EnableTreeAfterUpdate()
 		{
 			this.FolderView.Enabled = true;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void RefreshListItems()
 		{
 			// Update only paints regions already invalidated; it does not reload or re-sort items.
 			this.MessageList.Update();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void RepaintListItems()
 		{
 			this.MessageList.Update();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void RedrawListItems()
 		{
 			this.MessageList.Update();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void UpdateListItems()
 		{
 			this.MessageList.Update();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ClearTreeNodes()
 		{
 			this.FolderView.Nodes.Clear();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void EnableTree()
 		{
 			this.FolderView.Enabled = true;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ClearListItems()
 		{
 			this.MessageList.Items.Clear();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ExpandAllNodes()
 		{
 			// Expands every level; inside a Begin/EndTreeUpdate pair the tree paints once rather
@@ -127,7 +114,6 @@ namespace NSFtoPSTConverter
 			this.FolderView.ExpandAll();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void HideStatusLabel()
 		{
 			this.SummaryLabel.Visible = false;
@@ -158,7 +144,6 @@ namespace NSFtoPSTConverter
 			public ListViewItem listItem;
 			public Form1 owner;
 
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			public void AddTreeItem()
 			{
 				this.owner.MessageList.Items.Add(this.listItem);
@@ -170,7 +155,6 @@ namespace NSFtoPSTConverter
 			public ListViewItem listItem;
 			public Form1 owner;
 
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			public void AddViewItem()
 			{
 				this.owner.MessageList.Items.Add(this.listItem);
@@ -182,7 +166,6 @@ namespace NSFtoPSTConverter
 			public ListViewItem listItem;
 			public Form1 owner;
 
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			public void AddListItem()
 			{
 				this.owner.MessageList.Items.Add(this.listItem);
@@ -194,7 +177,6 @@ namespace NSFtoPSTConverter
 			public ListViewItem listItem;
 			public Form1 owner;
 
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			public void AppendListItem()
 			{
 				this.owner.MessageList.Items.Add(this.listItem);

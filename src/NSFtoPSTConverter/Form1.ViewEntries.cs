@@ -5,14 +5,12 @@ using CollectionModel;
 using MailModel;
 using System.Reflection;
 using Domino;
-using System.Runtime.CompilerServices;
 using Hsw37Pfxi8skIDwl7o;
 
 namespace NSFtoPSTConverter
 {
     public partial class Form1 : Form
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void LoadViewEntries(string viewName)
         {           
             try
