@@ -339,9 +339,9 @@ namespace NSFtoPSTConverter
         private string TraverseMimeEntity(NotesMIMEEntity mimeEntity)
         {
             NotesMIMEEntity child;
-            NotesMIMEEntity notesMimeEntity;
+            NotesMIMEEntity next;
             var messageBody = "";
-            for (child = mimeEntity.GetFirstChildEntity(); child != null; child = notesMimeEntity)
+            for (child = mimeEntity.GetFirstChildEntity(); child != null; child = next)
             {
                 if (child.ContentSubType == eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12832))
                 {
@@ -351,16 +351,16 @@ namespace NSFtoPSTConverter
                 {
                     messageBody = messageBody + child.ContentAsText + eESAOUZPq7wkSQeyYb.J9oaEFTGhk(22);
                 }
-                notesMimeEntity = child.GetFirstChildEntity();
-                if (notesMimeEntity == null)
+                next = child.GetFirstChildEntity();
+                if (next == null)
                 {
-                    notesMimeEntity = child.GetNextSibling();
-                    if (notesMimeEntity == null)
+                    next = child.GetNextSibling();
+                    if (next == null)
                     {
-                        notesMimeEntity = child.GetParentEntity();
-                        if (notesMimeEntity != null)
+                        next = child.GetParentEntity();
+                        if (next != null)
                         {
-                            notesMimeEntity = notesMimeEntity.GetNextSibling();
+                            next = next.GetNextSibling();
                         }
                     }
                 }
@@ -378,10 +378,10 @@ namespace NSFtoPSTConverter
         /// default. An empty array throws IndexOutOfRangeException, which the caller's catch turns
         /// into skipping the remaining fields.
         /// </summary>
-        private static string FirstValue(object cn)
+        private static string FirstValue(object values)
         {
-            return cn == null ? eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12968) :
-                ((object[])cn)[0].ToString();
+            return values == null ? eESAOUZPq7wkSQeyYb.J9oaEFTGhk(12968) :
+                ((object[])values)[0].ToString();
         }
     }
 }
